@@ -1,0 +1,12 @@
+namespace Advantech.Motion
+{
+    /// <summary>
+    /// 0 is low, 1 high; NOT_SUPPORT (2) is not a level.
+    /// </summary>
+    public enum CamDOLogic : uint
+    {
+        CAM_DO_LOW,
+        CAM_DO_HIGH,
+        NOT_SUPPORT
+    }
+}

@@ -1,0 +1,12 @@
+namespace Advantech.Motion
+{
+    /// <summary>
+    /// EZ_ACT_LOW is 0, the zero-initialised value; NOT_SUPPORT is 2.
+    /// </summary>
+    public enum EZLogic : uint
+    {
+        EZ_ACT_LOW,
+        EZ_ACT_HIGH,
+        NOT_SUPPORT
+    }
+}

@@ -1,0 +1,30 @@
+using System.Security.Permissions;
+
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+
+using Advantech.Motion;
+
+namespace Advantech.Util
+{
+    class Program
+    {
+        [SecurityPermissionAttribute(SecurityAction.Demand)]
+        static void Main(string[] args)
+        {
+            IpcChannel chan = new IpcChannel("localhost:9090");
+            
+            //Register the channel.
+            ChannelServices.RegisterChannel(chan, true);
+            
+            //Registers an object type for .NET remoting.
+            RemotingConfiguration.RegisterWellKnownServiceType(typeof(FoeFWUpgrade), "FoeFWUpgrade.rem", WellKnownObjectMode.Singleton);
+
+            while (true)
+            {
+                System.Threading.Thread.Sleep(100);
+            }  
+        }
+    }
+}
