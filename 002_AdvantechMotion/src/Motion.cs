@@ -8,7 +8,7 @@ namespace Advantech.Motion
     /// Static wrappers that adapt the driver's native entry points to managed arrays, strings and
     /// typed values. Each returns the driver's status code unchanged, where 0 means success.
     /// </summary>
-    public class Motion
+    public partial class Motion
     {
         // Public function
         // DevMgt

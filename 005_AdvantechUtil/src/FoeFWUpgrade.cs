@@ -5,7 +5,9 @@ using Advantech.Motion;
 
 namespace Advantech.Util
 {
-    public class FoeFWUpgrade
+    using Motion = Advantech.Motion.Motion;
+
+    public class FoeFWUpgrade : MarshalByRefObject
     {
         private IntPtr handle;
         public UInt32 DeviceNumber;

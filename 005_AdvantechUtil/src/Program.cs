@@ -15,8 +15,8 @@ namespace Advantech.Util
         {
             IpcChannel chan = new IpcChannel("localhost:9090");
             
-            //Register the channel.
-            ChannelServices.RegisterChannel(chan, true);
+            //Register the channel, secured where the runtime supports it (Mono's ipc channel is not securable).
+            ChannelServices.RegisterChannel(chan, System.Type.GetType("Mono.Runtime") == null);
             
             //Registers an object type for .NET remoting.
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(FoeFWUpgrade), "FoeFWUpgrade.rem", WellKnownObjectMode.Singleton);
