@@ -82,6 +82,8 @@ namespace Advantech.Motion {
         SLMT_EN = 1,
         
         NOT_SUPPORT = 2,
+
+        SLMT_ENABLE = SLMT_EN, // the name 006 (LorveNex) uses
     }
     
     public enum SwLmtReact : uint {

@@ -458,7 +458,8 @@ namespace Advantech.Motion
     {
         HLMT_DIS = 0x0,
         HLMT_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        HLMT_ENABLE = HLMT_EN // the name 006 (LorveNex) uses
     };
     public enum HLmtLogic : uint
     {

@@ -46,7 +46,8 @@ namespace Advantech.Motion
     {
         ALM_DIS,
         ALM_EN,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        ALARM_ENABLE = ALM_EN // the name 006 (LorveNex) uses
     }
 
     public enum AlarmLogic : uint

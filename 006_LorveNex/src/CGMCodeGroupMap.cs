@@ -113,6 +113,7 @@ namespace LorveNex
             mapMCodeGroup.Add((int)GMCodeWord.M30, (int)GCodeGroup.M00);	//M30 程式結束並返回
 
             // Subprogram codes share one group, so M98 and M99 in one block conflict.
+            mapMCodeGroup.Add((int)GMCodeWord.M96, (int)GCodeGroup.M01);
             mapMCodeGroup.Add((int)GMCodeWord.M97, (int)GCodeGroup.M01);
             mapMCodeGroup.Add((int)GMCodeWord.M98, (int)GCodeGroup.M01);	//M98 子程序調用
             mapMCodeGroup.Add((int)GMCodeWord.M99, (int)GCodeGroup.M01);	//M99 子程序結束

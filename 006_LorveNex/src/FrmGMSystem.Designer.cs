@@ -89,7 +89,9 @@ namespace LorveNex
             // 
             // ImageList
             // 
-            this.ImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList.ImageStream")));
+            // Blank placeholder images, added one by one: Mono can neither read nor write an ImageListStreamer.
+            for (int i = 0; i < 10; i++)
+                this.ImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList.Images.SetKeyName(0, "New.ico");
             this.ImageList.Images.SetKeyName(1, "Open.ico");
@@ -347,6 +349,7 @@ namespace LorveNex
             resources.ApplyResources(this.GcodeEditorScintilla, "GcodeEditorScintilla");
             this.GcodeEditorScintilla.Margins.Margin1.AutoToggleMarkerNumber = 0;
             this.GcodeEditorScintilla.Margins.Margin1.IsClickable = true;
+            this.GcodeEditorScintilla.ContextMenuStrip = this.EditMenuStrip;
             this.GcodeEditorScintilla.Name = "GcodeEditorScintilla";
             this.GcodeEditorScintilla.Styles.BraceBad.Size = 9F;
             this.GcodeEditorScintilla.Styles.BraceLight.Size = 9F;
@@ -424,7 +427,8 @@ namespace LorveNex
             // 
             // imageLEDList
             // 
-            this.imageLEDList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageLEDList.ImageStream")));
+            for (int i = 0; i < 3; i++)
+                this.imageLEDList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageLEDList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageLEDList.Images.SetKeyName(0, "Led_Off.bmp");
             this.imageLEDList.Images.SetKeyName(1, "Led_On.bmp");

@@ -205,6 +205,7 @@ namespace LorveNex
             GcodeEditorScintilla.Text = "";
             GcodeEditorScintilla.Enabled = false;
             SetScintillaToCurrentOptions();
+            GcodeLexer.Init(GcodeEditorScintilla);
 
             this.Text = "Contoso Gcode Utility";
             TerminalTextBox.Clear();
@@ -842,7 +843,8 @@ namespace LorveNex
 
         /// <summary>
         /// The path is cleared and its start is seeded from the two display axes, in command or
-        /// feedback terms according to PositionTracking.
+        /// feedback terms according to PositionTracking; then the editor's program is planned
+        /// into it.
         /// </summary>
         private void CreateImage()
         {
@@ -863,6 +865,7 @@ namespace LorveNex
             }
             gmcSystem.CurrentLocation[AbscissaAxis] = curXPosition;
             gmcSystem.CurrentLocation[OrdinateAxis] = curYPosition;
+            gmcSystem.GetPath(GcodeEditorScintilla.Text.Split('\n'), GMPath, AbscissaAxis, OrdinateAxis);
 
             if (m_PathGraphFrm != null)
                 m_PathGraphFrm.DrawImage(GMPath);
@@ -1570,15 +1573,16 @@ namespace LorveNex
         /// <summary>
         /// On Return the caret is already on the new line, so the search walks upward from the line
         /// above it and looks for the nearest one starting with "N" and digits. The new number is
-        /// that number plus its distance, at step 1. For example, "N10" one line up gives N11, and
-        /// "N10" two lines up with a blank line between gives N12. If no line matches, the loop
-        /// ends with i = caretLineNumber + 1, so the result is startNumber + caretLineNumber. Only
-        /// uppercase N is recognised here.
+        /// that number plus its distance times the numbering dialog's increment. For example, at
+        /// step 1, "N10" one line up gives N11, and "N10" two lines up with a blank line between
+        /// gives N12. If no line matches, the loop ends with i = caretLineNumber + 1, so the
+        /// result is startNumber + caretLineNumber * increment. Only uppercase N is recognised
+        /// here.
         /// </summary>
         private void GcodeEditorScintilla_KeyUp(object sender, KeyEventArgs e)
         {
             int startNumber = lineNumberingDialog.startNumber;
-            int increment = 1;
+            int increment = lineNumberingDialog.increment;
             int caretLineNumber = GcodeEditorScintilla.Caret.LineNumber;
 
             if (e.KeyCode == Keys.Return)

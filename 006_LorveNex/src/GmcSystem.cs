@@ -70,7 +70,7 @@ namespace LorveNex
         /// </summary>
         public GmcSystem(uint AxesNum)
         {
-            gmcBlock = new GmcBlock(AxesNum);
+            gmcBlock = new GmcBlock(Math.Max(AxesNum, 4)); // the block reads flags 0 to 3
             AXIS_NUM = AxesNum;
             NWordToRow = new int[JOB_MAX_ROW];
             JumpedRow = new bool[JOB_MAX_ROW];
@@ -130,12 +130,10 @@ namespace LorveNex
                 {
                     SetLengthUnits(UNITS_MM);
                 }
-                if (gmcBlock.GCodeGroup[6] >= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 &&
-                    gmcBlock.GCodeGroup[6] <= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G59)
+                if (gmcBlock.GCodeGroup[12] >= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 &&
+                    gmcBlock.GCodeGroup[12] <= (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G59)
                 {
-                   // The value handed over comes from group 3, not group 6, although the range
-                   // check tests group 6.
-                   SelectCoordinate(gmcBlock.GCodeGroup[3]);
+                   SelectCoordinate(gmcBlock.GCodeGroup[12]);
                 }
                 if (gmcBlock.GCodeGroup[3] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G90)
                     SetDistanceMode(MODE_ABSOLUTE);
@@ -323,8 +321,8 @@ namespace LorveNex
                     else if (MotionMode == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G28 ||
                         MotionMode == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G29)
                         MotionToBe = (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G1;
-                    else if (GCodeGroup[10] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_SSPND)
-                        MotionToBe = GCodeGroup[10];
+                    else if (GCodeGroup[14] == (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_SSPND)
+                        MotionToBe = GCodeGroup[14];
                     else
                         MotionToBe = MotionMode;
                 }
@@ -386,7 +384,7 @@ namespace LorveNex
                             Path.AddLine((float)MaxPoint.X, (float)CurrentLocation[OrdinateAxis],
                                     (float)MinPoint.X, (float)AxisEnds[OrdinateAxis]);
                         else if(OrdinateFlog)
-                            Path.AddLine((float)CurrentLocation[AbscissaAxis], (float)MinPoint.X,
+                            Path.AddLine((float)CurrentLocation[AbscissaAxis], (float)MaxPoint.Y,
                                         (float)AxisEnds[AbscissaAxis], (float)MinPoint.Y);
                     }
 
@@ -598,8 +596,8 @@ namespace LorveNex
                     if (NJumpNum != -1)
                     {
                         // M97 with no count repeats once; a count of 0 skips the loop.
-                        if (!gmcBlock.ArcAxisFlog[3]) gmcBlock.ArcAxisWord[3] = 1;	
-                        if (gmcBlock.ArcAxisWord[3] == 0)
+                        if (!gmcBlock.LWordFlog) gmcBlock.LWord = 1;
+                        if (gmcBlock.LWord == 0)
                         { 
                             inEvent = CurrentRow + 1;
                             break;
@@ -631,7 +629,7 @@ namespace LorveNex
                             else
                             { 
                                 LoopBuf[Blank,0] = CurrentRow;
-                                LoopBuf[Blank,1] = Convert.ToInt32(gmcBlock.ArcAxisWord[3]);
+                                LoopBuf[Blank,1] = gmcBlock.LWord;
                                 inEvent = NWordToRow[NJumpNum];
                             }
                         }

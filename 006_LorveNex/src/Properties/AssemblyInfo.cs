@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the parser (GmcSystem, GmcBlock) directly.
+[assembly: InternalsVisibleTo("Tests")]
