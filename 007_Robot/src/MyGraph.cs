@@ -33,7 +33,12 @@ namespace Robot
 		public PointF joint1 = new PointF(0,0);
 		public PointF joint2 = new PointF(0,0);
 		public PointF joint3 = new PointF(0,0);
-		public PointF endPoint = new PointF(0,0);
+		// Another name for EndPoint, which is what drawEndPoint reads.
+		public PointF endPoint
+		{
+			get{ return new PointF((float)m_EndPoint[0], (float)m_EndPoint[1]); }
+			set{ m_EndPoint = new double[] { value.X, value.Y }; }
+		}
 		public PointF endPoint1 = new PointF(0,0);
 
 		// Robot arm length
@@ -653,7 +658,7 @@ namespace Robot
 							{
 								double radla = 3.1415926535898 * (180 - Arm2NegAngle) / 180;
 								double R2 = Arm2Length * Math.Sin(radla) / Arm3Length;
-								double Degr2 = (180 * R2 / 3.1415926535898);
+								double Degr2 = (180 * Math.Asin(R2) / 3.1415926535898);
 								dRadal = (float)(180 -Arm2NegAngle + Degr2);
 							}
 							if (dRadal >= Arm3NegAngle)
@@ -805,7 +810,7 @@ namespace Robot
 							{
 								double radla = 3.1415926535898 * (180 - Arm2PosAngle) / 180;
 								double __R = Arm2Length * Math.Sin(radla) / Arm3Length;  
-								double Degr = (180 * __R / 3.1415926535898);
+								double Degr = (180 * Math.Asin(__R) / 3.1415926535898);
 								dRadal = (float)(180 -Arm2PosAngle + Degr);
 							}
 							if (dRadal >= Arm3PosAngle)
