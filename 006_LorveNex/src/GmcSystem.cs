@@ -239,9 +239,9 @@ namespace LorveNex
 
         public void SelectCoordinate(int CoordinateNum)
         {
-            // CMD_G54 maps to index 1 and CMD_G59 to 6; any other code falls outside 1..6 and is
-            // ignored.
-            int CoordinateIndex = CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 + 1;
+            // CMD_G54 maps to index 1 and CMD_G59 to 6 (the codes step by 10); any other code falls
+            // outside 1..6 and is ignored.
+            int CoordinateIndex = (CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 + 10) / 10;
             if (CoordinateIndex >= 1 && CoordinateIndex <= 6 && OriginIndex != CoordinateIndex)
             {
                 OriginIndex = CoordinateIndex;
@@ -271,7 +271,7 @@ namespace LorveNex
         /// </summary>
         public void SetCoordinate(int CoordinateNum, bool[] AxisFlog,double[] AxisVaule)
         {
-            int CoordinateIndex = CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 + 1;
+            int CoordinateIndex = (CoordinateNum - (int)_ADVANTECH_GMCODE_CMD_CODE.CMD_G54 + 10) / 10;
             if (CoordinateIndex >= 1 && CoordinateIndex <= 6)
             {
                 for (uint i = 0; i < AXIS_NUM; ++i)
