@@ -17,7 +17,8 @@ namespace LorveNex
             this.StartPosition = FormStartPosition.Manual;
             this.ShowInTaskbar = false;
             this.ClientSize = new Size(420, 340);
-            TextBox text = new TextBox { Name = "tbHelp", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
+            TextBox text = new TextBox { Name = "tbHelp", Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill,
+                Font = new Font(FontFamily.GenericMonospace, 9F) };
             if (FrmGMSystem.Lan == "zh-CN")
                 text.Text = simplified;
             else if (FrmGMSystem.Lan == "zh-TW")

@@ -15,6 +15,7 @@ namespace Host
             switch (mode)
             {
                 case "robot": return RobotMode.Run(args);
+                case "gcode": return GcodeMode.Run(args);
             }
             Console.Error.WriteLine("usage: mono Host.exe ecat|gcode|motion|robot|refobj");
             return 2;

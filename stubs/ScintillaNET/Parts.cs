@@ -94,7 +94,7 @@ namespace ScintillaNET
                 owner.Select(owner.LineStart(owner.Text, value), 0);
                 owner.ScrollToCaret();
                 if (highlight)
-                    owner.HighlightCaretLine();
+                    owner.HighlightCaretLine(true);
             }
         }
 

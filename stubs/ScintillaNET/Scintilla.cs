@@ -2,9 +2,10 @@
 // The real control hosts a native Win32 window that Mono cannot run; this one is a RichTextBox
 // with the members 006 calls. Kept from 2.x: RawText ends with a NUL byte, Lines[i].Text includes
 // the line end while its setter replaces the line up to the line end, the container lexer gets
-// StyleNeeded one line at a time and colours through StartStyling/SetStyling, and the current line
-// can be highlighted. Line ends are kept as "\n" (the RichTextBox counts positions that way); undo
-// and redo keep whole-text snapshots, since Mono's RichTextBox has none.
+// StyleNeeded one line at a time and colours through StartStyling/SetStyling. The highlighted
+// current line shows as that line selected (Mono's RichTextBox draws no background colours).
+// Line ends are kept as "\n" (the RichTextBox counts positions that way); undo and redo keep
+// whole-text snapshots, since Mono's RichTextBox has none.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,10 +22,9 @@ namespace ScintillaNET
         private readonly List<string> undoList = new List<string>();
         private readonly List<string> redoList = new List<string>();
         private string lastText = "";
-        private bool quiet;              // true while styling, highlighting or restoring text
+        private bool quiet;              // true while styling or restoring text
         private int endStyled;           // text before this position is styled
         private int stylingPos;
-        private int highlightStart = -1, highlightLength;
 
         public Scintilla()
         {
@@ -137,7 +137,7 @@ namespace ScintillaNET
             return pos < 0 ? text.Length : pos;
         }
 
-        /// <summary>Runs an edit that is not the user's (styling, highlighting), keeping the
+        /// <summary>Runs an edit that is not the user's (styling), keeping the
         /// selection, the Modified flag and the undo history as they were.</summary>
         private void Quietly(Action action)
         {
@@ -161,7 +161,6 @@ namespace ScintillaNET
             try { Text = text; lastText = Text; }
             finally { quiet = false; }
             endStyled = 0;
-            highlightStart = -1;
             StyleVisible();
             Modified = true;
         }
@@ -201,7 +200,6 @@ namespace ScintillaNET
                         same++;
                     int lineStart = same == 0 ? 0 : text.LastIndexOf('\n', same - 1) + 1;
                     endStyled = Math.Min(endStyled, lineStart);
-                    highlightStart = -1;
                     lastText = text;
                 }
                 StyleVisible();
@@ -230,13 +228,6 @@ namespace ScintillaNET
         {
             base.OnResize(e);
             StyleVisible();
-        }
-
-        protected override void OnSelectionChanged(EventArgs e)
-        {
-            base.OnSelectionChanged(e);
-            if (!quiet && Caret != null && Caret.HighlightCurrentLine)
-                HighlightCaretLine();
         }
 
         internal void RestyleAll()
@@ -273,29 +264,15 @@ namespace ScintillaNET
             StyleVisible();
         }
 
-        /// <summary>Gives the caret's line a yellow background, clearing the line highlighted
-        /// before; with on == false only clears.</summary>
-        internal void HighlightCaretLine(bool on = true)
+        /// <summary>Shows the caret's line as highlighted by selecting it (Mono's RichTextBox
+        /// draws no background colours); with on == false the selection shrinks to the caret.</summary>
+        internal void HighlightCaretLine(bool on)
         {
-            Quietly(delegate
-            {
-                if (highlightStart >= 0 && highlightStart + highlightLength <= TextLength)
-                {
-                    Select(highlightStart, highlightLength);
-                    SelectionBackColor = BackColor;
-                }
-                highlightStart = -1;
-                if (!on)
-                    return;
-                string text = Text;
-                int pos = Math.Min(SelectionStart, text.Length);
-                int start = pos == 0 ? 0 : text.LastIndexOf('\n', pos - 1) + 1;
-                int end = text.IndexOf('\n', start);
-                highlightStart = start;
-                highlightLength = (end < 0 ? text.Length : end) - start;
-                Select(highlightStart, highlightLength);
-                SelectionBackColor = Color.Yellow;
-            });
+            string text = Text;
+            int pos = Math.Min(SelectionStart, text.Length);
+            int start = pos == 0 ? 0 : text.LastIndexOf('\n', pos - 1) + 1;
+            int end = text.IndexOf('\n', start);
+            Select(start, on ? (end < 0 ? text.Length : end) - start : 0);
         }
     }
 }
