@@ -64,14 +64,14 @@ namespace Advantech.MotionComponent
 	        {
 	            // Delegate.Combine returns a new delegate; the field is replaced rather than
 	            // mutated, which is what lets the raise methods read it without the lock.
-	            this.k = (LatchBufDoneEventHandler) Delegate.Combine(this.k, value);
+	            this.m_LatchBufDoneHandler = (LatchBufDoneEventHandler) Delegate.Combine(this.m_LatchBufDoneHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
 	            // Removing a handler that was never added leaves the field unchanged; removing the
 	            // last one sets it back to null.
-	            this.k = (LatchBufDoneEventHandler) Delegate.Remove(this.k, value);
+	            this.m_LatchBufDoneHandler = (LatchBufDoneEventHandler) Delegate.Remove(this.m_LatchBufDoneHandler, value);
 	        }
 	    }
 	
@@ -80,12 +80,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.l = (ErrorStopEventHandler) Delegate.Combine(this.l, value);
+	            this.m_ErrorStopHandler = (ErrorStopEventHandler) Delegate.Combine(this.m_ErrorStopHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.l = (ErrorStopEventHandler) Delegate.Remove(this.l, value);
+	            this.m_ErrorStopHandler = (ErrorStopEventHandler) Delegate.Remove(this.m_ErrorStopHandler, value);
 	        }
 	    }
 	
@@ -94,12 +94,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.r = (MotionDoneEventHandler) Delegate.Combine(this.r, value);
+	            this.m_MotionDoneHandler = (MotionDoneEventHandler) Delegate.Combine(this.m_MotionDoneHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.r = (MotionDoneEventHandler) Delegate.Remove(this.r, value);
+	            this.m_MotionDoneHandler = (MotionDoneEventHandler) Delegate.Remove(this.m_MotionDoneHandler, value);
 	        }
 	    }
 	
@@ -108,12 +108,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.q = (PositionCompareEventHandler) Delegate.Combine(this.q, value);
+	            this.m_PositionCompareHandler = (PositionCompareEventHandler) Delegate.Combine(this.m_PositionCompareHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.q = (PositionCompareEventHandler) Delegate.Remove(this.q, value);
+	            this.m_PositionCompareHandler = (PositionCompareEventHandler) Delegate.Remove(this.m_PositionCompareHandler, value);
 	        }
 	    }
 	
@@ -122,12 +122,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.n = (PositionLatchEventHandler) Delegate.Combine(this.n, value);
+	            this.m_PositionLatchHandler = (PositionLatchEventHandler) Delegate.Combine(this.m_PositionLatchHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.n = (PositionLatchEventHandler) Delegate.Remove(this.n, value);
+	            this.m_PositionLatchHandler = (PositionLatchEventHandler) Delegate.Remove(this.m_PositionLatchHandler, value);
 	        }
 	    }
 	
@@ -136,12 +136,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.o = (VelHighEndEventHandler) Delegate.Combine(this.o, value);
+	            this.m_VelHighEndHandler = (VelHighEndEventHandler) Delegate.Combine(this.m_VelHighEndHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.o = (VelHighEndEventHandler) Delegate.Remove(this.o, value);
+	            this.m_VelHighEndHandler = (VelHighEndEventHandler) Delegate.Remove(this.m_VelHighEndHandler, value);
 	        }
 	    }
 	
@@ -150,12 +150,12 @@ namespace Advantech.MotionComponent
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        add
 	        {
-	            this.p = (VelHighStartEventHandler) Delegate.Combine(this.p, value);
+	            this.m_VelHighStartHandler = (VelHighStartEventHandler) Delegate.Combine(this.m_VelHighStartHandler, value);
 	        }
 	        [MethodImpl(MethodImplOptions.Synchronized)]
 	        remove
 	        {
-	            this.p = (VelHighStartEventHandler) Delegate.Remove(this.p, value);
+	            this.m_VelHighStartHandler = (VelHighStartEventHandler) Delegate.Remove(this.m_VelHighStartHandler, value);
 	        }
 	    }
 	
@@ -167,7 +167,7 @@ namespace Advantech.MotionComponent
 	    {
 	        // Copy the field to a local before the null test so a concurrent remove of the last
 	        // handler between the test and the call cannot cause a null invoke.
-	        LatchBufDoneEventHandler latchBufDone = this.k;
+	        LatchBufDoneEventHandler latchBufDone = this.m_LatchBufDoneHandler;
 	        if (latchBufDone != null)
 	        {
 	            // Handlers run on the calling thread, in subscription order; an exception from one
@@ -178,7 +178,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnErrorStop(ErrorStopEventArgs e)
 	    {
-	        ErrorStopEventHandler errorStop = this.l;
+	        ErrorStopEventHandler errorStop = this.m_ErrorStopHandler;
 	        if (errorStop != null)
 	        {
 	            errorStop(this, e);
@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnMotionDone(MotionDoneEventArgs e)
 	    {
-	        MotionDoneEventHandler motionDone = this.r;
+	        MotionDoneEventHandler motionDone = this.m_MotionDoneHandler;
 	        if (motionDone != null)
 	        {
 	            motionDone(this, e);
@@ -196,7 +196,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnPositionCompare(PositionCompareEventArgs e)
 	    {
-	        PositionCompareEventHandler positionCompare = this.q;
+	        PositionCompareEventHandler positionCompare = this.m_PositionCompareHandler;
 	        if (positionCompare != null)
 	        {
 	            positionCompare(this, e);
@@ -205,7 +205,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnPositionLatch(PositionLatchEventArgs e)
 	    {
-	        PositionLatchEventHandler positionLatch = this.n;
+	        PositionLatchEventHandler positionLatch = this.m_PositionLatchHandler;
 	        if (positionLatch != null)
 	        {
 	            positionLatch(this, e);
@@ -214,7 +214,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnVelHighEnd(VelHighEndEventArgs e)
 	    {
-	        VelHighEndEventHandler velHighEnd = this.o;
+	        VelHighEndEventHandler velHighEnd = this.m_VelHighEndHandler;
 	        if (velHighEnd != null)
 	        {
 	            velHighEnd(this, e);
@@ -223,7 +223,7 @@ namespace Advantech.MotionComponent
 	
 	    internal virtual void OnVelHighStart(VelHighStartEventArgs e)
 	    {
-	        VelHighStartEventHandler velHighStart = this.p;
+	        VelHighStartEventHandler velHighStart = this.m_VelHighStartHandler;
 	        if (velHighStart != null)
 	        {
 	            velHighStart(this, e);

@@ -1104,10 +1104,10 @@ namespace Advantech.MotionComponent
 			get
 			{				
 				// Bit 0 of FtPulseInMap means the axis supports a pulse-in mode; without it the
-				// getter returns DISABLED and never queries the card.
+				// getter returns NOT_SUPPORT and never queries the card.
 				if((FtPulseInMap & 0x00000001) <= 0)
 				{
-					return Advantech.Motion.PulseInMode.DISABLED;
+					return Advantech.Motion.PulseInMode.NOT_SUPPORT;
 				}
 				else
 				{
@@ -1166,7 +1166,7 @@ namespace Advantech.MotionComponent
 			// and after the axis is opened when the model default and the card differ.
 			if((this.FtPulseInMap & 0x00000001) <= 0)
 			{
-				this.PulseInMode =Advantech.Motion.PulseInMode.DISABLED;
+				this.PulseInMode =Advantech.Motion.PulseInMode.NOT_SUPPORT;
 			}
 			else
 			{
@@ -1185,7 +1185,7 @@ namespace Advantech.MotionComponent
 			// serialize decisions agree.
 			if((this.FtPulseInMap & 0x00000001) <= 0)
 			{
-				return (this.PulseInMode != Advantech.Motion.PulseInMode.DISABLED);
+				return (this.PulseInMode != Advantech.Motion.PulseInMode.NOT_SUPPORT);
 			}
 			else
 			{
@@ -1205,10 +1205,10 @@ namespace Advantech.MotionComponent
 			get
 			{
 				// Bit 1 of FtPulseInMap gates the logic setting; without it the getter returns
-				// PLUSE_DIR and never queries the card.
+				// NOT_SUPPORT and never queries the card.
 				if((FtPulseInMap & 0x00000002) <= 0)
 				{
-					return Advantech.Motion.PulseInLogic.PLUSE_DIR;
+					return Advantech.Motion.PulseInLogic.NOT_SUPPORT;
 				}
 				else
 				{
@@ -1259,14 +1259,14 @@ namespace Advantech.MotionComponent
 		/// </summary>
 		public void ResetPulseInLogic()
 		{
-			// The default depends on bit 1: PLUSE_DIR when unsupported, AB_PHASE when supported.
+			// The default depends on bit 1: NOT_SUPPORT when unsupported, NO_INV_DIR when supported.
 			if((this.FtPulseInMap & 0x00000002) <= 0)
 			{
-				this.PulseInLogic = Advantech.Motion.PulseInLogic.PLUSE_DIR;
+				this.PulseInLogic = Advantech.Motion.PulseInLogic.NOT_SUPPORT;
 			}
 			else
 			{
-				this.PulseInLogic = Advantech.Motion.PulseInLogic.AB_PHASE;
+				this.PulseInLogic = Advantech.Motion.PulseInLogic.NO_INV_DIR;
 			}
 		}
 
@@ -1281,11 +1281,11 @@ namespace Advantech.MotionComponent
 			// serialize decisions agree.
 			if((this.FtPulseInMap & 0x00000002) <= 0)
 			{
-				return (this.PulseInLogic != Advantech.Motion.PulseInLogic.PLUSE_DIR);
+				return (this.PulseInLogic != Advantech.Motion.PulseInLogic.NOT_SUPPORT);
 			}
 			else
 			{
-				return(this.PulseInLogic != Advantech.Motion.PulseInLogic.AB_PHASE);
+				return(this.PulseInLogic != Advantech.Motion.PulseInLogic.NO_INV_DIR);
 			}
 		}
 		#endregion

@@ -633,19 +633,19 @@ namespace Advantech.MotionComponent
             }
         }
         /// <summary>
-        /// With the ERC enable mode supported, the default is Basic.
+        /// With the ERC enable mode supported, the default is ERC_ON_DISABLE.
         /// </summary>
         public void ResetErcEnableMode()
         {
             if ((FtErcMap & 1u) > 0)
-                ErcEnableMode = ERCModeEnable.Basic;
+                ErcEnableMode = ERCModeEnable.ERC_ON_DISABLE;
             else
                 ErcEnableMode = ERCModeEnable.NotSupport;
         }
         public bool ShouldSerializeErcEnableMode()
         {
             if ((FtErcMap & 1u) > 0)
-                return ErcEnableMode != ERCModeEnable.Basic;
+                return ErcEnableMode != ERCModeEnable.ERC_ON_DISABLE;
             else
                 return ErcEnableMode != ERCModeEnable.NotSupport;
         }
@@ -697,19 +697,19 @@ namespace Advantech.MotionComponent
             }
         }
         /// <summary>
-        /// With the ERC on-time supported, the default is Time_200ms.
+        /// With the ERC on-time supported, the default is ERC_ON_12US.
         /// </summary>
         public void ResetErcOnTime()
         {
             if ((FtErcMap & 4u) > 0)
-                ErcOnTime = ERCOnTime.Time_200ms;
+                ErcOnTime = ERCOnTime.ERC_ON_12US;
             else
                 ErcOnTime = ERCOnTime.NotSupport;
         }
         public bool ShouldSerializeErcOnTime()
         {
             if ((FtErcMap & 4u) > 0)
-                return ErcOnTime != ERCOnTime.Time_200ms;
+                return ErcOnTime != ERCOnTime.ERC_ON_12US;
             else
                 return ErcOnTime != ERCOnTime.NotSupport;
         }

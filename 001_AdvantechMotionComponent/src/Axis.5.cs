@@ -154,21 +154,21 @@ namespace Advantech.MotionComponent
 			}
 		}
 		/// <summary>
-		/// The supported default is URGENT_STOP, and ShouldSerializeSdReact uses the same value.
+		/// The supported default is SD_DEC, and ShouldSerializeSdReact uses the same value.
 		/// </summary>
 		public void ResetSdReact()
 		{
 			if((FtSdMap & (uint)Advantech.Motion.PT_SupportSdSignal.SDREACT)<=0)
 				SdReact = Advantech.Motion.SDReact.NotExist;
 			else
-				SdReact = Advantech.Motion.SDReact.URGENT_STOP;
+				SdReact = Advantech.Motion.SDReact.SD_DEC;
 		}
 
 		public bool ShouldSerializeSdReact()
 		{
 			if((FtSdMap & (uint)Advantech.Motion.PT_SupportSdSignal.SDREACT)>0)
 			{
-				if(SdReact!=Advantech.Motion.SDReact.URGENT_STOP) return true;
+				if(SdReact!=Advantech.Motion.SDReact.SD_DEC) return true;
 				else return false;
 			}
 			else

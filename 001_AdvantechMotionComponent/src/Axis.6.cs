@@ -105,9 +105,9 @@ namespace Advantech.MotionComponent
 			get 
 			{
 				// Bit 2 of FtIN1Map gates the reaction mode; without it the property always reads
-				// IN1_Stop_None.
+				// NOT_SUPPORT.
 				if ((FtIN1Map & (1 << 2))<=0)
-					return Advantech.Motion.IN1StopReact.IN1_Stop_None; 
+					return Advantech.Motion.IN1StopReact.NOT_SUPPORT; 
 
 				if (Handle != IntPtr.Zero)
 				{
@@ -126,9 +126,9 @@ namespace Advantech.MotionComponent
 				if(Handle != IntPtr.Zero)
 				{
 					uint len = 4;
-					// Assigning IN1_Stop_None while open is never sent to the device and leaves
+					// Assigning NOT_SUPPORT while open is never sent to the device and leaves
 					// designValue unchanged, although the cached field already holds it.
-					if (m_IN1StopReact==(uint)IN1StopReact.IN1_Stop_None)
+					if (m_IN1StopReact==(uint)IN1StopReact.NOT_SUPPORT)
 						return;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 636,ref m_IN1StopReact,len); 
 					if (result == (uint)ErrorCode.SUCCESS) 
@@ -157,13 +157,13 @@ namespace Advantech.MotionComponent
 			}
 		}
 		/// <summary>
-		/// Resets to IN1_Stop_None on hardware without the feature bit and to IN1_Stop_Immediately
+		/// Resets to NOT_SUPPORT on hardware without the feature bit and to IN1_Stop_Immediately
 		/// otherwise; this must stay matched with ShouldSerializeIN1StopReact.
 		/// </summary>
 		public void ResetIn1StopReact()
 		{
 			if ((FtIN1Map & (1 << 2))<=0)
-				IN1StopReact=IN1StopReact.IN1_Stop_None; 
+				IN1StopReact=IN1StopReact.NOT_SUPPORT; 
 			else
                 IN1StopReact = IN1StopReact.IN1_Stop_Immediately;
 		}
@@ -175,7 +175,7 @@ namespace Advantech.MotionComponent
 		public bool ShouldSerializeIN1StopReact()
 		{
 			if ((FtIN1Map & (1 << 2))<=0)
-				return (IN1StopReact!=IN1StopReact.IN1_Stop_None);
+				return (IN1StopReact!=IN1StopReact.NOT_SUPPORT);
 			else
                 return (IN1StopReact != IN1StopReact.IN1_Stop_Immediately);
 		}

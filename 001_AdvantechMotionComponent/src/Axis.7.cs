@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Design;
 using System.Drawing.Design;
-using Advantech.Advalue;
 
 namespace Advantech.MotionComponent
 {

@@ -144,7 +144,7 @@ namespace Advantech.MotionComponent
             if ((FtHomeMap & 16) <= 0)
                 this.OrgReact = ORGReact.MOT_ORG_REACT_USELESS;
             else
-                this.OrgReact = ORGReact.MOT_ORG_REACT_LOW_HIGH;
+                this.OrgReact = ORGReact.ORG_DEC_TO_STOP;
             return;
         }
         public bool ShouldSerializeOrgReact()
@@ -152,7 +152,7 @@ namespace Advantech.MotionComponent
             if ((FtHomeMap & 16) <= 0)
                 return this.OrgReact != ORGReact.MOT_ORG_REACT_USELESS;
             else
-                return this.OrgReact != ORGReact.MOT_ORG_REACT_LOW_HIGH;
+                return this.OrgReact != ORGReact.ORG_DEC_TO_STOP;
         }
 
         [Category("Home"), Description("Sets the active logic for EZ signal.")]
@@ -668,14 +668,14 @@ namespace Advantech.MotionComponent
             }
         }
         /// <summary>
-        /// When supported, the default is COMMAND.
+        /// When supported, the default is EXT_SIGNAL_FROM_AXIS_0.
         /// </summary>
         public void ResetExtMasterSrc()
         {
             if ((FtExtDriveMap & 1) <= 0)
                 this.ExtMasterSrc = ExtMasterSrc.MOT_EXTSRC_USELESS;
             else
-                this.ExtMasterSrc = ExtMasterSrc.MOT_EXTSRC_COMMAND;
+                this.ExtMasterSrc = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
             return;
         }
         public bool ShouldSerializeExtMasterSrc()
@@ -683,7 +683,7 @@ namespace Advantech.MotionComponent
             if ((FtExtDriveMap & 1) <= 0)
                 return this.ExtMasterSrc != ExtMasterSrc.MOT_EXTSRC_USELESS;
             else
-                return this.ExtMasterSrc != ExtMasterSrc.MOT_EXTSRC_COMMAND;
+                return this.ExtMasterSrc != ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
         }
         [Category("External Drive"),
         Description("The number of output driving pulses when an active edge of input pulse is accept in Hand Wheel mode. Range is from 1 to 10,000 other values are invalid."),

@@ -439,12 +439,12 @@ namespace Advantech.MotionComponent
         /// </summary>
         public void ResetLatchBufAxisID()
         {
-            // The reset value is Command when the capability is present.
+            // The reset value is LATCH_BUF_AX0 when the capability is present.
             // ShouldSerializeLatchBufAxisID must use the same value.
             if ((FtLatchMap & 0x40) <= 0)
                 this.LatchBufAxisID = LatchBufAxisID.NA;
             else
-                this.LatchBufAxisID = LatchBufAxisID.Command;
+                this.LatchBufAxisID = LatchBufAxisID.LATCH_BUF_AX0;
         }
         /// <summary>
         /// Determine if any new value will be applied to property  LatchBufAxisID of Axis component.
@@ -455,7 +455,7 @@ namespace Advantech.MotionComponent
             if ((FtLatchMap & 0x40) <= 0)
                 return LatchBufAxisID != LatchBufAxisID.NA;
             else
-                return LatchBufAxisID != LatchBufAxisID.Command;
+                return LatchBufAxisID != LatchBufAxisID.LATCH_BUF_AX0;
         }
 
         /// <summary>
@@ -601,12 +601,12 @@ namespace Advantech.MotionComponent
         {
             //ExtPulseInMode propety set to ExtPulseInMode.NA when:
             //1. no cap 
-            //Property set to ExtPulseInMode.Singal2AB when:
+            //Property set to ExtPulseInMode.AB_4X when:
             //1. have cap
             if ((FtExtDriveMap & 0x8) <= 0)
                 this.ExtPulseInMode = ExtPulseInMode.NA;
             else
-                this.ExtPulseInMode = ExtPulseInMode.Singal2AB;
+                this.ExtPulseInMode = ExtPulseInMode.AB_4X;
         }
         /// <summary>
         /// Determine if any new value will be applied to property  ExtPulseInMode of Axis component.
@@ -619,7 +619,7 @@ namespace Advantech.MotionComponent
                 return ExtPulseInMode != ExtPulseInMode.NA;
             else
             //Cap exist
-                return ExtPulseInMode != ExtPulseInMode.Singal2AB;
+                return ExtPulseInMode != ExtPulseInMode.AB_4X;
         }
         #endregion
 
@@ -963,12 +963,12 @@ namespace Advantech.MotionComponent
         /// </summary>
         public void ResetCamDOMode()
         {
-            // The reset value is DoubleRange when the capability exists, matching
+            // The reset value is CamDOByPosition when the capability exists, matching
             // ShouldSerializeCamDOMode.
             if ((FtCamDOMap & 0x20) <= 0)
                 this.CamDOMode = CamDOMode.NA;
             else
-                this.CamDOMode = CamDOMode.DoubleRange;
+                this.CamDOMode = CamDOMode.CamDOByPosition;
         }
         /// <summary>
         /// Determine if any new value will be applied to property  CamDOMode of Axis component.
@@ -979,7 +979,7 @@ namespace Advantech.MotionComponent
             if ((FtCamDOMap & 0x20) <= 0)
                 return CamDOMode != CamDOMode.NA;
             else
-                return CamDOMode != CamDOMode.DoubleRange;
+                return CamDOMode != CamDOMode.CamDOByPosition;
         }
         #endregion
     }

@@ -14,7 +14,6 @@ namespace Advantech.MotionComponent
     /// </summary>
     public partial class AxisPropertiesEditor : Form, IMessageFilter
     {
-		protected Advantech.Motion.Axis m_Axis;
 
 		#region private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
 		/// <summary>
@@ -286,7 +285,7 @@ namespace Advantech.MotionComponent
 					} 
 					else
 					{
-						dr[1] = PulseInMode.Mode16;
+						dr[1] = PulseInMode.AB_4X;
 					}
 
 					DT.Rows.Add(dr);
@@ -314,7 +313,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = PulseInSource.CmdType_AB;
+						dr[1] = PulseInSource.EXTERNAL_FEEBACK;
 					}
 
 					DT.Rows.Add(dr);
@@ -328,7 +327,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = PulseInMaxFreq.MaxFreq20K;
+						dr[1] = PulseInMaxFreq.ENC_1MHZ;
 					}
 
 					DT.Rows.Add(dr);					
@@ -348,15 +347,15 @@ namespace Advantech.MotionComponent
 					if(m_Axis != null && m_Axis.MotionDevice != null)
 					{
 						// Mode values of 64 and above are not shown as they are. The row displays
-						// X1_4QTypeA_Bi_directionUP in their place.
+						// O_CW_CCW in their place.
 						if((int)m_Axis.PulseOutMode < 64)
 							dr[1] = m_Axis.PulseOutMode;
 						else
-							dr[1] = PulseOutMode.X1_4QTypeA_Bi_directionUP;
+							dr[1] = PulseOutMode.O_CW_CCW;
 					}
 					else
 					{
-						dr[1] = PulseOutMode.Dir_PWM;
+						dr[1] = PulseOutMode.O_CW_CCW;
 					}
 
 					// The loop below counts how many times the mode value can be halved before it
@@ -386,7 +385,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						// With no device, image 5 is shown next to the Dir_PWM default. This is
+						// With no device, image 5 is shown next to the O_CW_CCW default. This is
 						// the same index that mode 32 produces.
 						this.pictureBox1.Image = this.imageList_Pic.Images[5];
 					}
@@ -499,7 +498,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = ERCOnTime.Disable;
+						dr[1] = ERCOnTime.ERC_ON_12US;
 					}
 
 					DT.Rows.Add(dr);
@@ -513,7 +512,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = ERCOffTime.Disable;
+						dr[1] = ERCOffTime.ERC_OFF_0US;
 					}
 
 					DT.Rows.Add(dr);
@@ -939,7 +938,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = HomeExSwitchMode.LMT;
+						dr[1] = HomeExSwitchMode.EdgeOn;
 					}
 
 					DT.Rows.Add(dr);
@@ -967,7 +966,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = ORGReact.Disable;
+						dr[1] = ORGReact.ORG_DEC_TO_STOP;
 					}
 
 					DT.Rows.Add(dr);
@@ -1140,7 +1139,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = ExtMasterSrc.Command;
+						dr[1] = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
 					}
 
 					DT.Rows.Add(dr);
@@ -1290,7 +1289,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = CmpMethod.Compare;
+						dr[1] = CmpMethod.MTD_GREATER_POSITION;
 					}
 
 					DT.Rows.Add(dr);
@@ -1332,7 +1331,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = CmpPulseWidth.LT125us;
+						dr[1] = CmpPulseWidth.CP_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1440,7 +1439,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = LatchBufSource.GeneralBuffer;
+						dr[1] = LatchBufSource.SRC_COMMAND_POSITION;
 					}
 
 					DT.Rows.Add(dr);
@@ -1529,7 +1528,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = CamDOMode.Linear_One_Dir;
+						dr[1] = CamDOMode.CamDOByPosition;
 					}
 
 					DT.Rows.Add(dr);
@@ -1591,8 +1590,8 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						// The simulated start source defaults to ComparatorOutput.
-						dr[1] = SimStartSource.ComparatorOutput;
+						// The simulated start source defaults to SIM_DISABLE.
+						dr[1] = SimStartSource.SIM_DISABLE;
 					}
 
 					DT.Rows.Add(dr);					
@@ -1789,7 +1788,7 @@ namespace Advantech.MotionComponent
 				#endregion
 
 				#region DI Filter
-				// Every input filter defaults to DIFilterTime.Disable when no device is attached.
+				// Every input filter defaults to DIFilterTime.DI_FILTER_5us when no device is attached.
 				// The live values are read one by one for each input line.
 				case "DI Filter":
 					dr = DT.NewRow();
@@ -1801,7 +1800,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1815,7 +1814,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1829,7 +1828,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1843,7 +1842,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1857,7 +1856,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1871,7 +1870,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1885,7 +1884,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);
@@ -1899,7 +1898,7 @@ namespace Advantech.MotionComponent
 					}
 					else
 					{
-						dr[1] = DIFilterTime.Disable;
+						dr[1] = DIFilterTime.DI_FILTER_5us;
 					}
 
 					DT.Rows.Add(dr);					

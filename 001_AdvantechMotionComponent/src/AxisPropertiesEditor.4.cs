@@ -109,53 +109,51 @@ namespace Advantech.MotionComponent
                             break;
                         case "PhyID":
                             // PhyID offers the fixed choices 0 to 31 as decimal text, with no
-                            // Default entry.
+                            // NOT_SUPPORT entry.
                             for (UInt32 i = 0; i < 32; i++)
                             {
                                 cmb_Temp.Items.Add(String.Format("{0:d}", i));
                             }
                             break;
                         case "Pulse In Mode":
-                            // The enum lists follow one pattern. They run from the first named
-                            // member up to Max, with Max excluded, and then append Default
-                            // separately. A new member placed before Max is picked up
-                            // automatically. Default is listed exactly once, as long as its value
-                            // lies outside that range.
-                            for (UInt32 i = (UInt32)PulseInMode.CW_CCW_X1; i < (UInt32)PulseInMode.Max; i++)
+                            // The enum lists follow one pattern. They run from 0 up to
+                            // NOT_SUPPORT, with NOT_SUPPORT excluded, and then append NOT_SUPPORT
+                            // separately, which the setters never send to the card.
+                            for (UInt32 i = 0; i < (UInt32)PulseInMode.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((PulseInMode)i);
                             }
-                            cmb_Temp.Items.Add(PulseInMode.Default);
+                            cmb_Temp.Items.Add(PulseInMode.NOT_SUPPORT);
                             break;
                         case "Pulse In Logic":
-                            for (UInt32 i = (UInt32)PulseInLogic.Positive; i < (UInt32)PulseInLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)PulseInLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((PulseInLogic)i);
                             }
-                            cmb_Temp.Items.Add(PulseInLogic.Default);
+                            cmb_Temp.Items.Add(PulseInLogic.NOT_SUPPORT);
                             break;
                         case "Pulse In Source":
-                            for (UInt32 i = (UInt32)PulseInSource.ExPP_ExNP_Fixed; i < (UInt32)PulseInSource.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)PulseInSource.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((PulseInSource)i);
                             }
-                            cmb_Temp.Items.Add(PulseInSource.Default);
+                            cmb_Temp.Items.Add(PulseInSource.NOT_SUPPORT);
                             break;
                         case "Pulse In Max Frequency":
-                            for (UInt32 i = (UInt32)PulseInMaxFreq.MHz_1; i < (UInt32)PulseInMaxFreq.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)PulseInMaxFreq.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((PulseInMaxFreq)i);
                             }
-                            cmb_Temp.Items.Add(PulseInMaxFreq.Default);
+                            cmb_Temp.Items.Add(PulseInMaxFreq.NOT_SUPPORT);
                             break;
 
                         case "Pulse Out Mode":
                             // Pulse Out Mode values are single-bit flags. Each bit i that is set
                             // in FtPulseOutModeMap offers the value 2^i. For example, a map of 0x5
                             // has bits 0 and 2 set, so the values 1 and 4 are listed. The loop
-                            // runs only up to PulseOutMode.Max, so any mask bits at or above Max
-                            // are ignored.
-                            for (UInt32 i = 0; i < (UInt32)PulseOutMode.Max; i++)
+                            // runs only up to the bit of PulseOutMode.NOT_SUPPORT, so any mask bits
+                            // at or above it are ignored.
+                            for (UInt32 i = 0; i < (UInt32)System.Math.Log((double)PulseOutMode.NOT_SUPPORT, 2); i++)
                             {
                                 if (((m_Axis.FtPulseOutModeMap >> (Int32)i) & 1) == 1)
                                 {
@@ -164,343 +162,341 @@ namespace Advantech.MotionComponent
                                     cmb_Temp.Items.Add((PulseOutMode)(UInt32)(System.Math.Pow(2, i)));
                                 }
                             }
-                            cmb_Temp.Items.Add(PulseOutMode.Default);
+                            cmb_Temp.Items.Add(PulseOutMode.NOT_SUPPORT);
                             break;
                         case "Alarm Logic":
-                            for (UInt32 i = (UInt32)AlarmLogic.Negative; i < (UInt32)AlarmLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)AlarmLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((AlarmLogic)i);
                             }
-                            cmb_Temp.Items.Add(AlarmLogic.Default);
+                            cmb_Temp.Items.Add(AlarmLogic.NOT_SUPPORT);
                             break;
                         case "Alarm Enable":
-                            for (UInt32 i = (UInt32)AlarmEnable.Disable; i < (UInt32)AlarmEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)AlarmEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((AlarmEnable)i);
                             }
-                            cmb_Temp.Items.Add(AlarmEnable.Default);
+                            cmb_Temp.Items.Add(AlarmEnable.NOT_SUPPORT);
                             break;
                         case "Alarm React":
-                            for (UInt32 i = (UInt32)AlarmReact.Immediate; i < (UInt32)AlarmReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)AlarmReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((AlarmReact)i);
                             }
-                            cmb_Temp.Items.Add(AlarmReact.Default);
+                            cmb_Temp.Items.Add(AlarmReact.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Logic":
-                            for (UInt32 i = (UInt32)IN1StopLogic.Negative; i < (UInt32)IN1StopLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN1StopLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN1StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(IN1StopLogic.Default);
+                            cmb_Temp.Items.Add(IN1StopLogic.NOT_SUPPORT);
                             break;
                         case "IN1 Stop Enable":
-                            for (UInt32 i = (UInt32)IN1StopEnable.Disable; i < (UInt32)IN1StopEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN1StopEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN1StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(IN1StopEnable.Default);
+                            cmb_Temp.Items.Add(IN1StopEnable.NOT_SUPPORT);
                             break;
                         case "IN1 Stop React":
-                            for (UInt32 i = (UInt32)IN1StopReact.Immediate; i < (UInt32)IN1StopReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN1StopReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN1StopReact)i);
                             }
-                            cmb_Temp.Items.Add(IN1StopReact.Default);
+                            cmb_Temp.Items.Add(IN1StopReact.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Logic":
-                            for (UInt32 i = (UInt32)IN2StopLogic.Negative; i < (UInt32)IN2StopLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN2StopLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN2StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(IN2StopLogic.Default);
+                            cmb_Temp.Items.Add(IN2StopLogic.NOT_SUPPORT);
                             break;
                         case "IN2 Stop Enable":
-                            for (UInt32 i = (UInt32)IN2StopEnable.Disable; i < (UInt32)IN2StopEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN2StopEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN2StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(IN2StopEnable.Default);
+                            cmb_Temp.Items.Add(IN2StopEnable.NOT_SUPPORT);
                             break;
                         case "IN2 Stop React":
-                            for (UInt32 i = (UInt32)IN2StopReact.Immediate; i < (UInt32)IN2StopReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN2StopReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN2StopReact)i);
                             }
-                            cmb_Temp.Items.Add(IN2StopReact.Default);
+                            cmb_Temp.Items.Add(IN2StopReact.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Logic":
-                            for (UInt32 i = (UInt32)IN4StopLogic.Negative; i < (UInt32)IN4StopLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN4StopLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN4StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(IN4StopLogic.Default);
+                            cmb_Temp.Items.Add(IN4StopLogic.NOT_SUPPORT);
                             break;
                         case "IN4 Stop Enable":
-                            for (UInt32 i = (UInt32)IN4StopEnable.Disable; i < (UInt32)IN4StopEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN4StopEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN4StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(IN4StopEnable.Default);
+                            cmb_Temp.Items.Add(IN4StopEnable.NOT_SUPPORT);
                             break;
                         case "IN4 Stop React":
-                            for (UInt32 i = (UInt32)IN4StopReact.Immediate; i < (UInt32)IN4StopReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN4StopReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN4StopReact)i);
                             }
-                            cmb_Temp.Items.Add(IN4StopReact.Default);
+                            cmb_Temp.Items.Add(IN4StopReact.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Logic":
-                            for (UInt32 i = (UInt32)IN5StopLogic.Negative; i < (UInt32)IN5StopLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN5StopLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN5StopLogic)i);
                             }
-                            cmb_Temp.Items.Add(IN5StopLogic.Default);
+                            cmb_Temp.Items.Add(IN5StopLogic.NOT_SUPPORT);
                             break;
                         case "IN5 Stop Enable":
-                            for (UInt32 i = (UInt32)IN5StopEnable.Disable; i < (UInt32)IN5StopEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN5StopEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN5StopEnable)i);
                             }
-                            cmb_Temp.Items.Add(IN5StopEnable.Default);
+                            cmb_Temp.Items.Add(IN5StopEnable.NOT_SUPPORT);
                             break;
                         case "IN5 Stop React":
-                            for (UInt32 i = (UInt32)IN5StopReact.Immediate; i < (UInt32)IN5StopReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)IN5StopReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((IN5StopReact)i);
                             }
-                            cmb_Temp.Items.Add(IN5StopReact.Default);
+                            cmb_Temp.Items.Add(IN5StopReact.NOT_SUPPORT);
                             break;
                         case "Inp Enable":
 
-                            for (UInt32 i = (UInt32)InPositionEnable.Disable; i < (UInt32)InPositionEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)InPositionEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((InPositionEnable)i);
                             }
-                            cmb_Temp.Items.Add(InPositionEnable.Default);
+                            cmb_Temp.Items.Add(InPositionEnable.NOT_SUPPORT);
                             break;
                         case "Inp Logic":
 
-                            for (UInt32 i = (UInt32)InPositionLogic.Positive; i < (UInt32)InPositionLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)InPositionLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((InPositionLogic)i);
                             }
-                            cmb_Temp.Items.Add(InPositionLogic.Default);
+                            cmb_Temp.Items.Add(InPositionLogic.NOT_SUPPORT);
                             break;
                         case "Erc Logic":
-                            for (UInt32 i = (UInt32)ERCLogic.Negative; i < (UInt32)ERCLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ERCLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ERCLogic)i);
                             }
-                            cmb_Temp.Items.Add(ERCLogic.Default);
+                            cmb_Temp.Items.Add(ERCLogic.NOT_SUPPORT);
                             break;
                         case "Erc On Time":
-                            for (UInt32 i = (UInt32)ERCOnTime.ms_1; i < (UInt32)ERCOnTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ERCOnTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ERCOnTime)i);
                             }
-                            cmb_Temp.Items.Add(ERCOnTime.Default);
+                            cmb_Temp.Items.Add(ERCOnTime.NOT_SUPPORT);
                             break;
                         case "Erc Off Time":
-                            for (UInt32 i = (UInt32)ERCOffTime.ms_0; i < (UInt32)ERCOffTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ERCOffTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ERCOffTime)i);
                             }
-                            cmb_Temp.Items.Add(ERCOffTime.Default);
+                            cmb_Temp.Items.Add(ERCOffTime.NOT_SUPPORT);
                             break;
                         case "Erc Enable Mode":
-                            // Off_On_Off_On is always offered, whatever FtErcEnableModeMap holds.
+                            // ERC_ON_DISABLE is always offered, whatever FtErcEnableModeMap holds.
                             // The masked entries below are added after it.
-                            cmb_Temp.Items.Add(ERCModeEnable.Off_On_Off_On);
-                            for (UInt32 i = (UInt32)ERCModeEnable.Off_On_Off; i < (UInt32)ERCModeEnable.Max; i++)
+                            cmb_Temp.Items.Add(ERCModeEnable.ERC_ON_DISABLE);
+                            for (UInt32 i = 0; i < (UInt32)ERCModeEnable.ERC_ON_HOME_MIO; i++)
                             {
                                 if (((m_Axis.FtErcEnableModeMap >> (Int32)i) & 1) == 1)
                                 {
                                     // Bit i of FtErcEnableModeMap selects enum value i + 1, not i.
-                                    // For example, with bit 2 set, the value 3 is added. Unlike
-                                    // the other masked lists, the loop starts at Off_On_Off's
-                                    // value rather than 0, so the bits below that start are never
-                                    // examined.
+                                    // For example, with bit 2 set, the value 3 is added. Only
+                                    // bits 0 to 2 are examined.
                                     cmb_Temp.Items.Add((ERCModeEnable)(i + 1));
                                 }
                             }
-                            cmb_Temp.Items.Add(ERCModeEnable.Default);
+                            cmb_Temp.Items.Add(ERCModeEnable.NOT_SUPPORT);
                             break;
                         case "Sd Enable":
-                            for (UInt32 i = (UInt32)SDEnable.Disable; i < (UInt32)SDEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SDEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SDEnable)i);
                             }
-                            cmb_Temp.Items.Add(SDEnable.Default);
+                            cmb_Temp.Items.Add(SDEnable.NOT_SUPPORT);
                             break;
                         case "Sd Logic":
-                            for (UInt32 i = (UInt32)SDLogic.Negative; i < (UInt32)SDLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SDLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SDLogic)i);
                             }
-                            cmb_Temp.Items.Add(SDLogic.Default);
+                            cmb_Temp.Items.Add(SDLogic.NOT_SUPPORT);
                             break;
                         case "Sd React":
-                            for (UInt32 i = (UInt32)SDReact.Immediate; i < (UInt32)SDReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SDReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SDReact)i);
                             }
-                            cmb_Temp.Items.Add(SDReact.Default);
+                            cmb_Temp.Items.Add(SDReact.NOT_SUPPORT);
                             break;
                         case "Sd Latch":
-                            for (UInt32 i = (UInt32)SDLatch.Disable; i < (UInt32)SDLatch.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SDLatch.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SDLatch)i);
                             }
-                            cmb_Temp.Items.Add(SDLatch.Default);
+                            cmb_Temp.Items.Add(SDLatch.NOT_SUPPORT);
                             break;
                         case "HLMT React":
-                            for (UInt32 i = (UInt32)HLmtReact.Immediate; i < (UInt32)HLmtReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(HLmtReact.Default);
+                            cmb_Temp.Items.Add(HLmtReact.NOT_SUPPORT);
                             break;
                         case "HLMT Logic":
-                            for (UInt32 i = (UInt32)HLmtLogic.Negative; i < (UInt32)HLmtLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtLogic)i);
                             }
-                            cmb_Temp.Items.Add(HLmtLogic.Default);
+                            cmb_Temp.Items.Add(HLmtLogic.NOT_SUPPORT);
                             break;
                         case "HLMT Enable":
-                            for (UInt32 i = (UInt32)HLmtEnable.Disable; i < (UInt32)HLmtEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(HLmtEnable.Default);
+                            cmb_Temp.Items.Add(HLmtEnable.NOT_SUPPORT);
                             break;
                         // HLMT+ Enable and HLMT- Enable share the HLmtEnable enum with HLMT
                         // Enable, so all three offer identical lists.
                         case "HLMT+ Enable":
-                            for (UInt32 i = (UInt32)HLmtEnable.Disable; i < (UInt32)HLmtEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(HLmtEnable.Default);
+                            cmb_Temp.Items.Add(HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Enable":
-                            for (UInt32 i = (UInt32)HLmtEnable.Disable; i < (UInt32)HLmtEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(HLmtEnable.Default);
+                            cmb_Temp.Items.Add(HLmtEnable.NOT_SUPPORT);
                             break;
                         case "HLMT- Tolerance Enable":
-                            for (UInt32 i = (UInt32)HLmtToleranceEnable.Disable; i < (UInt32)HLmtToleranceEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtToleranceEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(HLmtToleranceEnable.Default);
+                            cmb_Temp.Items.Add(HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         // Both hardware-limit tolerance enables share HLmtToleranceEnable.
                         case "HLMT+ Tolerance Enable":
-                            for (UInt32 i = (UInt32)HLmtToleranceEnable.Disable; i < (UInt32)HLmtToleranceEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HLmtToleranceEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(HLmtToleranceEnable.Default);
+                            cmb_Temp.Items.Add(HLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT Mel Enable":
-                            for (UInt32 i = (UInt32)SwLmtEnable.Disable; i < (UInt32)SwLmtEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtEnable.Default);
+                            cmb_Temp.Items.Add(SwLmtEnable.NOT_SUPPORT);
                             break;
                         // Both soft-limit enables share SwLmtEnable.
                         case "SLMT Pel Enable":
-                            for (UInt32 i = (UInt32)SwLmtEnable.Disable; i < (UInt32)SwLmtEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtEnable)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtEnable.Default);
+                            cmb_Temp.Items.Add(SwLmtEnable.NOT_SUPPORT);
                             break;
                         case "SLMT- Tolerance Enable":
-                            for (UInt32 i = (UInt32)SwLmtToleranceEnable.Disable; i < (UInt32)SwLmtToleranceEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtToleranceEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtToleranceEnable.Default);
+                            cmb_Temp.Items.Add(SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMT+ Tolerance Enable":
-                            for (UInt32 i = (UInt32)SwLmtToleranceEnable.Disable; i < (UInt32)SwLmtToleranceEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtToleranceEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtToleranceEnable)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtToleranceEnable.Default);
+                            cmb_Temp.Items.Add(SwLmtToleranceEnable.NOT_SUPPORT);
                             break;
                         case "SLMTP React":
-                            for (UInt32 i = (UInt32)SwLmtReact.Immediate; i < (UInt32)SwLmtReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtReact.Default);
+                            cmb_Temp.Items.Add(SwLmtReact.NOT_SUPPORT);
                             break;
                         // Both soft-limit react rows share SwLmtReact.
                         case "SLMTN React":
-                            for (UInt32 i = (UInt32)SwLmtReact.Immediate; i < (UInt32)SwLmtReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)SwLmtReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((SwLmtReact)i);
                             }
-                            cmb_Temp.Items.Add(SwLmtReact.Default);
+                            cmb_Temp.Items.Add(SwLmtReact.NOT_SUPPORT);
                             break;
                         case "Home Ex Switch Mode":
-                            for (UInt32 i = (UInt32)HomeExSwitchMode.Pel; i < (UInt32)HomeExSwitchMode.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HomeExSwitchMode.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HomeExSwitchMode)i);
                             }
-                            cmb_Temp.Items.Add(HomeExSwitchMode.Default);
+                            cmb_Temp.Items.Add(HomeExSwitchMode.NOT_SUPPORT);
                             break;
                         case "ORG Logic":
-                            for (UInt32 i = (UInt32)ORGLogic.Negative; i < (UInt32)ORGLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ORGLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ORGLogic)i);
                             }
-                            cmb_Temp.Items.Add(ORGLogic.Default);
+                            cmb_Temp.Items.Add(ORGLogic.NOT_SUPPORT);
                             break;
                         case "ORG React":
-                            for (UInt32 i = (UInt32)ORGReact.Immediate; i < (UInt32)ORGReact.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ORGReact.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ORGReact)i);
                             }
-                            cmb_Temp.Items.Add(ORGReact.Default);
+                            cmb_Temp.Items.Add(ORGReact.NOT_SUPPORT);
                             break;
                         case "EZ Logic":
-                            for (UInt32 i = (UInt32)EZLogic.Negative; i < (UInt32)EZLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)EZLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((EZLogic)i);
                             }
-                            cmb_Temp.Items.Add(EZLogic.Default);
+                            cmb_Temp.Items.Add(EZLogic.NOT_SUPPORT);
                             break;
                         case "Home Reset Enable":
-                            for (UInt32 i = (UInt32)HomeReset.Disable; i < (UInt32)HomeReset.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)HomeReset.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((HomeReset)i);
                             }
-                            cmb_Temp.Items.Add(HomeReset.Default);
+                            cmb_Temp.Items.Add(HomeReset.NOT_SUPPORT);
                             break;
                         case "Backlash Enable":
-                            for (UInt32 i = (UInt32)BacklashEnable.Disable; i < (UInt32)BacklashEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)BacklashEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((BacklashEnable)i);
                             }
-                            cmb_Temp.Items.Add(BacklashEnable.Default);
+                            cmb_Temp.Items.Add(BacklashEnable.NOT_SUPPORT);
                             break;
                         case "Vibration Enable":
-                            for (UInt32 i = (UInt32)VIBRAEnable.Disable; i < (UInt32)VIBRAEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)VIBRAEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((VIBRAEnable)i);
                             }
-                            cmb_Temp.Items.Add(VIBRAEnable.Default);
+                            cmb_Temp.Items.Add(VIBRAEnable.NOT_SUPPORT);
                             break;
                         case "Ext Master Src":
-                            for (UInt32 i = (UInt32)ExtMasterSrc.Index0; i < (UInt32)ExtMasterSrc.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ExtMasterSrc.NOT_SUPPORT; i++)
                             {
                                 // Here bit i of FtExtMasterSrcMap maps directly to enum value i,
                                 // with no shift or power of two. This differs from both the Pulse
@@ -510,158 +506,158 @@ namespace Advantech.MotionComponent
                                     cmb_Temp.Items.Add((ExtMasterSrc)i);
                                 }
                             }
-                            cmb_Temp.Items.Add(ExtMasterSrc.Default);
+                            cmb_Temp.Items.Add(ExtMasterSrc.NOT_SUPPORT);
                             break;
                         case "Ext Sel Enable":
-                            for (UInt32 i = (UInt32)ExtSelEnable.Disable; i < (UInt32)ExtSelEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ExtSelEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ExtSelEnable)i);
                             }
-                            cmb_Temp.Items.Add(ExtSelEnable.Default);
+                            cmb_Temp.Items.Add(ExtSelEnable.NOT_SUPPORT);
                             break;
                         case "Ext Pulse In Mode":
-                            for (UInt32 i = (UInt32)ExtPulseInMode.CW_CCW_X1; i < (UInt32)ExtPulseInMode.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)ExtPulseInMode.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((ExtPulseInMode)i);
                             }
-                            cmb_Temp.Items.Add(ExtPulseInMode.Default);
+                            cmb_Temp.Items.Add(ExtPulseInMode.NOT_SUPPORT);
                             break;
                         case "AuxOut Enable":
-                            for (UInt32 i = (UInt32)AuxOutEnable.Disable; i < (UInt32)AuxOutEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)AuxOutEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((AuxOutEnable)i);
                             }
-                            cmb_Temp.Items.Add(AuxOutEnable.Default);
+                            cmb_Temp.Items.Add(AuxOutEnable.NOT_SUPPORT);
                             break;
                         case "GenDo Enable":
-                            for (UInt32 i = (UInt32)GenDoEnable.PWM; i < (UInt32)GenDoEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)GenDoEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((GenDoEnable)i);
                             }
-                            cmb_Temp.Items.Add(GenDoEnable.Default);
+                            cmb_Temp.Items.Add(GenDoEnable.NOT_SUPPORT);
                             break;
                         case "Compare Source":
-                            for (UInt32 i = (UInt32)CmpSource.RegCmd; i < (UInt32)CmpSource.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpSource.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpSource)i);
                             }
-                            cmb_Temp.Items.Add(CmpSource.Default);
+                            cmb_Temp.Items.Add(CmpSource.NOT_SUPPORT);
                             break;
                         case "Compare Method":
-                            for (UInt32 i = (UInt32)CmpMethod.LinearF; i < (UInt32)CmpMethod.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpMethod.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpMethod)i);
                             }
-                            cmb_Temp.Items.Add(CmpMethod.Default);
+                            cmb_Temp.Items.Add(CmpMethod.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Mode":
-                            for (UInt32 i = (UInt32)CmpPulseMode.Level; i < (UInt32)CmpPulseMode.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpPulseMode.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpPulseMode)i);
                             }
 
-                            cmb_Temp.Items.Add(CmpPulseMode.Default);
+                            cmb_Temp.Items.Add(CmpPulseMode.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Logic":
-                            for (UInt32 i = (UInt32)CmpPulseLogic.Negative; i < (UInt32)CmpPulseLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpPulseLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpPulseLogic)i);
                             }
-                            cmb_Temp.Items.Add(CmpPulseLogic.Default);
+                            cmb_Temp.Items.Add(CmpPulseLogic.NOT_SUPPORT);
                             break;
                         case "Compare Pulse Width":
-                            for (UInt32 i = (UInt32)CmpPulseWidth.us_500; i < (UInt32)CmpPulseWidth.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpPulseWidth.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpPulseWidth)i);
                             }
-                            cmb_Temp.Items.Add(CmpPulseWidth.Default);
+                            cmb_Temp.Items.Add(CmpPulseWidth.NOT_SUPPORT);
                             break;
                         case "Compare Enable":
-                            for (UInt32 i = (UInt32)CmpEnable.Disable; i < (UInt32)CmpEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CmpEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CmpEnable)i);
                             }
-                            cmb_Temp.Items.Add(CmpEnable.Default);
+                            cmb_Temp.Items.Add(CmpEnable.NOT_SUPPORT);
                             break;
                         case "Latch Enable":
-                            for (UInt32 i = (UInt32)LatchEnable.Disable; i < (UInt32)LatchEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)LatchEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((LatchEnable)i);
                             }
-                            cmb_Temp.Items.Add(LatchEnable.Default);
+                            cmb_Temp.Items.Add(LatchEnable.NOT_SUPPORT);
                             break;
                         case "Latch Logic":
-                            for (UInt32 i = (UInt32)LatchLogic.Negative; i < (UInt32)LatchLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)LatchLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((LatchLogic)i);
                             }
-                            cmb_Temp.Items.Add(LatchLogic.Default);
+                            cmb_Temp.Items.Add(LatchLogic.NOT_SUPPORT);
                             break;
                         case "Latch Buf Enable":
-                            for (UInt32 i = (UInt32)LatchBufEnable.Disable; i < (UInt32)LatchBufEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)LatchBufEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((LatchBufEnable)i);
                             }
-                            cmb_Temp.Items.Add(LatchBufEnable.Default);
+                            cmb_Temp.Items.Add(LatchBufEnable.NOT_SUPPORT);
                             break;
                         case "Latch Buf Source":
-                            for (UInt32 i = (UInt32)LatchBufSource.MPG; i < (UInt32)LatchBufSource.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)LatchBufSource.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((LatchBufSource)i);
                             }
-                            cmb_Temp.Items.Add(LatchBufSource.Default);
+                            cmb_Temp.Items.Add(LatchBufSource.NOT_SUPPORT);
                             break;
                         case "Latch Buf AxisID":
-                            for (UInt32 i = (UInt32)LatchBufAxisID.Index0; i < (UInt32)LatchBufAxisID.Max; i++)
+                            for (UInt32 i = 0; i <= (UInt32)LatchBufAxisID.LATCH_BUF_AX7; i++)
                             {
                                 cmb_Temp.Items.Add((LatchBufAxisID)i);
                             }
-                            cmb_Temp.Items.Add(LatchBufAxisID.Default);
+                            cmb_Temp.Items.Add(LatchBufAxisID.NOT_SUPPORT);
                             break;
                         case "Latch Buf Edge":
-                            for (UInt32 i = (UInt32)LatchBufEdge.Rising; i < (UInt32)LatchBufEdge.Max; i++)
+                            for (UInt32 i = 0; i <= (UInt32)LatchBufEdge.LATCH_BUF_BOTH_EDGE; i++)
                             {
                                 cmb_Temp.Items.Add((LatchBufEdge)i);
                             }
-                            cmb_Temp.Items.Add(LatchBufEdge.Default);
+                            cmb_Temp.Items.Add(LatchBufEdge.NOT_SUPPORT);
                             break;
                         case "CamDO Enable":
-                            for (UInt32 i = (UInt32)CamDOEnable.Disable; i < (UInt32)CamDOEnable.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CamDOEnable.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CamDOEnable)i);
                             }
-                            cmb_Temp.Items.Add(CamDOEnable.Default);
+                            cmb_Temp.Items.Add(CamDOEnable.NOT_SUPPORT);
                             break;
                         case "CamDO Logic":
-                            for (UInt32 i = (UInt32)CamDOLogic.Negative; i < (UInt32)CamDOLogic.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CamDOLogic.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CamDOLogic)i);
                             }
-                            cmb_Temp.Items.Add(CamDOLogic.Default);
+                            cmb_Temp.Items.Add(CamDOLogic.NOT_SUPPORT);
                             break;
                         case "CamDO Compare Source":
-                            for (UInt32 i = (UInt32)CamDOCmpSrc.CmdPos; i < (UInt32)CamDOCmpSrc.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CamDOCmpSrc.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CamDOCmpSrc)i);
                             }
-                            cmb_Temp.Items.Add(CamDOCmpSrc.Default);
+                            cmb_Temp.Items.Add(CamDOCmpSrc.NOT_SUPPORT);
                             break;
                         case "CamDO Mode":
-                            for (UInt32 i = (UInt32)CamDOMode.Range; i < (UInt32)CamDOMode.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CamDOMode.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CamDOMode)i);
                             }
-                            cmb_Temp.Items.Add(CamDOMode.Default);
+                            cmb_Temp.Items.Add(CamDOMode.NOT_SUPPORT);
                             break;
                         case "CamDO Direction":
-                            for (UInt32 i = (UInt32)CamDODir.Increase; i < (UInt32)CamDODir.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)CamDODir.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((CamDODir)i);
                             }
-                            cmb_Temp.Items.Add(CamDODir.Default);
+                            cmb_Temp.Items.Add(CamDODir.NOT_SUPPORT);
                             break;
-                        // This scans all 32 bits of FtSimStartSourceMap, independent of any Max
-                        // member. Each set bit i offers the flag value 2^i. For example, a map of
+                        // This scans all 32 bits of FtSimStartSourceMap, independent of any enum
+                        // bound. Each set bit i offers the flag value 2^i. For example, a map of
                         // 0x3 lists the values 1 and 2.
                         case "Simulate Start Source":
                             for (UInt32 i = 0; i < 32; i++)
@@ -671,67 +667,67 @@ namespace Advantech.MotionComponent
                                     cmb_Temp.Items.Add((SimStartSource)(UInt32)(System.Math.Pow(2, i)));
                                 }
                             }
-                            // MPG is added unconditionally after the masked sources, whether or
+                            // SIM_DISABLE is added unconditionally after the masked sources, whether or
                             // not its bit is set in the map.
-                            cmb_Temp.Items.Add(SimStartSource.MPG);
-                            cmb_Temp.Items.Add(SimStartSource.Default);
+                            cmb_Temp.Items.Add(SimStartSource.SIM_DISABLE);
+                            cmb_Temp.Items.Add(SimStartSource.NOT_SUPPORT);
                             break;
                         // Every digital-input filter-time row offers the same DIFilterTime list.
                         case "ALM Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT+ Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "LMT- Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN1 Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN2 Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "ORG Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN4 Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         case "IN5 Filter Time":
-                            for (UInt32 i = (UInt32)DIFilterTime.us_0; i < (UInt32)DIFilterTime.Max; i++)
+                            for (UInt32 i = 0; i < (UInt32)DIFilterTime.NOT_SUPPORT; i++)
                             {
                                 cmb_Temp.Items.Add((DIFilterTime)i);
                             }
-                            cmb_Temp.Items.Add(DIFilterTime.Default);
+                            cmb_Temp.Items.Add(DIFilterTime.NOT_SUPPORT);
                             break;
                         // An unrecognised label gets no editor. The code after the switch still
                         // runs for it, but leaves the combo hidden.

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Advantech.Motion;
-using ColorPickDialog;
 
 namespace Advantech.MotionComponent
 {

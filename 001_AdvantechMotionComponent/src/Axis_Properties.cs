@@ -357,12 +357,12 @@ namespace Advantech.MotionComponent
                 {
                     if (m_CompareMethod == (uint)CmpMethod.Unmapped) return;
                     UInt32 len = sizeof(UInt32);
-                    // Only a value equal to MotionIOUnmapped is replaced: it becomes LinearSingle
+                    // Only a value equal to MotionIOUnmapped is replaced: it becomes MTD_GREATER_POSITION
                     // before the write, and value is updated too, so the stored design value
                     // matches what was sent to the device.
                     if (m_CompareMethod == MotionIOUnmapped)
                     {
-                        m_CompareMethod = (UInt32)CmpMethod.LinearSingle;//because, this feature is not supported
+                        m_CompareMethod = (UInt32)CmpMethod.MTD_GREATER_POSITION;//because, this feature is not supported
                         // Reassigning value keeps designValue.CompareMethod in step with
                         // m_CompareMethod. Without it, a later reload from design values would
                         // resend the unsupported method.

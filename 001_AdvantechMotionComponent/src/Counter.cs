@@ -91,7 +91,7 @@ namespace Advantech.MotionComponent
         #endregion " Pulse In "
 
         #region " External Drive "
-        private UInt32 m_ExtPulseInMode = (UInt32)ExtPulseInMode.OnePlseForLowWithDir;
+        private UInt32 m_ExtPulseInMode = (UInt32)ExtPulseInMode.AB_1X;
         /// <summary>
         /// 1 matches the DefaultValue attribute and the unsupported fallback of ExtPulseNum.
         /// </summary>
@@ -100,7 +100,7 @@ namespace Advantech.MotionComponent
 
         #region " Compare DO Value "
         private UInt32 m_CmpDoEnable = (UInt32)CmpEnable.Disable;
-        private UInt32 m_CmpDoOutputMode = (UInt32)CmpPulseMode.OneLvlCompareOutput;
+        private UInt32 m_CmpDoOutputMode = (UInt32)CmpPulseMode.CMP_PULSE;
         private UInt32 m_CmpDoLogic  = (UInt32)CmpPulseLogic.LowActive;
         private UInt32 m_CmpDoPulseWidth  = 0;
         private UInt32 m_CmpDoLinkPulseIn = 0;
@@ -111,7 +111,7 @@ namespace Advantech.MotionComponent
         private UInt32	m_LatchLogic    = (UInt32)LatchLogic.ActiveLow;
         private UInt32	m_LatchEnable    = (UInt32)LatchEnable.Disable;
         private UInt32	m_LatchBufMinDist = 0;
-        private UInt32	m_LatchBufEdge    = (UInt32)LatchBufEdge.None;
+        private UInt32	m_LatchBufEdge    = (UInt32)LatchBufEdge.LATCH_BUF_RISING_EDGE;
         #endregion " Latch Value "
 
         #endregion " Private Values "
@@ -650,7 +650,7 @@ namespace Advantech.MotionComponent
             }
             else
             {
-                ExtPulseInMode = ExtPulseInMode.OnePlseForLowWithDir;
+                ExtPulseInMode = ExtPulseInMode.AB_1X;
 
             }
         }
@@ -661,7 +661,7 @@ namespace Advantech.MotionComponent
             {
                 return ( this.ExtPulseInMode != ExtPulseInMode.NoSupport );
             }
-            return (this.ExtPulseInMode != ExtPulseInMode.OnePlseForLowWithDir);
+            return (this.ExtPulseInMode != ExtPulseInMode.AB_1X);
 
         }
 
@@ -889,7 +889,7 @@ namespace Advantech.MotionComponent
             }
             else
             {
-                CmpDoOutputMode = CmpPulseMode.OneLvlCompareOutput;
+                CmpDoOutputMode = CmpPulseMode.CMP_PULSE;
             }
         }
 
@@ -899,7 +899,7 @@ namespace Advantech.MotionComponent
             {
                 return ( this.CmpDoOutputMode != CmpPulseMode.NoSupport );
             }
-            return ( this.CmpDoOutputMode != CmpPulseMode.OneLvlCompareOutput);
+            return ( this.CmpDoOutputMode != CmpPulseMode.CMP_PULSE);
         }
 
         [Category("Compare"), Description ("Enables/Disables comapre DO function for this axis.")]
@@ -1446,7 +1446,7 @@ namespace Advantech.MotionComponent
             }
             else
             {
-                LatchBufEdge = LatchBufEdge.None;                
+                LatchBufEdge = LatchBufEdge.LATCH_BUF_RISING_EDGE;                
             }
         }
 
@@ -1457,7 +1457,7 @@ namespace Advantech.MotionComponent
                 return ( this.LatchBufEdge != LatchBufEdge.NoSupport );
                 
             }
-            return ( this.LatchBufEdge != LatchBufEdge.None );
+            return ( this.LatchBufEdge != LatchBufEdge.LATCH_BUF_RISING_EDGE );
         }
         #endregion " Latch "
 

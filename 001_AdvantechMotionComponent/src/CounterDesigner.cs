@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using	System.Xml.Serialization;
-using ColorPickControl;
 using System.ComponentModel.Design.Serialization;
 
 

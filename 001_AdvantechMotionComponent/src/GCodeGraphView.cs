@@ -3,8 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
-using AdvGraph;
-using AdvGraph.Sequence;
+using ZedGraph;
 using System.IO;
 using System.Timers;
 using Advantech.Motion;
@@ -31,7 +30,7 @@ namespace Advantech.MotionComponent
                 if (this.MotionDevice != null)
                 {
                     changeHorizontalAxis();
-                    ((AdvGraph.Label)(((AdvGraph.Axis)(this.myPane.XAxis)).Title)).Text = ((GCodeAxis)m_HorizontalAxisID).ToString() + " Axis"; ;
+                    ((ZedGraph.Label)(((ZedGraph.Axis)(this.myPane.XAxis)).Title)).Text = ((GCodeAxis)m_HorizontalAxisID).ToString() + " Axis"; ;
                     GraphControlPath.Refresh();
                     if (CurrentPath != "")
                     {
@@ -55,7 +54,7 @@ namespace Advantech.MotionComponent
                 if (this.MotionDevice != null)
                 {
                     changeVerticalAxis();
-                    ((AdvGraph.Label)(((AdvGraph.Axis)(this.myPane.YAxis)).Title)).Text = ((GCodeAxis)m_VerticalAxisID).ToString() + " Axis"; ;
+                    ((ZedGraph.Label)(((ZedGraph.Axis)(this.myPane.YAxis)).Title)).Text = ((GCodeAxis)m_VerticalAxisID).ToString() + " Axis"; ;
                     GraphControlPath.Refresh();
                     if (CurrentPath != "")
                     {
@@ -94,7 +93,7 @@ namespace Advantech.MotionComponent
         #endregion
 
         #region#Private members#
-        private AdvGraph.LineItem pathCurve;
+        private ZedGraph.LineItem pathCurve;
         private double lastX;
         private double lastY;
         private double CurX;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using AdvGraph;
+using ZedGraph;
 using System.Drawing;
 
 namespace Advantech.MotionComponent

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AdvGraph;
+using ZedGraph;
 
 namespace Advantech.MotionComponent
 {
@@ -48,7 +48,7 @@ namespace Advantech.MotionComponent
         {
             this.components = new System.ComponentModel.Container();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.GraphControlPath = new AdvGraph.AdvGraphControl();
+            this.GraphControlPath = new AdvGraphControl();
             this.SuspendLayout();
             // 
             // timer1

@@ -232,7 +232,7 @@ namespace Advantech.MotionComponent
                     strTemp = strTemp.Remove(firstStringFlag, secondStringFlag - firstStringFlag + 1);
                 }
                 // Matching is exact and case-sensitive. Any name not listed becomes
-                // DevTypeID.NONE, which makes Open use the DeviceNumber already set instead of
+                // DevTypeID.UNDEFINED, which makes Open use the DeviceNumber already set instead of
                 // building one.
                 switch (strTemp)
                 {
@@ -318,39 +318,39 @@ namespace Advantech.MotionComponent
                     // Each virtual card is accepted under both its long and short prefix and maps
                     // to the same type ID.
                     case "V_PCI1245":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1245;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1245;
                         break;
                     case "VMCard_PCI1245E":
                     case "V_PCI1245E":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1245E;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1245E;
                         break;
                     case "VMCard_PCI1245V":
                     case "V_PCI1245V":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1245V;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1245V;
                         break;
                     case "VMCard_PCI1245S":
                     case "V_PCI1245S":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1245S;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1245S;
                         break;
                     case "VMCard_PCI1245L":
                     case "V_PCI1245L":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1245L;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1245L;
                         break;
                     case "VMCard_PCI1265":
                     case "V_PCI1265":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1265;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1265;
                         break;
                     case "VMCard_PCI1285":
                     case "V_PCI1285":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1285;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1285;
                         break;
                     case "VMCard_PCI1285E":
                     case "V_PCI1285E":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1285E;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1285E;
                         break;
                     case "VMCard_PCI1285V":
                     case "V_PCI1285V":
-                        usDeviceType = (ushort)DevTypeID.VMCard_PCI1285V;
+                        usDeviceType = (ushort)DevTypeID.V_PCI1285V;
                         break;
                     case "MIC3245":
                         usDeviceType = (ushort)DevTypeID.MIC3245;
@@ -396,7 +396,7 @@ namespace Advantech.MotionComponent
                         usDeviceType = (ushort)DevTypeID.PCIE1203L;
                         break;
                     default:
-                        usDeviceType = (ushort)DevTypeID.NONE;
+                        usDeviceType = (ushort)DevTypeID.UNDEFINED;
                         break;
                 }
             }
@@ -434,12 +434,12 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1245:
                         case (ushort)DevTypeID.PCI1245HP:
                         case (ushort)DevTypeID.PCIE1245:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1245:
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 17767687;
                         case (ushort)DevTypeID.PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1265:
                             return 17767711;
                         case (ushort)DevTypeID.PCI1245E:
                         case (ushort)DevTypeID.PCI1245L:
@@ -449,27 +449,27 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1203L:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245L:
                             return 16842753;
                         case (ushort)DevTypeID.PCI1245V:
                         case (ushort)DevTypeID.PCIE1245V:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:
+                        case (ushort)DevTypeID.V_PCI1245V:
                             return 16843009;
                         case (ushort)DevTypeID.PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
                         case (ushort)DevTypeID.PCIE1203E:
                         case (ushort)DevTypeID.PCIE1203V:
                         case (ushort)DevTypeID.PCI1285HT:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                             return 16842753;
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.MIC3245:
                         case (ushort)DevTypeID.PCI1203:
                         case (ushort)DevTypeID.PCIE1203:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285:
                             return 4178386303;
                     }
                     return 0;
@@ -513,10 +513,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1203E:
                         case (ushort)DevTypeID.PCIE1203V:
                         case (ushort)DevTypeID.PCIE1203L:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:                        
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:                        
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 7;
@@ -526,10 +526,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1245L:
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
@@ -575,10 +575,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1203E:
                         case (ushort)DevTypeID.PCIE1203V:
                         case (ushort)DevTypeID.PCIE1203L:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 11;
@@ -588,10 +588,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1245L:
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
@@ -637,10 +637,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1203E:
                         case (ushort)DevTypeID.PCIE1203V:
                         case (ushort)DevTypeID.PCIE1203L:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:                        
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:                        
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 4;
@@ -650,10 +650,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1245L:
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
@@ -699,10 +699,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1203E:
                         case (ushort)DevTypeID.PCIE1203V:
                         case (ushort)DevTypeID.PCIE1203L:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:                        
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:                        
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 2000;
@@ -712,10 +712,10 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1245L:
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
@@ -753,9 +753,9 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.MIC3245:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1285:
                         case (ushort)DevTypeID.PCI1285HT:
                         case (ushort)DevTypeID.PCI1245HP:                        
                         case (ushort)DevTypeID.PCIE1245:
@@ -798,12 +798,12 @@ namespace Advantech.MotionComponent
                             return 4;
                         case (ushort)DevTypeID.PCI1245:
                         case (ushort)DevTypeID.PCI1245HP:                        
-                        case (ushort)DevTypeID.VMCard_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1245:
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 4;
                         case (ushort)DevTypeID.PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1265:
                             return 6;
                         case (ushort)DevTypeID.PCI1245E:
                         case (ushort)DevTypeID.PCI1245V:
@@ -814,9 +814,9 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1245V:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:                            
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:                        
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:
+                        case (ushort)DevTypeID.V_PCI1245L:                        
                             return 4;
                         case (ushort)DevTypeID.PCI1285:
                         case (ushort)DevTypeID.PCI1285E:
@@ -824,9 +824,9 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285HT:
                         case (ushort)DevTypeID.MIC3285:
                         case (ushort)DevTypeID.MIC3245:
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1285V:
                             return 8;
                         case (ushort)DevTypeID.PCI1203:
                         case (ushort)DevTypeID.PCI1203L:
@@ -961,14 +961,14 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCIE1245:
                         case (ushort)DevTypeID.PCIE1245E:
                         case (ushort)DevTypeID.PCIE1245V:
-                        case (ushort)DevTypeID.VMCard_PCI1245:
-                        case (ushort)DevTypeID.VMCard_PCI1245E:
-                        case (ushort)DevTypeID.VMCard_PCI1245V:                        
+                        case (ushort)DevTypeID.V_PCI1245:
+                        case (ushort)DevTypeID.V_PCI1245E:
+                        case (ushort)DevTypeID.V_PCI1245V:                        
                         case (ushort)DevTypeID.MVP3245:
                         case (ushort)DevTypeID.MVP3245P:
                             return 3u;
                         case (ushort)DevTypeID.PCI1265:
-                        case (ushort)DevTypeID.VMCard_PCI1265:
+                        case (ushort)DevTypeID.V_PCI1265:
                             return 3u;
                         case (ushort)DevTypeID.PCI1245L:
                         case (ushort)DevTypeID.PCI1285:
@@ -976,11 +976,11 @@ namespace Advantech.MotionComponent
                         case (ushort)DevTypeID.PCI1285HT:
                         case (ushort)DevTypeID.PCI1274_12AE:
                         case (ushort)DevTypeID.PCI1274_16AE:
-                        case (ushort)DevTypeID.VMCard_PCI1245L:                        
-                        case (ushort)DevTypeID.VMCard_PCI1285:
-                        case (ushort)DevTypeID.VMCard_PCI1285E:
+                        case (ushort)DevTypeID.V_PCI1245L:                        
+                        case (ushort)DevTypeID.V_PCI1285:
+                        case (ushort)DevTypeID.V_PCI1285E:
                         case (ushort)DevTypeID.PCI1285V:
-                        case (ushort)DevTypeID.VMCard_PCI1285V:
+                        case (ushort)DevTypeID.V_PCI1285V:
                         case (ushort)DevTypeID.PCI1245LIO:
                         case (ushort)DevTypeID.MIC3245:
                         case (ushort)DevTypeID.MIC3285:
@@ -1268,10 +1268,10 @@ namespace Advantech.MotionComponent
         public override uint Open()
         {
             // DeviceNumber is rebuilt from the type ID and BoardID only when a type is known. A
-            // DevTypeID.NONE type leaves whatever DeviceNumber was set directly. This runs before
+            // DevTypeID.UNDEFINED type leaves whatever DeviceNumber was set directly. This runs before
             // the already-open check, so DeviceNumber is recomputed even when the call returns
             // early.
-            if (usDeviceType != (ushort)DevTypeID.NONE)
+            if (usDeviceType != (ushort)DevTypeID.UNDEFINED)
             {
                 // Only the low 8 bits of the type ID survive the byte cast; they go in bits 24 to
                 // 31, and the board ID goes from bit 12 up. For example, a type ID whose low byte
@@ -2385,7 +2385,7 @@ namespace Advantech.MotionComponent
             public override Boolean GetStandardValuesExclusive(ITypeDescriptorContext context)
             {
                 // The list is not exclusive, so a name that is not listed can still be typed. The
-                // DeviceType setter maps such a name to DevTypeID.NONE.
+                // DeviceType setter maps such a name to DevTypeID.UNDEFINED.
                 return (false);
             }
         }

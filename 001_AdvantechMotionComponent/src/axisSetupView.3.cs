@@ -375,12 +375,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row3[1] = PulseInSource.PulseInSrcNone;
+                                row3[1] = PulseInSource.EXTERNAL_FEEBACK;
                             }
                         }
                         else
                         {
-                            row3[1] = PulseInSource.PulseInSrcNone;
+                            row3[1] = PulseInSource.EXTERNAL_FEEBACK;
                         }
                         this.DT.Rows.Add(row3);
                         row3 = this.DT.NewRow();
@@ -393,12 +393,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row3[1] = PulseInMaxFreq.PulseInMaxFreqNone;
+                                row3[1] = PulseInMaxFreq.ENC_1MHZ;
                             }
                         }
                         else
                         {
-                            row3[1] = PulseInMaxFreq.PulseInMaxFreqNone;
+                            row3[1] = PulseInMaxFreq.ENC_1MHZ;
                         }
                         this.DT.Rows.Add(row3);
                         break;
@@ -415,12 +415,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row4[1] = PulseOutMode.PulseOutModeOneHighLowHigh;
+                                row4[1] = PulseOutMode.O_CW_CCW;
                             }
                         }
                         else
                         {
-                            row4[1] = PulseOutMode.PulseOutModeOneHighLowHigh;
+                            row4[1] = PulseOutMode.O_CW_CCW;
                         }
                         this.DT.Rows.Add(row4);
                         row4 = this.DT.NewRow();
@@ -605,12 +605,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row7[1] = ERCOffTime.ERCOutputOffTime30ms;
+                                row7[1] = ERCOffTime.ERC_OFF_0US;
                             }
                         }
                         else
                         {
-                            row7[1] = ERCOffTime.ERCOutputOffTime30ms;
+                            row7[1] = ERCOffTime.ERC_OFF_0US;
                         }
                         this.DT.Rows.Add(row7);
                         row7 = this.DT.NewRow();
@@ -623,12 +623,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row7[1] = ERCModeEnable.ERCEnableMSL;
+                                row7[1] = ERCModeEnable.ERC_ON_DISABLE;
                             }
                         }
                         else
                         {
-                            row7[1] = ERCModeEnable.ERCEnableMSL;
+                            row7[1] = ERCModeEnable.ERC_ON_DISABLE;
                         }
                         this.DT.Rows.Add(row7);
                         row7 = this.DT.NewRow();
@@ -1182,12 +1182,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row11[1] = HomeExSwitchMode.HomeExSwitchModeDisable;
+                                row11[1] = HomeExSwitchMode.EdgeOn;
                             }
                         }
                         else
                         {
-                            row11[1] = HomeExSwitchMode.HomeExSwitchModeDisable;
+                            row11[1] = HomeExSwitchMode.EdgeOn;
                         }
                         this.DT.Rows.Add(row11);
                         row11 = this.DT.NewRow();
@@ -1431,12 +1431,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row14[1] = ExtMasterSrc.ExtMasterSrcDisable;
+                                row14[1] = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
                             }
                         }
                         else
                         {
-                            row14[1] = ExtMasterSrc.ExtMasterSrcDisable;
+                            row14[1] = ExtMasterSrc.EXT_SIGNAL_FROM_AXIS_0;
                         }
                         this.DT.Rows.Add(row14);
                         row14 = this.DT.NewRow();
@@ -1637,12 +1637,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row16[1] = CmpPulseMode.CmpPulseFixLogicHigh;
+                                row16[1] = CmpPulseMode.CMP_PULSE;
                             }
                         }
                         else
                         {
-                            row16[1] = CmpPulseMode.CmpPulseFixLogicHigh;
+                            row16[1] = CmpPulseMode.CMP_PULSE;
                         }
                         this.DT.Rows.Add(row16);
                         row16 = this.DT.NewRow();
@@ -1675,12 +1675,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row16[1] = CmpPulseWidth.WIDTH_125ns;
+                                row16[1] = CmpPulseWidth.CP_5us;
                             }
                         }
                         else
                         {
-                            row16[1] = CmpPulseWidth.WIDTH_125ns;
+                            row16[1] = CmpPulseWidth.CP_5us;
                         }
                         this.DT.Rows.Add(row16);
                         row16 = this.DT.NewRow();
@@ -1819,12 +1819,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row17[1] = LatchBufSource.LatchBufSrcCAP;
+                                row17[1] = LatchBufSource.SRC_COMMAND_POSITION;
                             }
                         }
                         else
                         {
-                            row17[1] = LatchBufSource.LatchBufSrcCAP;
+                            row17[1] = LatchBufSource.SRC_COMMAND_POSITION;
                         }
                         this.DT.Rows.Add(row17);
                         row17 = this.DT.NewRow();
@@ -1837,12 +1837,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row17[1] = LatchBufAxisID.LatchBufAxisIDDisable;
+                                row17[1] = LatchBufAxisID.LATCH_BUF_AX0;
                             }
                         }
                         else
                         {
-                            row17[1] = LatchBufAxisID.LatchBufAxisIDDisable;
+                            row17[1] = LatchBufAxisID.LATCH_BUF_AX0;
                         }
                         this.DT.Rows.Add(row17);
                         row17 = this.DT.NewRow();
@@ -1913,12 +1913,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row18[1] = CamDOCmpSrc.CamDOCmpSrc1;
+                                row18[1] = CamDOCmpSrc.SRC_COMMAND_POSITION;
                             }
                         }
                         else
                         {
-                            row18[1] = CamDOCmpSrc.CamDOCmpSrc1;
+                            row18[1] = CamDOCmpSrc.SRC_COMMAND_POSITION;
                         }
                         this.DT.Rows.Add(row18);
                         row18 = this.DT.NewRow();
@@ -1931,12 +1931,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row18[1] = CamDOMode.RangeMode;
+                                row18[1] = CamDOMode.CamDOByPosition;
                             }
                         }
                         else
                         {
-                            row18[1] = CamDOMode.RangeMode;
+                            row18[1] = CamDOMode.CamDOByPosition;
                         }
                         this.DT.Rows.Add(row18);
                         row18 = this.DT.NewRow();
@@ -2068,12 +2068,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row20[1] = IN1StopReact.IN1Stop;
+                                row20[1] = IN1StopReact.DEC_TO_STOP;
                             }
                         }
                         else
                         {
-                            row20[1] = IN1StopReact.IN1Stop;
+                            row20[1] = IN1StopReact.DEC_TO_STOP;
                         }
                         this.DT.Rows.Add(row20);
                         break;
@@ -2126,12 +2126,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row21[1] = IN2StopReact.IN2Stop;
+                                row21[1] = IN2StopReact.DEC_TO_STOP;
                             }
                         }
                         else
                         {
-                            row21[1] = IN2StopReact.IN2Stop;
+                            row21[1] = IN2StopReact.DEC_TO_STOP;
                         }
                         this.DT.Rows.Add(row21);
                         break;
@@ -2184,12 +2184,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row22[1] = IN4StopReact.IN4Stop;
+                                row22[1] = IN4StopReact.DEC_TO_STOP;
                             }
                         }
                         else
                         {
-                            row22[1] = IN4StopReact.IN4Stop;
+                            row22[1] = IN4StopReact.DEC_TO_STOP;
                         }
                         this.DT.Rows.Add(row22);
                         break;
@@ -2242,12 +2242,12 @@ namespace Advantech.MotionComponent
                             }
                             else
                             {
-                                row23[1] = IN5StopReact.IN5Stop;
+                                row23[1] = IN5StopReact.DEC_TO_STOP;
                             }
                         }
                         else
                         {
-                            row23[1] = IN5StopReact.IN5Stop;
+                            row23[1] = IN5StopReact.DEC_TO_STOP;
                         }
                         this.DT.Rows.Add(row23);
                         break;

@@ -1071,9 +1071,9 @@ namespace Advantech.MotionComponent
                                     }
                                 }
 
-                                // IO is always appended after the map-driven entries, even when no
+                                // SIM_DISABLE is always appended after the map-driven entries, even when no
                                 // bits are set.
-                                cmb_Temp.Items.Add(SimStartSource.IO);
+                                cmb_Temp.Items.Add(SimStartSource.SIM_DISABLE);
                             }
                             break;
                         case "ALM Filter Time":

@@ -7,6 +7,11 @@ namespace Advantech.Motion
     {
         BKSH_DIS,
         BKSH_EN,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        BacklashDisable = BKSH_DIS,
+        Disable = BKSH_DIS,
+        MOT_BACKLASH_DISABLE = BKSH_DIS,
+        MOT_BACKLASH_USELESS = NOT_SUPPORT,
     }
 }

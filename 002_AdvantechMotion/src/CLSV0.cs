@@ -19,28 +19,49 @@ namespace Advantech.Motion
   {
     SD_EN = 0,
     SD_DIS = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    ENABLE = SD_EN,
+    Enable = SD_EN,
+    NotExist = NOT_SUPPORT,
+    SDEnable = SD_EN,
   };
 
   public enum SDLatch : uint
   {
     SD_LATCH_DIS = 0,
     SD_LATCH_EN = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    Disable = SD_LATCH_DIS,
+    NOT_LATCHED = SD_LATCH_DIS,
+    NotExist = NOT_SUPPORT,
+    SDLatchDisable = SD_LATCH_DIS,
   };
 
   public enum SDLogic : uint
   {
     SD_ACT_LOW = 0,
     SD_ACT_HIGH = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Axis.4, Axis.5)
+    ACTIVE_LOW = SD_ACT_LOW,
+    LOW = SD_ACT_LOW,
+    Low_low = SD_ACT_LOW,
+    NotExist = NOT_SUPPORT,
+    NotSupport = NOT_SUPPORT,
+    SDLogicOnLow = SD_ACT_LOW,
   };
 
   public enum SDReact : uint
   {
     SD_DEC = 0,
     SD_DEC_TO_STOP = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    DecStop = SD_DEC_TO_STOP,
+    NotExist = NOT_SUPPORT,
+    SDReactDecel = SD_DEC,
   }
 
   public enum SFEnable : uint
@@ -85,6 +106,10 @@ namespace Advantech.Motion
     SIM_STOP_AX6 = 0x400000,
     SIM_STOP_AX7 = 0x800000,
     NOT_SUPPORT = 2,
+    // other spellings used by 001 (ASV.3, Axis.10)
+    Disable = SIM_DISABLE,
+    SimStartSrcDisable = SIM_DISABLE,
+    Unable = NOT_SUPPORT,
 
   };
 
@@ -185,7 +210,10 @@ namespace Advantech.Motion
     AB_2X = 1,
     AB_4X = 2,
     I_CW_CCW = 3,
-    NOT_SUPPORT = 4
+    NOT_SUPPORT = 4,
+    // other spellings used by 001 (ASV.3, Axis.3)
+    ABmode4XPositiveLogic = AB_4X,
+    PulseInModeFourPhaseFourTimes = AB_4X,
   };
 
   public enum PulseInModeMap : uint
@@ -201,21 +229,34 @@ namespace Advantech.Motion
   {
     NO_INV_DIR = 0,
     INV_DIR = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Counter)
+    NoSupport = NOT_SUPPORT,
+    Normal = NO_INV_DIR,
+    PosLogic = NO_INV_DIR,
+    PulseLogicNotInverted = NO_INV_DIR,
   };
 
   public enum PulseInSource : uint
   {
     EXTERNAL_FEEBACK = 0,
     COMMAND_PULSE = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (Axis.4)
+    Command = COMMAND_PULSE,
+    NotSupport = NOT_SUPPORT,
   };
 
   public enum RstLogic : uint
   {
     RST_ACT_LOW = 0,
     RST_ACT_HIGH = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+    ACTIVE_HIGH = RST_ACT_HIGH,
+    Low = RST_ACT_LOW,
+    NotSupport = NOT_SUPPORT,
+    RstLogicOnLow = RST_ACT_LOW,
   };
 
   public enum PulseInMap : uint
@@ -242,7 +283,11 @@ namespace Advantech.Motion
     BA_PHASE = 0x80,
     CW_CCW_OUT_NEG = 0x100,     
     CW_CCW_DIR_NEG = 0x200,     
-    NOT_SUPPORT = 0x400
+    NOT_SUPPORT = 0x400,
+    // other spellings used by 001 (ASV.3, Axis.4)
+    NotSupport = NOT_SUPPORT,
+    OUT2_CW_CCW = O_CW_CCW,
+    PulseOutModeAB = AB_PHASE,
   };
 
   public enum PulseOutMap : uint
@@ -272,13 +317,21 @@ namespace Advantech.Motion
     ENC_1MHZ = 1,
     ENC_2MHZ = 2, 
     ENC_4MHZ = 3,
-    NOT_SUPPORT = 4
+    NOT_SUPPORT = 4,
+    // other spellings used by 001 (Axis.10)
+    Freq1Mhz = ENC_1MHZ,
+    NonSupport = NOT_SUPPORT,
   };
 
   public enum PulseOutReverse : uint
   {
     REVERSE_DISABLE = 0,
     REVERSE_ENABLE = 1,
-    NOT_SUPPORT = 2
+    NOT_SUPPORT = 2,
+    // other spellings used by 001 (ASV.3, ASV.4, Axis.11)
+    AxNotSupported = NOT_SUPPORT,
+    AxPlsOutNoReverse = REVERSE_DISABLE,
+    PulseOutReverseNotInverted = REVERSE_DISABLE,
+    Reverse = REVERSE_ENABLE,
   };
 }

@@ -7,6 +7,11 @@ namespace Advantech.Motion
     {
         DIR_CW,
         DIR_CCW,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.10)
+        CamDodirPositive = DIR_CW,
+        CountUp = DIR_CW,
+        Positive = DIR_CW,
+        Unable = NOT_SUPPORT,
     }
 }

@@ -7,6 +7,11 @@ namespace Advantech.Motion
     {
         CAM_DO_LOW,
         CAM_DO_HIGH,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.9)
+        ACTIVE_LOW = CAM_DO_LOW,
+        CamDOLogicOnLow = CAM_DO_LOW,
+        NA = NOT_SUPPORT,
+        SpaceHigh_MarkLow = CAM_DO_LOW,
     }
 }

@@ -7,6 +7,8 @@ namespace Advantech.Motion
     {
         CamDOByPosition,
         CamDOByTime,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (Axis.9)
+        NA = NOT_SUPPORT,
     }
 }

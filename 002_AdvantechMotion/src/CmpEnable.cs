@@ -7,6 +7,12 @@ namespace Advantech.Motion
     {
         CMP_DIS,
         CMP_EN,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        CmpDisable = CMP_DIS,
+        Disable = CMP_DIS,
+        Disabled = CMP_DIS,
+        NoSupport = NOT_SUPPORT,
+        Unmapped = NOT_SUPPORT,
     }
 }

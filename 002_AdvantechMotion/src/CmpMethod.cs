@@ -10,6 +10,9 @@ namespace Advantech.Motion
         /// <summary>
         /// Follows MTD_NOT_DEFINED (3), so it is 4, unrelated to 0xFFFFFFFF.
         /// </summary>
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (ASV.3, AxP)
+        CmpDataGreaterThanTable = MTD_GREATER_POSITION,
+        Unmapped = NOT_SUPPORT,
     }
 }

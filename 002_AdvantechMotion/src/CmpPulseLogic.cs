@@ -7,6 +7,13 @@ namespace Advantech.Motion
     {
         CP_ACT_LOW,
         CP_ACT_HIGH,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        ActiveHigh = CP_ACT_HIGH,
+        CmpPulseLogicOnLow = CP_ACT_LOW,
+        LOW = CP_ACT_LOW,
+        LowActive = CP_ACT_LOW,
+        NoSupport = NOT_SUPPORT,
+        Unmapped = NOT_SUPPORT,
     }
 }

@@ -7,6 +7,11 @@ namespace Advantech.Motion
     {
         CMP_PULSE,
         CMP_TOGGLE,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, AxP, Counter)
+        NoSupport = NOT_SUPPORT,
+        OneShoot = CMP_PULSE,
+        PluseMode = CMP_PULSE,
+        Unmapped = NOT_SUPPORT,
     }
 }

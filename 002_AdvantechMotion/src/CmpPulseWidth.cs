@@ -13,6 +13,9 @@ namespace Advantech.Motion
         CP_200us,
         CP_500us,
         CP_1000us,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (AxP)
+        PulseWidth20us = CP_20us,
+        Unmapped = NOT_SUPPORT,
     }
 }

@@ -9,6 +9,11 @@ namespace Advantech.Motion
         DI_FILTER_100us,
         DI_FILTER_200us,
         DI_FILTER_500us,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (ASV.3, Axis.10, Axis.11)
+        AxDIFilter0 = DI_FILTER_5us,
+        AxNotSupported = NOT_SUPPORT,
+        DIFilterTimeFive = DI_FILTER_5us,
+        NoSupport = NOT_SUPPORT,
     }
 }

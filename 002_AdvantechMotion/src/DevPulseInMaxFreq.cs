@@ -10,6 +10,8 @@ namespace Advantech.Motion
         FREQ_1_25MHZ,
         FREQ_1MHZ,
         FREQ_500KHZ,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (Counter)
+        NoSupport = NOT_SUPPORT,
     }
 }

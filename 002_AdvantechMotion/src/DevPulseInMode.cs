@@ -10,6 +10,9 @@ namespace Advantech.Motion
         AB_4X,
         I_CW_CCW,
         I_PULSE_DIR,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (Counter)
+        NoSupport = NOT_SUPPORT,
+        PlsInOneFAHDir = I_PULSE_DIR,
     }
 }

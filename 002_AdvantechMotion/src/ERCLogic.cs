@@ -7,6 +7,11 @@ namespace Advantech.Motion
     {
         ERC_ACT_LOW,
         ERC_ACT_HIGH,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        ACTIVE_HIGH = ERC_ACT_HIGH,
+        ERCLogicOnLow = ERC_ACT_LOW,
+        NONE_Low = ERC_ACT_LOW,
+        NotSupport = NOT_SUPPORT,
     }
 }

@@ -9,6 +9,10 @@ namespace Advantech.Motion
         /// Value 3 here, but AX_ERC_ON_HOME_MIO is 4; values do not convert.
         /// </summary>
         ERC_ON_HOME_MIO,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.8, Axis.4)
+        DISABLE = ERC_ON_DISABLE,
+        Disable = ERC_ON_DISABLE,
+        NotSupport = NOT_SUPPORT,
     }
 }

@@ -9,6 +9,9 @@ namespace Advantech.Motion
         ERC_OFF_12US,
         ERC_OFF_1600US,
         ERC_OFF_104MS,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (Axis.4)
+        NotSupport = NOT_SUPPORT,
+        Time_100ms = ERC_OFF_104MS,
     }
 }

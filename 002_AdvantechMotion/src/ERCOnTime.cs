@@ -13,6 +13,9 @@ namespace Advantech.Motion
         ERC_ON_52MS,
         ERC_ON_104MS,
         ERC_ON_LEVEL,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (ASV.3, Axis.4)
+        ERCOutputOnTime14ms = ERC_ON_13MS,
+        NotSupport = NOT_SUPPORT,
     }
 }

@@ -82,6 +82,11 @@ namespace Advantech.Motion {
         SLMT_EN = 1,
         
         NOT_SUPPORT = 2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        Disable = SLMT_DIS,
+        SOFT_LIMIT_DISABLE = SLMT_DIS,
+        SOFT_LIMIT_ENABLE = SLMT_EN,
+        SwLmtDisable = SLMT_DIS,
     }
     
     public enum SwLmtReact : uint {
@@ -91,6 +96,10 @@ namespace Advantech.Motion {
         SLMT_DEC_TO_STOP = 1,
         
         NOT_SUPPORT = 2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        DecStop = SLMT_DEC_TO_STOP,
+        SOFT_LIMIT_ACT_IMMEDIATELY = SLMT_IMMED_STOP,
+        SwLmtReactSlowDown = SLMT_DEC_TO_STOP,
     }
     
     public enum SwLmtToleranceEnable : uint {
@@ -100,6 +109,11 @@ namespace Advantech.Motion {
         TOLERANCE_ENABLE = 1,
         
         NOT_SUPPORT = 2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        Disable = TOLERANCE_DISABLE,
+        SOFT_LIMIT_TOLERANCE_DISABLE = TOLERANCE_DISABLE,
+        SOFT_LIMIT_TOLERANCE_ENABLE = TOLERANCE_ENABLE,
+        SwLmtToleranceDisable = TOLERANCE_DISABLE,
     }
     
     /// <summary>
@@ -138,6 +152,11 @@ namespace Advantech.Motion {
         VIBRA_EN = 1,
         
         NOT_SUPPORT = 2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        Disable = VIBRA_DIS,
+        MOT_VIBRA_SUPPRESS_DISABLE = VIBRA_DIS,
+        MOT_VIBRA_SUPPRESS_USELESS = NOT_SUPPORT,
+        VIBRADisable = VIBRA_DIS,
     }
     
     /// <summary>

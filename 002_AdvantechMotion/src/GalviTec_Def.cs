@@ -202,13 +202,23 @@ namespace Advantech.Motion
     {
         INP_ACT_LOW = 0x0,
         INP_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        ACTIVE_HIGH = INP_ACT_HIGH,
+        InPositionLogicNotInverted = INP_ACT_LOW,
+        NONE_Low = INP_ACT_LOW,
+        NotSupport = NOT_SUPPORT,
     };
     public enum InPositionEnable : uint
     {
         INP_DIS = 0x0,
         INP_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        Disable = INP_DIS,
+        Disabled = INP_DIS,
+        InPositionDisable = INP_DIS,
+        NotSupport = NOT_SUPPORT,
     };
     public enum ExtDriveMap : uint
     {
@@ -233,25 +243,44 @@ namespace Advantech.Motion
     {
         LATCH_DIS = 0x0,
         LATCH_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, AxP, Axis.9, Counter)
+        Disable = LATCH_DIS,
+        Disabled = LATCH_DIS,
+        LatchDisable = LATCH_DIS,
+        NA = NOT_SUPPORT,
+        NoSupport = NOT_SUPPORT,
+        Unmapped = NOT_SUPPORT,
     };
     public enum LatchLogic : uint
     {
         LATCH_ACT_LOW = 0x0,
         LATCH_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        ActiveLow = LATCH_ACT_LOW,
+        LatchLogicOnLow = LATCH_ACT_LOW,
+        NoSupport = NOT_SUPPORT,
+        SpaceHigh_MarkLow = LATCH_ACT_LOW,
+        Unmapped = NOT_SUPPORT,
     };
     public enum LatchBufEnable : uint
     {
         LATCH_BUF_DIS = 0x0,
         LATCH_BUF_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.9)
+        Disable = LATCH_BUF_DIS,
+        LatchBufDisable = LATCH_BUF_DIS,
+        NA = NOT_SUPPORT,
     };
     public enum LatchBufSource : uint
     {
         SRC_COMMAND_POSITION = 0x0,
         SRC_ACTUAL_POSITION = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (Axis.9)
+        NA = NOT_SUPPORT,
     };
     public enum LatchBufAxisID : uint
     {
@@ -267,7 +296,10 @@ namespace Advantech.Motion
         /// NOT_SUPPORT uses 0xFFFF rather than the next index, so axis IDs 0 to 7 can grow without
         /// colliding with it.
         /// </summary>
-        NOT_SUPPORT = 0xffff
+        NOT_SUPPORT = 0xffff,
+        // other spellings used by 001 (APE.2, Axis.9)
+        NA = NOT_SUPPORT,
+        X = LATCH_BUF_AX0,
     };
     public enum LatchBufEdge : uint
     {
@@ -278,13 +310,24 @@ namespace Advantech.Motion
         /// NOT_SUPPORT is 0xFFFF here, unlike most setting enums where it is 2, because 2 is
         /// already the both-edges value.
         /// </summary>
-        NOT_SUPPORT = 0xFFFF
+        NOT_SUPPORT = 0xFFFF,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.9, Counter)
+        LatchBufRisingEdge = LATCH_BUF_RISING_EDGE,
+        NA = NOT_SUPPORT,
+        NoSupport = NOT_SUPPORT,
+        Rising = LATCH_BUF_RISING_EDGE,
+        RisingEdge = LATCH_BUF_RISING_EDGE,
     };
     public enum ExtSelEnable : uint
     {
         EXT_SEL_DIS = 0x0,
         EXT_SEL_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        Disable = EXT_SEL_DIS,
+        ExtSelDisable = EXT_SEL_DIS,
+        MOT_EXTSEL_DISABLE = EXT_SEL_DIS,
+        MOT_EXTSEL_USELESS = NOT_SUPPORT,
     };
     public enum ExtMasterSrcMap : uint
     {
@@ -309,7 +352,9 @@ namespace Advantech.Motion
         EXT_SIGNAL_FROM_AXIS_1 = 0x1,
         EXT_SIGNAL_FROM_AXIS_2 = 0x2,
         EXT_SIGNAL_FROM_AXIS_3 = 0x3,
-        NOT_SUPPORT = 0x4
+        NOT_SUPPORT = 0x4,
+        // other spellings used by 001 (Axis.8)
+        MOT_EXTSRC_USELESS = NOT_SUPPORT,
     };
     public enum ExtPulseInMode : uint
     {
@@ -317,7 +362,12 @@ namespace Advantech.Motion
         AB_2X = 0x1,
         AB_4X = 0x2,
         I_CW_CCW = 0x3,
-        NOT_SUPPORT = 0x4
+        NOT_SUPPORT = 0x4,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.9, Counter)
+        ExtPulseInModeOneTimes = AB_1X,
+        Mode0 = AB_1X,
+        NA = NOT_SUPPORT,
+        NoSupport = NOT_SUPPORT,
     };
     public enum ORGEnable : uint
     {
@@ -335,13 +385,21 @@ namespace Advantech.Motion
     {
         ORG_ACT_LOW = 0x0,
         ORG_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        MOT_ORG_LOW = ORG_ACT_LOW,
+        MOT_ORG_USELESS = NOT_SUPPORT,
+        NONE_Low = ORG_ACT_LOW,
+        ORGLogicOnLow = ORG_ACT_LOW,
     };
     public enum ORGReact : uint
     {
         ORG_IMMED_STOP = 0x0,
         ORG_DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (ASV.3, Axis.8)
+        AlarmSlowDown = ORG_DEC_TO_STOP,
+        MOT_ORG_REACT_USELESS = NOT_SUPPORT,
     };
 
     public enum HomeMap : uint
@@ -407,7 +465,12 @@ namespace Advantech.Motion
     {
         HOME_RESET_DIS = 0x0,
         HOME_RESET_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        Disable = HOME_RESET_DIS,
+        MOT_LOGICAL_RESET_ENABLE = HOME_RESET_EN,
+        MOT_LOGICAL_RESET_USELESS = NOT_SUPPORT,
+        None = HOME_RESET_DIS,
     };
 
     /// <summary>
@@ -428,7 +491,9 @@ namespace Advantech.Motion
         LevelOff = 0x1,
         EdgeOn = 0x2,
         EdgeOff = 0x3,
-        NOT_SUPPORT = 0x4
+        NOT_SUPPORT = 0x4,
+        // other spellings used by 001 (Axis.7)
+        Unsupported = NOT_SUPPORT,
     };
 
     public enum HomeExMode : uint
@@ -452,25 +517,47 @@ namespace Advantech.Motion
     {
         TOLERANCE_DISABLE = 0x0,
         TOLERANCE_ENABLE = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        DISABLE = TOLERANCE_DISABLE,
+        Disable = TOLERANCE_DISABLE,
+        HLmtToleranceDisable = TOLERANCE_DISABLE,
+        NotExist = NOT_SUPPORT,
     };
     public enum HLmtEnable : uint
     {
         HLMT_DIS = 0x0,
         HLMT_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        DISABLE = HLMT_DIS,
+        Disable = HLMT_DIS,
+        ENABLE = HLMT_EN,
+        HLmtDisable = HLMT_DIS,
+        NotExist = NOT_SUPPORT,
     };
     public enum HLmtLogic : uint
     {
         HLMT_ACT_LOW = 0x0,
         HLMT_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        HLmtLogicOnLow = HLMT_ACT_LOW,
+        HLmtLogicOnLowActiveLowBusy = HLMT_ACT_LOW,
+        LOW = HLMT_ACT_LOW,
+        Low = HLMT_ACT_LOW,
+        NotExist = NOT_SUPPORT,
     };
     public enum HLmtReact : uint
     {
         HLMT_IMMED_STOP = 0x0,
         HLMT_DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        DecStop = HLMT_DEC_TO_STOP,
+        HLmtActReactSlowDown = HLMT_DEC_TO_STOP,
+        IMMEDIATELY = HLMT_IMMED_STOP,
+        NotExist = NOT_SUPPORT,
     };
 
     public enum OutLogic : uint
@@ -483,7 +570,12 @@ namespace Advantech.Motion
     {
         GEN_DO_DIS = 0x0,
         GEN_DO_EN = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, AxP)
+        Disable = GEN_DO_DIS,
+        Disabled = GEN_DO_DIS,
+        GenDoDisable = GEN_DO_DIS,
+        Unmapped = NOT_SUPPORT,
     };
     public enum JogMap : uint
     {
@@ -541,73 +633,125 @@ namespace Advantech.Motion
     {
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        Disable = STOP_DISABLE,
+        IN1StopDisable = STOP_DISABLE,
+        IN1_Stop_Disable = STOP_DISABLE,
+        IN1_Stop_Enable = STOP_ENABLE,
     };
     public enum IN2StopEnable : uint
     {
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        Disable = STOP_DISABLE,
+        IN2StopDisable = STOP_DISABLE,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN4StopEnable : uint
     {
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        Disable = STOP_DISABLE,
+        IN4StopDisable = STOP_DISABLE,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN5StopEnable : uint
     {
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        Disable = STOP_DISABLE,
+        IN5StopDisable = STOP_DISABLE,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN1StopLogic : uint
     {
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        ActiveLow = STOP_ACT_LOW,
+        IN1StopLogicNotInverted = STOP_ACT_LOW,
+        Low = STOP_ACT_LOW,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN2StopLogic : uint
     {
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        ActiveLow = STOP_ACT_LOW,
+        IN2StopLogicNotInverted = STOP_ACT_LOW,
+        Low = STOP_ACT_LOW,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN4StopLogic : uint
     {
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        ActiveLow = STOP_ACT_LOW,
+        IN4StopLogicNotInverted = STOP_ACT_LOW,
+        Low = STOP_ACT_LOW,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN5StopLogic : uint
     {
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        ActiveLow = STOP_ACT_LOW,
+        IN5StopLogicNotInverted = STOP_ACT_LOW,
+        Low = STOP_ACT_LOW,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN1StopReact : uint
     {
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, Axis.6)
+        DecStop = DEC_TO_STOP,
+        IN1_Stop_Immediately = IMMED_STOP,
     };
     public enum IN2StopReact : uint
     {
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, Axis.7)
+        DecStop = DEC_TO_STOP,
+        Decel = DEC_TO_STOP,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN4StopReact : uint
     {
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, Axis.7)
+        DecStop = DEC_TO_STOP,
+        Decel = DEC_TO_STOP,
+        Unsupported = NOT_SUPPORT,
     };
     public enum IN5StopReact : uint
     {
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
-        NOT_SUPPORT = 0x2
+        NOT_SUPPORT = 0x2,
+        // other spellings used by 001 (APE.2, Axis.7)
+        DecStop = DEC_TO_STOP,
+        Decel = DEC_TO_STOP,
+        Unsupported = NOT_SUPPORT,
     };
     /// <summary>
     /// Event codes are single bits, so several events of one source can be tested with a bitwise

@@ -37,6 +37,8 @@ namespace Advantech.Motion
         AXIS_29,
         AXIS_30,
         AXIS_31,
+        // other spellings used by 001 (ASV.3)
+        AxIdNotMapped = 0xFFFFFFFF,
     }
 
     /// <summary>
@@ -46,21 +48,36 @@ namespace Advantech.Motion
     {
         ALM_DIS,
         ALM_EN,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        AlarmDisable = ALM_DIS,
+        Disable = ALM_DIS,
+        Disabled = ALM_DIS,
+        NotSupport = NOT_SUPPORT,
     }
 
     public enum AlarmLogic : uint
     {
         ALM_ACT_LOW,
         ALM_ACT_HIGH,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        ACTIVE_LOW = ALM_ACT_LOW,
+        AlarmLogicNotInverted = ALM_ACT_LOW,
+        Low = ALM_ACT_LOW,
+        NotSupport = NOT_SUPPORT,
     }
 
     public enum AlarmReact : uint
     {
         ALM_IMMED_STOP,
         ALM_DEC_TO_STOP,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        AlarmSlowdownAndStop = ALM_DEC_TO_STOP,
+        DecStop = ALM_DEC_TO_STOP,
+        NotSupport = NOT_SUPPORT,
+        Stop = ALM_DEC_TO_STOP,
     }
 
     /// <summary>
@@ -77,7 +94,12 @@ namespace Advantech.Motion
     {
         AUX_OUT_DIS,
         AUX_OUT_EN,
-        NOT_SUPPORT
+        NOT_SUPPORT,
+        // other spellings used by 001 (APE, APE.2, ASV.3, AxP)
+        AuxOutDisable = AUX_OUT_DIS,
+        Disable = AUX_OUT_DIS,
+        False = AUX_OUT_DIS,
+        Unmapped = NOT_SUPPORT,
     }
 
     public enum ArcDir : uint
