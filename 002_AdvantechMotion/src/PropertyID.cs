@@ -591,5 +591,17 @@ namespace Advantech.Motion
         CFG_CH_DaqCntOverflowMode,
         CFG_CH_DaqCntCmpEnable,
         CFG_CH_DaqCntCmpMethod,
+        /// <summary>
+        /// Names used by AdvRefFunc: the first four alias the members of that meaning; the three
+        /// fieldbus ring members are new (NumOfNodesPerRing is read as 16 uints, and ring N's baud
+        /// rate is at FT_CfgRing1BaudRateMbps + N).
+        /// </summary>
+        FT_DevAxisCount = FT_DevAxesCount,
+        FT_DevBoardID = CFG_DevBoardID,
+        FT_DevDiMaxChan = FT_DaqDiMaxChan,
+        FT_DevDoMaxChan = FT_DaqDoMaxChan,
+        FT_CfgNumOfNodesPerRing = 0x0160,
+        FT_CfgRingIndexForSlaveDevice,
+        FT_CfgRing1BaudRateMbps,
     }
 }
