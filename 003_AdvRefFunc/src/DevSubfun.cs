@@ -235,7 +235,8 @@ namespace AdvRefFunc
                     int uError = Win32DeviceMgmt.GetLastError();
                     if (uError == Win32DeviceMgmt.ERROR_NO_MORE_FILES)
                     {
-                        break;
+                        Win32DeviceMgmt.SetupDiDestroyDeviceInfoList(deviceInfoSet);
+                        return false;
                     }
                     MemberIndex++;
                     continue;
