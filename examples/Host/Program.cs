@@ -15,6 +15,7 @@ namespace Host
             switch (mode)
             {
                 case "refobj": return RefobjMode.Run(args);
+                case "robot": return RobotMode.Run(args);
             }
             Console.Error.WriteLine("usage: mono Host.exe ecat|gcode|motion|robot|refobj");
             return 2;
