@@ -14,6 +14,7 @@ namespace Host
             string mode = args.Length > 0 ? args[0] : "";
             switch (mode)
             {
+                case "refobj": return RefobjMode.Run(args);
                 case "robot": return RobotMode.Run(args);
                 case "gcode": return GcodeMode.Run(args);
             }
