@@ -158,6 +158,7 @@ typedef struct dev {
 	axis_t ax[MAX_AX];
 	group_t rb;
 	group_t *groups;
+	struct gm *gms;
 	uint32_t ax_mask[MAX_AX], gp_mask[3], gp_pending[3];
 	uint8_t dout[NCH / 8];
 	uint16_t ao[NCH]; uint32_t cali[NCH];
