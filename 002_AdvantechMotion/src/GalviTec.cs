@@ -82,16 +82,12 @@ namespace Advantech.Motion {
         SLMT_EN = 1,
         
         NOT_SUPPORT = 2,
-<<<<<<< HEAD
-
-        SLMT_ENABLE = SLMT_EN, // the name 006 (LorveNex) uses
-=======
         // other spellings used by 001 (APE.2, ASV.3, Axis.6)
         Disable = SLMT_DIS,
         SOFT_LIMIT_DISABLE = SLMT_DIS,
         SOFT_LIMIT_ENABLE = SLMT_EN,
         SwLmtDisable = SLMT_DIS,
->>>>>>> comp
+        SLMT_ENABLE = SLMT_EN, // the name 006 (LorveNex) uses
     }
     
     public enum SwLmtReact : uint {

@@ -529,16 +529,13 @@ namespace Advantech.Motion
         HLMT_DIS = 0x0,
         HLMT_EN = 0x1,
         NOT_SUPPORT = 0x2,
-<<<<<<< HEAD
-        HLMT_ENABLE = HLMT_EN // the name 006 (LorveNex) uses
-=======
         // other spellings used by 001 (APE.2, ASV.3, Axis.5)
         DISABLE = HLMT_DIS,
         Disable = HLMT_DIS,
         ENABLE = HLMT_EN,
         HLmtDisable = HLMT_DIS,
         NotExist = NOT_SUPPORT,
->>>>>>> comp
+        HLMT_ENABLE = HLMT_EN, // the name 006 (LorveNex) uses
     };
     public enum HLmtLogic : uint
     {
