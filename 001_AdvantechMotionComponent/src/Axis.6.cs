@@ -160,7 +160,7 @@ namespace Advantech.MotionComponent
 		/// Resets to NOT_SUPPORT on hardware without the feature bit and to IN1_Stop_Immediately
 		/// otherwise; this must stay matched with ShouldSerializeIN1StopReact.
 		/// </summary>
-		public void ResetIn1StopReact()
+		public void ResetIN1StopReact()
 		{
 			if ((FtIN1Map & (1 << 2))<=0)
 				IN1StopReact=IN1StopReact.NOT_SUPPORT; 
@@ -170,7 +170,7 @@ namespace Advantech.MotionComponent
 
 		/// <summary>
 		/// The designer persists the value only when it differs from the same feature-dependent
-		/// default that ResetIn1StopReact restores.
+		/// default that ResetIN1StopReact restores.
 		/// </summary>
 		public bool ShouldSerializeIN1StopReact()
 		{

@@ -187,7 +187,7 @@ namespace Advantech.MotionComponent
         /// Decel is the supported default here, and it matches the comparison in
         /// ShouldSerializeIN2StopReact.
         /// </summary>
-        public void ResetIn2StopReact()
+        public void ResetIN2StopReact()
         {
             if ((FtIN2Map & (int)DioFeatrue.PROPERTYID_STOPREACT) <= 0)
             {
@@ -200,7 +200,7 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// The serialization default must match ResetIn2StopReact. Decel when the feature bit is
+        /// The serialization default must match ResetIN2StopReact. Decel when the feature bit is
         /// set, Unsupported otherwise.
         /// </summary>
         public bool ShouldSerializeIN2StopReact()
@@ -209,7 +209,7 @@ namespace Advantech.MotionComponent
             {
                 return IN2StopReact != IN2StopReact.Unsupported;
             }
-            return IN2StopReact != IN2StopReact.Decel;//same with "ResetIn2StopReact()"
+            return IN2StopReact != IN2StopReact.Decel;//same with "ResetIN2StopReact()"
         }
         #endregion
 
@@ -435,7 +435,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// The reset default must stay equal to the one in ShouldSerializeIN4StopReact.
         /// </summary>
-        public void ResetIn4StopReact()
+        public void ResetIN4StopReact()
         {
             if ((FtIN4Map & (int)DioFeatrue.PROPERTYID_STOPREACT) <= 0)
             {
@@ -448,7 +448,7 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// The serialization default must match ResetIn4StopReact.
+        /// The serialization default must match ResetIN4StopReact.
         /// </summary>
         public bool ShouldSerializeIN4StopReact()
         {
@@ -456,7 +456,7 @@ namespace Advantech.MotionComponent
             {
                 return IN4StopReact != IN4StopReact.Unsupported;
             }
-            return IN4StopReact != IN4StopReact.Decel;//same with "ResetIn4StopReact()"
+            return IN4StopReact != IN4StopReact.Decel;//same with "ResetIN4StopReact()"
         }
         #endregion
 
@@ -679,7 +679,7 @@ namespace Advantech.MotionComponent
         /// <summary>
         /// The reset default must stay equal to the one in ShouldSerializeIN5StopReact.
         /// </summary>
-        public void ResetIn5StopReact()
+        public void ResetIN5StopReact()
         {
             if ((FtIN5Map & (int)DioFeatrue.PROPERTYID_STOPREACT) <= 0)
             {
@@ -692,7 +692,7 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// The serialization default must match ResetIn5StopReact.
+        /// The serialization default must match ResetIN5StopReact.
         /// </summary>
         public bool ShouldSerializeIN5StopReact()
         {
@@ -700,7 +700,7 @@ namespace Advantech.MotionComponent
             {
                 return IN5StopReact != IN5StopReact.Unsupported;
             }
-            return IN5StopReact != IN5StopReact.Decel;//same with "ResetIn5StopReact()"
+            return IN5StopReact != IN5StopReact.Decel;//same with "ResetIN5StopReact()"
         }
         #endregion
 

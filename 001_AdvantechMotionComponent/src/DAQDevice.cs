@@ -34,7 +34,6 @@ namespace Advantech.MotionComponent
         /// The default name and the type code must agree. The setter maps "PCI-1265" to 40.
         /// </summary>
         private string defaultTypeName = "PCI-1265";
-        private UInt16 usDeviceType = 40;
         public DAQDevice()
         {
             // This call is required by the Windows Form Designer.

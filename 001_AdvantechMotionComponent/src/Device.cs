@@ -19,10 +19,10 @@ namespace Advantech.MotionComponent
         uint m_DeviceNumber;
         internal DEV_LIST[] DevList = new DEV_LIST[100];
         /// <summary>
-        /// This field is static, so every Device instance shares it. The last constructor given a
-        /// type ID sets it for all devices, and the fallback in FunctionMap reads it.
+        /// The device's type ID, set by the derived device's constructors and DeviceType setter;
+        /// the fallback in FunctionMap reads it.
         /// </summary>
-        internal static ushort usDeviceType;
+        internal ushort usDeviceType;
 
         uint m_LastError;
         uint m_FunctionMap;
@@ -175,7 +175,7 @@ namespace Advantech.MotionComponent
                     Motion.Motion.mAcm_GetProperty(Handle, (uint)PropertyID.DRV_ModuleMapFuncIdx, ref m_FunctionMap, ref BufLen);
                     return m_FunctionMap;
                 }
-                // Before the device is opened, a fixed map is chosen from the shared device type
+                // Before the device is opened, a fixed map is chosen from the device type
                 // ID. For example, type 40 gives 0x1B87, type 32 gives 0x0007, and an unlisted
                 // type gives 0.
                 switch (usDeviceType)

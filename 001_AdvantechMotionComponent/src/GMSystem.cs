@@ -29,7 +29,7 @@ namespace Advantech.MotionComponent
         /// Open replays these onto the new handle. It must stay a field: its members are assigned
         /// in place, which a property returning the struct by value would not allow.
         /// </summary>
-        private GMSystem.DesignValue designValue;
+        private GMSystem.DesignValue designValue = new GMSystem.DesignValue { FeedRateRatio = 1.0, FeedRate = -1.0, FastFeedRate = -1.0, ModuleRange = 3600 };
         /// <summary>
         /// Shared by all the property setters; it holds only the status of the most recent native
         /// set call.
@@ -625,7 +625,7 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// All members start at zero until the matching property setter runs.
+        /// Members start at the property defaults (the m_ field values) until the matching setter runs.
         /// </summary>
         struct DesignValue
         {

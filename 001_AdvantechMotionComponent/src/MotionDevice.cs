@@ -64,8 +64,6 @@ namespace Advantech.MotionComponent
         /// </summary>
         private string defaultTypeName = "PCI-1240";
 
-        ushort usDeviceType = 32;
-
         /// <summary>
         /// Created by a successful Open and set to null by Close.
         /// </summary>

@@ -177,6 +177,7 @@ namespace Advantech.MotionComponent
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [Description("Add/Remove axes to/froom this robot.")]
         [Category("System")]
+        public RbItemCollection AxisList { get { return m_Items; } }
         private MotionDevice m_MotionDevice;
         [Description("The motion device of this robot.")]
         [Category("System")]
