@@ -187,6 +187,9 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module eCATNode_ModbyIndex = this.m_TreeView.SelectedNode as EtherCATNode_Module;
                 m_formCaliAI.Text = eCATNode_ModbyIndex.m_moduleType + " Zero calibration";
+                m_formCaliAI.selNode = eCATNode_ModbyIndex;
+                m_formCaliAI.slaveNode = this.m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
+                m_formCaliAI.CaliZero = true;
                 m_formCaliAI.tb_Channel.Text = cb_AIPUH_ChannelIndex.Text;
                 // The combo box text must parse as an integer that is a valid index into
                 // AIPUHInputRange. Otherwise Convert or the indexer throws, since there is no
@@ -235,6 +238,9 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module eCATNode_ModbyIndex = this.m_TreeView.SelectedNode as EtherCATNode_Module;
                 m_formCaliAI.Text = eCATNode_ModbyIndex.m_moduleType + " Span calibration";
+                m_formCaliAI.selNode = eCATNode_ModbyIndex;
+                m_formCaliAI.slaveNode = this.m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
+                m_formCaliAI.CaliZero = false;
                 m_formCaliAI.tb_Channel.Text = cb_AIPUH_ChannelIndex.Text;
                 // Codes 0 and 3 both calibrate at 20 mA, and codes 1 and 4 both at 10 V. They
                 // differ only in their zero points.

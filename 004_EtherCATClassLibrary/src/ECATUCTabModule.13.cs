@@ -267,18 +267,17 @@ namespace EtherCATClassLibrary
                         node = xmldoc.CreateElement("Ch" + i);
                         switch (this.lvModule_AOH.Items[(int)i].SubItems[(int)(0x03)].Text)
                         {
-                            // These labels have no spaces ("4~20mA"), unlike the ones in the AO
-                            // list above. The case strings must match what each list shows.
-                            case "4~20mA":
+                            // The case strings must match what the list shows.
+                            case "4~20 mA":
                                 values = Convert.ToString(49);
                                 break;
-                            case "0~20mA":
+                            case "0~20 mA":
                                 values = Convert.ToString(48);
                                 break;
-                            case "0~5V":
+                            case "0~5 V":
                                 values = Convert.ToString(51);
                                 break;
-                            case "0~10V":
+                            case "0~10 V":
                                 values = Convert.ToString(50);
                                 break;
                             case "+/- 5 V":

@@ -542,9 +542,9 @@ namespace EtherCATClassLibrary
                 }
             }
 
-            // The SDO tab is only ever removed here, never added. It is dropped when there is no
-            // CoE mailbox or the slave is in INIT. The outer condition is wider than the inner
-            // one, so only the inner test decides.
+            // The SDO tab is added when the slave has a CoE mailbox, is in PREOP, SAFEOP or OP, is
+            // not shown yet and m_hideTab is not set. It is dropped when there is no CoE mailbox
+            // or the slave is in INIT.
             if ((mailboxType & drabetix.EC_MBOX_TYPE_COE) != drabetix.EC_MBOX_TYPE_COE ||
                 (selNode.m_currentState != drabetix.EC_STATE_PREOP && selNode.m_currentState != drabetix.EC_STATE_SAFEOP &&
                 selNode.m_currentState != drabetix.EC_STATE_OPERATIONAL) ||
@@ -557,6 +557,8 @@ namespace EtherCATClassLibrary
                     if (TabSlave.TabPages.Contains(TabSlave_SDOInfor))
                         TabSlave.TabPages.Remove(TabSlave_SDOInfor);
             }
+            else
+                TabSlave.TabPages.Add(TabSlave_SDOInfor);
             // The CoE Online tab is added only when the slave has a CoE mailbox, is in PREOP,
             // SAFEOP or OP, and m_hideTab is not set. The Contains check keeps it from being added
             // twice.
