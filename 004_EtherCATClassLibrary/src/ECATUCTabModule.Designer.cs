@@ -463,6 +463,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_DI16
             // 
+            this.TabModule_DI16.AutoScroll = true;
             this.TabModule_DI16.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_DI16.Controls.Add(this.panel15);
             this.TabModule_DI16.Location = new System.Drawing.Point(4, 22);
@@ -474,6 +475,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_DO16
             // 
+            this.TabModule_DO16.AutoScroll = true;
             this.TabModule_DO16.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_DO16.Controls.Add(this.panel16);
             this.TabModule_DO16.Location = new System.Drawing.Point(4, 22);
@@ -485,6 +487,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_AI
             // 
+            this.TabModule_AI.AutoScroll = true;
             this.TabModule_AI.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_AI.Controls.Add(this.panel19);
             this.TabModule_AI.Controls.Add(this.tc_AI);
@@ -499,6 +502,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_AO
             // 
+            this.TabModule_AO.AutoScroll = true;
             this.TabModule_AO.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_AO.Controls.Add(this.label31);
             this.TabModule_AO.Controls.Add(this.cb_AO_ChannelIndex);
@@ -543,8 +547,8 @@ namespace EtherCATClassLibrary
             this.splitContainer1.IsSplitterFixed = true;
             this.splitContainer1.Location = new System.Drawing.Point(8, 8);
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Size = new System.Drawing.Size(520, 280);
-            this.splitContainer1.SplitterDistance = 258;
+            this.splitContainer1.Size = new System.Drawing.Size(460, 280);
+            this.splitContainer1.SplitterDistance = 228;
             this.splitContainer1.TabIndex = 0;
             // 
             // panel16
@@ -569,8 +573,8 @@ namespace EtherCATClassLibrary
             this.splitContainer2.IsSplitterFixed = true;
             this.splitContainer2.Location = new System.Drawing.Point(8, 8);
             this.splitContainer2.Name = "splitContainer2";
-            this.splitContainer2.Size = new System.Drawing.Size(520, 280);
-            this.splitContainer2.SplitterDistance = 258;
+            this.splitContainer2.Size = new System.Drawing.Size(460, 280);
+            this.splitContainer2.SplitterDistance = 228;
             this.splitContainer2.TabIndex = 0;
             // 
             // panel18
@@ -584,9 +588,9 @@ namespace EtherCATClassLibrary
             // bt_AO_CaliSpanPos
             // 
             this.bt_AO_CaliSpanPos.Enabled = false;
-            this.bt_AO_CaliSpanPos.Location = new System.Drawing.Point(10, 40);
+            this.bt_AO_CaliSpanPos.Location = new System.Drawing.Point(5, 40);
             this.bt_AO_CaliSpanPos.Name = "bt_AO_CaliSpanPos";
-            this.bt_AO_CaliSpanPos.Size = new System.Drawing.Size(160, 25);
+            this.bt_AO_CaliSpanPos.Size = new System.Drawing.Size(155, 25);
             this.bt_AO_CaliSpanPos.TabIndex = 1;
             this.bt_AO_CaliSpanPos.Text = "Trim for 20 mA";
             this.bt_AO_CaliSpanPos.UseVisualStyleBackColor = true;
@@ -595,9 +599,9 @@ namespace EtherCATClassLibrary
             // bt_AO_CaliSpanNeg
             // 
             this.bt_AO_CaliSpanNeg.Enabled = false;
-            this.bt_AO_CaliSpanNeg.Location = new System.Drawing.Point(10, 5);
+            this.bt_AO_CaliSpanNeg.Location = new System.Drawing.Point(5, 5);
             this.bt_AO_CaliSpanNeg.Name = "bt_AO_CaliSpanNeg";
-            this.bt_AO_CaliSpanNeg.Size = new System.Drawing.Size(160, 25);
+            this.bt_AO_CaliSpanNeg.Size = new System.Drawing.Size(155, 25);
             this.bt_AO_CaliSpanNeg.TabIndex = 0;
             this.bt_AO_CaliSpanNeg.Text = "Trim for 4 mA";
             this.bt_AO_CaliSpanNeg.UseVisualStyleBackColor = true;
@@ -790,7 +794,7 @@ namespace EtherCATClassLibrary
             this.panel19.Controls.Add(this.bt_AI_Apply);
             this.panel19.Location = new System.Drawing.Point(8, 8);
             this.panel19.Name = "panel19";
-            this.panel19.Size = new System.Drawing.Size(620, 70);
+            this.panel19.Size = new System.Drawing.Size(572, 70);
             this.panel19.TabIndex = 0;
             // 
             // bt_AI_Apply
@@ -849,9 +853,9 @@ namespace EtherCATClassLibrary
             // panel20
             // 
             this.panel20.Controls.Add(this.gb_AI_Cali);
-            this.panel20.Location = new System.Drawing.Point(490, 86);
+            this.panel20.Location = new System.Drawing.Point(456, 86);
             this.panel20.Name = "panel20";
-            this.panel20.Size = new System.Drawing.Size(138, 110);
+            this.panel20.Size = new System.Drawing.Size(124, 110);
             this.panel20.TabIndex = 2;
             // 
             // gb_AI_Cali
@@ -865,9 +869,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AI_CaliSpan
             // 
-            this.bt_AI_CaliSpan.Location = new System.Drawing.Point(10, 62);
+            this.bt_AI_CaliSpan.Location = new System.Drawing.Point(8, 62);
             this.bt_AI_CaliSpan.Name = "bt_AI_CaliSpan";
-            this.bt_AI_CaliSpan.Size = new System.Drawing.Size(115, 25);
+            this.bt_AI_CaliSpan.Size = new System.Drawing.Size(108, 25);
             this.bt_AI_CaliSpan.TabIndex = 1;
             this.bt_AI_CaliSpan.Text = "Span calibration";
             this.bt_AI_CaliSpan.UseVisualStyleBackColor = true;
@@ -875,9 +879,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AI_CaliZero
             // 
-            this.bt_AI_CaliZero.Location = new System.Drawing.Point(10, 25);
+            this.bt_AI_CaliZero.Location = new System.Drawing.Point(8, 25);
             this.bt_AI_CaliZero.Name = "bt_AI_CaliZero";
-            this.bt_AI_CaliZero.Size = new System.Drawing.Size(115, 25);
+            this.bt_AI_CaliZero.Size = new System.Drawing.Size(108, 25);
             this.bt_AI_CaliZero.TabIndex = 0;
             this.bt_AI_CaliZero.Text = "Zero calibration";
             this.bt_AI_CaliZero.UseVisualStyleBackColor = true;
@@ -885,6 +889,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_DO32
             // 
+            this.TabModule_DO32.AutoScroll = true;
             this.TabModule_DO32.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_DO32.Controls.Add(this.panel1);
             this.TabModule_DO32.Location = new System.Drawing.Point(4, 22);
@@ -916,12 +921,13 @@ namespace EtherCATClassLibrary
             this.splitContainer3.IsSplitterFixed = true;
             this.splitContainer3.Location = new System.Drawing.Point(8, 8);
             this.splitContainer3.Name = "splitContainer3";
-            this.splitContainer3.Size = new System.Drawing.Size(580, 280);
-            this.splitContainer3.SplitterDistance = 288;
+            this.splitContainer3.Size = new System.Drawing.Size(540, 280);
+            this.splitContainer3.SplitterDistance = 268;
             this.splitContainer3.TabIndex = 0;
             // 
             // TabModule_DI32
             // 
+            this.TabModule_DI32.AutoScroll = true;
             this.TabModule_DI32.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_DI32.Controls.Add(this.panel2);
             this.TabModule_DI32.Location = new System.Drawing.Point(4, 22);
@@ -953,8 +959,8 @@ namespace EtherCATClassLibrary
             this.splitContainer4.IsSplitterFixed = true;
             this.splitContainer4.Location = new System.Drawing.Point(8, 8);
             this.splitContainer4.Name = "splitContainer4";
-            this.splitContainer4.Size = new System.Drawing.Size(580, 280);
-            this.splitContainer4.SplitterDistance = 288;
+            this.splitContainer4.Size = new System.Drawing.Size(540, 280);
+            this.splitContainer4.SplitterDistance = 268;
             this.splitContainer4.TabIndex = 0;
             // 
             // lvModule_AO
@@ -971,6 +977,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_DO8
             // 
+            this.TabModule_DO8.AutoScroll = true;
             this.TabModule_DO8.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_DO8.Controls.Add(this.panel3);
             this.TabModule_DO8.Location = new System.Drawing.Point(4, 22);
@@ -1002,25 +1009,25 @@ namespace EtherCATClassLibrary
             this.splitContainer5.IsSplitterFixed = true;
             this.splitContainer5.Location = new System.Drawing.Point(8, 8);
             this.splitContainer5.Name = "splitContainer5";
-            this.splitContainer5.Size = new System.Drawing.Size(520, 280);
-            this.splitContainer5.SplitterDistance = 258;
+            this.splitContainer5.Size = new System.Drawing.Size(460, 280);
+            this.splitContainer5.SplitterDistance = 228;
             this.splitContainer5.TabIndex = 0;
             // 
             // bt_DO8_ApplyInvert
             // 
             this.bt_DO8_ApplyInvert.Enabled = false;
-            this.bt_DO8_ApplyInvert.Location = new System.Drawing.Point(418, 322);
+            this.bt_DO8_ApplyInvert.Location = new System.Drawing.Point(371, 322);
             this.bt_DO8_ApplyInvert.Name = "bt_DO8_ApplyInvert";
-            this.bt_DO8_ApplyInvert.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO8_ApplyInvert.Size = new System.Drawing.Size(105, 25);
             this.bt_DO8_ApplyInvert.TabIndex = 8;
             this.bt_DO8_ApplyInvert.Text = "Apply Invert";
             this.bt_DO8_ApplyInvert.UseVisualStyleBackColor = true;
             // 
             // bt_DO8_ApplyFSV
             // 
-            this.bt_DO8_ApplyFSV.Location = new System.Drawing.Point(300, 322);
+            this.bt_DO8_ApplyFSV.Location = new System.Drawing.Point(260, 322);
             this.bt_DO8_ApplyFSV.Name = "bt_DO8_ApplyFSV";
-            this.bt_DO8_ApplyFSV.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO8_ApplyFSV.Size = new System.Drawing.Size(105, 25);
             this.bt_DO8_ApplyFSV.TabIndex = 7;
             this.bt_DO8_ApplyFSV.Text = "Apply FSV";
             this.bt_DO8_ApplyFSV.UseVisualStyleBackColor = true;
@@ -1053,18 +1060,18 @@ namespace EtherCATClassLibrary
             // bt_DO16_ApplyInvert
             // 
             this.bt_DO16_ApplyInvert.Enabled = false;
-            this.bt_DO16_ApplyInvert.Location = new System.Drawing.Point(418, 322);
+            this.bt_DO16_ApplyInvert.Location = new System.Drawing.Point(371, 322);
             this.bt_DO16_ApplyInvert.Name = "bt_DO16_ApplyInvert";
-            this.bt_DO16_ApplyInvert.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO16_ApplyInvert.Size = new System.Drawing.Size(105, 25);
             this.bt_DO16_ApplyInvert.TabIndex = 8;
             this.bt_DO16_ApplyInvert.Text = "Apply Invert";
             this.bt_DO16_ApplyInvert.UseVisualStyleBackColor = true;
             // 
             // bt_DO16_ApplyFSV
             // 
-            this.bt_DO16_ApplyFSV.Location = new System.Drawing.Point(300, 322);
+            this.bt_DO16_ApplyFSV.Location = new System.Drawing.Point(260, 322);
             this.bt_DO16_ApplyFSV.Name = "bt_DO16_ApplyFSV";
-            this.bt_DO16_ApplyFSV.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO16_ApplyFSV.Size = new System.Drawing.Size(105, 25);
             this.bt_DO16_ApplyFSV.TabIndex = 7;
             this.bt_DO16_ApplyFSV.Text = "Apply FSV";
             this.bt_DO16_ApplyFSV.UseVisualStyleBackColor = true;
@@ -1097,18 +1104,18 @@ namespace EtherCATClassLibrary
             // bt_DO32_ApplyInvert
             // 
             this.bt_DO32_ApplyInvert.Enabled = false;
-            this.bt_DO32_ApplyInvert.Location = new System.Drawing.Point(418, 322);
+            this.bt_DO32_ApplyInvert.Location = new System.Drawing.Point(371, 322);
             this.bt_DO32_ApplyInvert.Name = "bt_DO32_ApplyInvert";
-            this.bt_DO32_ApplyInvert.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO32_ApplyInvert.Size = new System.Drawing.Size(105, 25);
             this.bt_DO32_ApplyInvert.TabIndex = 8;
             this.bt_DO32_ApplyInvert.Text = "Apply Invert";
             this.bt_DO32_ApplyInvert.UseVisualStyleBackColor = true;
             // 
             // bt_DO32_ApplyFSV
             // 
-            this.bt_DO32_ApplyFSV.Location = new System.Drawing.Point(300, 322);
+            this.bt_DO32_ApplyFSV.Location = new System.Drawing.Point(260, 322);
             this.bt_DO32_ApplyFSV.Name = "bt_DO32_ApplyFSV";
-            this.bt_DO32_ApplyFSV.Size = new System.Drawing.Size(110, 25);
+            this.bt_DO32_ApplyFSV.Size = new System.Drawing.Size(105, 25);
             this.bt_DO32_ApplyFSV.TabIndex = 7;
             this.bt_DO32_ApplyFSV.Text = "Apply FSV";
             this.bt_DO32_ApplyFSV.UseVisualStyleBackColor = true;
@@ -1140,9 +1147,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DI16_ApplyInvert
             // 
-            this.bt_DI16_ApplyInvert.Location = new System.Drawing.Point(300, 322);
+            this.bt_DI16_ApplyInvert.Location = new System.Drawing.Point(260, 322);
             this.bt_DI16_ApplyInvert.Name = "bt_DI16_ApplyInvert";
-            this.bt_DI16_ApplyInvert.Size = new System.Drawing.Size(110, 25);
+            this.bt_DI16_ApplyInvert.Size = new System.Drawing.Size(105, 25);
             this.bt_DI16_ApplyInvert.TabIndex = 6;
             this.bt_DI16_ApplyInvert.Text = "Apply Invert";
             this.bt_DI16_ApplyInvert.UseVisualStyleBackColor = true;
@@ -1151,9 +1158,9 @@ namespace EtherCATClassLibrary
             // bt_DI16_ApplyFSV
             // 
             this.bt_DI16_ApplyFSV.Enabled = false;
-            this.bt_DI16_ApplyFSV.Location = new System.Drawing.Point(418, 322);
+            this.bt_DI16_ApplyFSV.Location = new System.Drawing.Point(371, 322);
             this.bt_DI16_ApplyFSV.Name = "bt_DI16_ApplyFSV";
-            this.bt_DI16_ApplyFSV.Size = new System.Drawing.Size(110, 25);
+            this.bt_DI16_ApplyFSV.Size = new System.Drawing.Size(105, 25);
             this.bt_DI16_ApplyFSV.TabIndex = 7;
             this.bt_DI16_ApplyFSV.Text = "Apply FSV";
             this.bt_DI16_ApplyFSV.UseVisualStyleBackColor = true;
@@ -1184,9 +1191,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DI32_ApplyInvert
             // 
-            this.bt_DI32_ApplyInvert.Location = new System.Drawing.Point(300, 322);
+            this.bt_DI32_ApplyInvert.Location = new System.Drawing.Point(260, 322);
             this.bt_DI32_ApplyInvert.Name = "bt_DI32_ApplyInvert";
-            this.bt_DI32_ApplyInvert.Size = new System.Drawing.Size(110, 25);
+            this.bt_DI32_ApplyInvert.Size = new System.Drawing.Size(105, 25);
             this.bt_DI32_ApplyInvert.TabIndex = 6;
             this.bt_DI32_ApplyInvert.Text = "Apply Invert";
             this.bt_DI32_ApplyInvert.UseVisualStyleBackColor = true;
@@ -1195,9 +1202,9 @@ namespace EtherCATClassLibrary
             // bt_DI32_ApplyFSV
             // 
             this.bt_DI32_ApplyFSV.Enabled = false;
-            this.bt_DI32_ApplyFSV.Location = new System.Drawing.Point(418, 322);
+            this.bt_DI32_ApplyFSV.Location = new System.Drawing.Point(371, 322);
             this.bt_DI32_ApplyFSV.Name = "bt_DI32_ApplyFSV";
-            this.bt_DI32_ApplyFSV.Size = new System.Drawing.Size(110, 25);
+            this.bt_DI32_ApplyFSV.Size = new System.Drawing.Size(105, 25);
             this.bt_DI32_ApplyFSV.TabIndex = 7;
             this.bt_DI32_ApplyFSV.Text = "Apply FSV";
             this.bt_DI32_ApplyFSV.UseVisualStyleBackColor = true;
@@ -1258,7 +1265,7 @@ namespace EtherCATClassLibrary
             this.gb_DI16_Filter.Controls.Add(this.bt_DI16_DIFilterApply);
             this.gb_DI16_Filter.Location = new System.Drawing.Point(8, 356);
             this.gb_DI16_Filter.Name = "gb_DI16_Filter";
-            this.gb_DI16_Filter.Size = new System.Drawing.Size(360, 110);
+            this.gb_DI16_Filter.Size = new System.Drawing.Size(330, 110);
             this.gb_DI16_Filter.TabIndex = 8;
             this.gb_DI16_Filter.Text = "Digital filter width";
             // 
@@ -1306,9 +1313,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DI16_DIFilterApply
             // 
-            this.bt_DI16_DIFilterApply.Location = new System.Drawing.Point(250, 25);
+            this.bt_DI16_DIFilterApply.Location = new System.Drawing.Point(240, 25);
             this.bt_DI16_DIFilterApply.Name = "bt_DI16_DIFilterApply";
-            this.bt_DI16_DIFilterApply.Size = new System.Drawing.Size(90, 25);
+            this.bt_DI16_DIFilterApply.Size = new System.Drawing.Size(80, 25);
             this.bt_DI16_DIFilterApply.TabIndex = 7;
             this.bt_DI16_DIFilterApply.Text = "Apply";
             this.bt_DI16_DIFilterApply.UseVisualStyleBackColor = true;
@@ -1342,15 +1349,15 @@ namespace EtherCATClassLibrary
             this.gb_DI32_Filter.Controls.Add(this.bt_DI32_DIFilterApply);
             this.gb_DI32_Filter.Location = new System.Drawing.Point(8, 356);
             this.gb_DI32_Filter.Name = "gb_DI32_Filter";
-            this.gb_DI32_Filter.Size = new System.Drawing.Size(360, 110);
+            this.gb_DI32_Filter.Size = new System.Drawing.Size(330, 110);
             this.gb_DI32_Filter.TabIndex = 8;
             this.gb_DI32_Filter.Text = "Digital filter width";
             // 
             // bt_DI32_DIFilterApply
             // 
-            this.bt_DI32_DIFilterApply.Location = new System.Drawing.Point(250, 25);
+            this.bt_DI32_DIFilterApply.Location = new System.Drawing.Point(240, 25);
             this.bt_DI32_DIFilterApply.Name = "bt_DI32_DIFilterApply";
-            this.bt_DI32_DIFilterApply.Size = new System.Drawing.Size(90, 25);
+            this.bt_DI32_DIFilterApply.Size = new System.Drawing.Size(80, 25);
             this.bt_DI32_DIFilterApply.TabIndex = 7;
             this.bt_DI32_DIFilterApply.Text = "Apply";
             this.bt_DI32_DIFilterApply.UseVisualStyleBackColor = true;
@@ -1417,14 +1424,14 @@ namespace EtherCATClassLibrary
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(300, 296);
+            this.label26.Location = new System.Drawing.Point(260, 296);
             this.label26.Name = "label26";
             this.label26.TabIndex = 4;
             this.label26.Text = "Raw data:";
             // 
             // tb_DI16_RawData
             // 
-            this.tb_DI16_RawData.Location = new System.Drawing.Point(370, 293);
+            this.tb_DI16_RawData.Location = new System.Drawing.Point(320, 293);
             this.tb_DI16_RawData.Name = "tb_DI16_RawData";
             this.tb_DI16_RawData.ReadOnly = true;
             this.tb_DI16_RawData.Size = new System.Drawing.Size(100, 21);
@@ -1434,14 +1441,14 @@ namespace EtherCATClassLibrary
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(300, 296);
+            this.label27.Location = new System.Drawing.Point(260, 296);
             this.label27.Name = "label27";
             this.label27.TabIndex = 4;
             this.label27.Text = "Raw data:";
             // 
             // tb_DI32_RawData
             // 
-            this.tb_DI32_RawData.Location = new System.Drawing.Point(370, 293);
+            this.tb_DI32_RawData.Location = new System.Drawing.Point(320, 293);
             this.tb_DI32_RawData.Name = "tb_DI32_RawData";
             this.tb_DI32_RawData.ReadOnly = true;
             this.tb_DI32_RawData.Size = new System.Drawing.Size(110, 21);
@@ -1451,14 +1458,14 @@ namespace EtherCATClassLibrary
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(300, 296);
+            this.label28.Location = new System.Drawing.Point(260, 296);
             this.label28.Name = "label28";
             this.label28.TabIndex = 4;
             this.label28.Text = "Raw data:";
             // 
             // tb_DO8_RawData
             // 
-            this.tb_DO8_RawData.Location = new System.Drawing.Point(370, 293);
+            this.tb_DO8_RawData.Location = new System.Drawing.Point(320, 293);
             this.tb_DO8_RawData.Name = "tb_DO8_RawData";
             this.tb_DO8_RawData.Size = new System.Drawing.Size(100, 21);
             this.tb_DO8_RawData.TabIndex = 5;
@@ -1469,14 +1476,14 @@ namespace EtherCATClassLibrary
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(300, 296);
+            this.label29.Location = new System.Drawing.Point(260, 296);
             this.label29.Name = "label29";
             this.label29.TabIndex = 4;
             this.label29.Text = "Raw data:";
             // 
             // tb_DO16_RawData
             // 
-            this.tb_DO16_RawData.Location = new System.Drawing.Point(370, 293);
+            this.tb_DO16_RawData.Location = new System.Drawing.Point(320, 293);
             this.tb_DO16_RawData.Name = "tb_DO16_RawData";
             this.tb_DO16_RawData.Size = new System.Drawing.Size(100, 21);
             this.tb_DO16_RawData.TabIndex = 5;
@@ -1487,14 +1494,14 @@ namespace EtherCATClassLibrary
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(300, 296);
+            this.label30.Location = new System.Drawing.Point(260, 296);
             this.label30.Name = "label30";
             this.label30.TabIndex = 4;
             this.label30.Text = "Raw data:";
             // 
             // tb_DO32_RawData
             // 
-            this.tb_DO32_RawData.Location = new System.Drawing.Point(370, 293);
+            this.tb_DO32_RawData.Location = new System.Drawing.Point(320, 293);
             this.tb_DO32_RawData.Name = "tb_DO32_RawData";
             this.tb_DO32_RawData.Size = new System.Drawing.Size(110, 21);
             this.tb_DO32_RawData.TabIndex = 5;
@@ -1504,6 +1511,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_AIPUH
             // 
+            this.TabModule_AIPUH.AutoScroll = true;
             this.TabModule_AIPUH.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_AIPUH.Controls.Add(this.panel5);
             this.TabModule_AIPUH.Controls.Add(this.lvModule_AIPUH);
@@ -1520,9 +1528,9 @@ namespace EtherCATClassLibrary
             // panel4
             // 
             this.panel4.Controls.Add(this.gb_AIPUH_Cali);
-            this.panel4.Location = new System.Drawing.Point(490, 212);
+            this.panel4.Location = new System.Drawing.Point(456, 212);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(138, 100);
+            this.panel4.Size = new System.Drawing.Size(124, 100);
             this.panel4.TabIndex = 3;
             // 
             // gb_AIPUH_Cali
@@ -1536,9 +1544,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AIPUH_CaliSpan
             // 
-            this.bt_AIPUH_CaliSpan.Location = new System.Drawing.Point(10, 60);
+            this.bt_AIPUH_CaliSpan.Location = new System.Drawing.Point(8, 60);
             this.bt_AIPUH_CaliSpan.Name = "bt_AIPUH_CaliSpan";
-            this.bt_AIPUH_CaliSpan.Size = new System.Drawing.Size(115, 25);
+            this.bt_AIPUH_CaliSpan.Size = new System.Drawing.Size(108, 25);
             this.bt_AIPUH_CaliSpan.TabIndex = 1;
             this.bt_AIPUH_CaliSpan.Text = "Span calibration";
             this.bt_AIPUH_CaliSpan.UseVisualStyleBackColor = true;
@@ -1546,9 +1554,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AIPUH_CaliZero
             // 
-            this.bt_AIPUH_CaliZero.Location = new System.Drawing.Point(10, 25);
+            this.bt_AIPUH_CaliZero.Location = new System.Drawing.Point(8, 25);
             this.bt_AIPUH_CaliZero.Name = "bt_AIPUH_CaliZero";
-            this.bt_AIPUH_CaliZero.Size = new System.Drawing.Size(115, 25);
+            this.bt_AIPUH_CaliZero.Size = new System.Drawing.Size(108, 25);
             this.bt_AIPUH_CaliZero.TabIndex = 0;
             this.bt_AIPUH_CaliZero.Text = "Zero calibration";
             this.bt_AIPUH_CaliZero.UseVisualStyleBackColor = true;
@@ -1570,7 +1578,7 @@ namespace EtherCATClassLibrary
             this.panel5.Controls.Add(this.bt_AIP_ApplyDataFormat);
             this.panel5.Location = new System.Drawing.Point(8, 8);
             this.panel5.Name = "panel5";
-            this.panel5.Size = new System.Drawing.Size(620, 100);
+            this.panel5.Size = new System.Drawing.Size(572, 100);
             this.panel5.TabIndex = 0;
             // 
             // cb_AIPUH_AllfollowCH0
@@ -1632,7 +1640,7 @@ namespace EtherCATClassLibrary
             this.lvModule_AIPUH.HideSelection = false;
             this.lvModule_AIPUH.Location = new System.Drawing.Point(8, 116);
             this.lvModule_AIPUH.Name = "lvModule_AIPUH";
-            this.lvModule_AIPUH.Size = new System.Drawing.Size(470, 200);
+            this.lvModule_AIPUH.Size = new System.Drawing.Size(440, 200);
             this.lvModule_AIPUH.TabIndex = 1;
             this.lvModule_AIPUH.UseCompatibleStateImageBehavior = false;
             this.lvModule_AIPUH.View = System.Windows.Forms.View.Details;
@@ -1700,7 +1708,7 @@ namespace EtherCATClassLibrary
             this.tc_AI.Controls.Add(this.tp_AI_Mask);
             this.tc_AI.Location = new System.Drawing.Point(8, 86);
             this.tc_AI.Name = "tc_AI";
-            this.tc_AI.Size = new System.Drawing.Size(470, 220);
+            this.tc_AI.Size = new System.Drawing.Size(440, 220);
             this.tc_AI.TabIndex = 1;
             // 
             // tp_AI_Mask
@@ -1708,7 +1716,7 @@ namespace EtherCATClassLibrary
             this.tp_AI_Mask.Controls.Add(this.bt_AI_Mask_Apply);
             this.tp_AI_Mask.Location = new System.Drawing.Point(4, 22);
             this.tp_AI_Mask.Name = "tp_AI_Mask";
-            this.tp_AI_Mask.Size = new System.Drawing.Size(462, 194);
+            this.tp_AI_Mask.Size = new System.Drawing.Size(432, 194);
             this.tp_AI_Mask.TabIndex = 1;
             this.tp_AI_Mask.Text = "Mask";
             this.tp_AI_Mask.UseVisualStyleBackColor = true;
@@ -1718,7 +1726,7 @@ namespace EtherCATClassLibrary
             this.tp_AI_Value.Controls.Add(this.lvModule_AI);
             this.tp_AI_Value.Location = new System.Drawing.Point(4, 22);
             this.tp_AI_Value.Name = "tp_AI_Value";
-            this.tp_AI_Value.Size = new System.Drawing.Size(462, 194);
+            this.tp_AI_Value.Size = new System.Drawing.Size(432, 194);
             this.tp_AI_Value.TabIndex = 0;
             this.tp_AI_Value.Text = "Value";
             this.tp_AI_Value.UseVisualStyleBackColor = true;
@@ -1737,9 +1745,9 @@ namespace EtherCATClassLibrary
             // 
             this.gb_DI16_Config.Controls.Add(this.bt_DI16_Save);
             this.gb_DI16_Config.Controls.Add(this.bt_DI16_Load);
-            this.gb_DI16_Config.Location = new System.Drawing.Point(380, 356);
+            this.gb_DI16_Config.Location = new System.Drawing.Point(346, 356);
             this.gb_DI16_Config.Name = "gb_DI16_Config";
-            this.gb_DI16_Config.Size = new System.Drawing.Size(148, 95);
+            this.gb_DI16_Config.Size = new System.Drawing.Size(130, 95);
             this.gb_DI16_Config.TabIndex = 9;
             this.gb_DI16_Config.Text = "Module config";
             // 
@@ -1747,7 +1755,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DI16_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_DI16_Load.Name = "bt_DI16_Load";
-            this.bt_DI16_Load.Size = new System.Drawing.Size(118, 25);
+            this.bt_DI16_Load.Size = new System.Drawing.Size(100, 25);
             this.bt_DI16_Load.TabIndex = 1;
             this.bt_DI16_Load.Text = "Load from file";
             this.bt_DI16_Load.UseVisualStyleBackColor = true;
@@ -1757,7 +1765,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DI16_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_DI16_Save.Name = "bt_DI16_Save";
-            this.bt_DI16_Save.Size = new System.Drawing.Size(118, 25);
+            this.bt_DI16_Save.Size = new System.Drawing.Size(100, 25);
             this.bt_DI16_Save.TabIndex = 0;
             this.bt_DI16_Save.Text = "Save to file";
             this.bt_DI16_Save.UseVisualStyleBackColor = true;
@@ -1767,9 +1775,9 @@ namespace EtherCATClassLibrary
             // 
             this.gb_DI32_Config.Controls.Add(this.bt_DI32_Save);
             this.gb_DI32_Config.Controls.Add(this.bt_DI32_Load);
-            this.gb_DI32_Config.Location = new System.Drawing.Point(380, 356);
+            this.gb_DI32_Config.Location = new System.Drawing.Point(346, 356);
             this.gb_DI32_Config.Name = "gb_DI32_Config";
-            this.gb_DI32_Config.Size = new System.Drawing.Size(148, 95);
+            this.gb_DI32_Config.Size = new System.Drawing.Size(130, 95);
             this.gb_DI32_Config.TabIndex = 9;
             this.gb_DI32_Config.Text = "Module config";
             // 
@@ -1777,7 +1785,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DI32_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_DI32_Load.Name = "bt_DI32_Load";
-            this.bt_DI32_Load.Size = new System.Drawing.Size(118, 25);
+            this.bt_DI32_Load.Size = new System.Drawing.Size(100, 25);
             this.bt_DI32_Load.TabIndex = 1;
             this.bt_DI32_Load.Text = "Load from file";
             this.bt_DI32_Load.UseVisualStyleBackColor = true;
@@ -1787,7 +1795,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DI32_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_DI32_Save.Name = "bt_DI32_Save";
-            this.bt_DI32_Save.Size = new System.Drawing.Size(118, 25);
+            this.bt_DI32_Save.Size = new System.Drawing.Size(100, 25);
             this.bt_DI32_Save.TabIndex = 0;
             this.bt_DI32_Save.Text = "Save to file";
             this.bt_DI32_Save.UseVisualStyleBackColor = true;
@@ -1799,7 +1807,7 @@ namespace EtherCATClassLibrary
             this.gb_DO8_Config.Controls.Add(this.bt_DO8_Load);
             this.gb_DO8_Config.Location = new System.Drawing.Point(8, 356);
             this.gb_DO8_Config.Name = "gb_DO8_Config";
-            this.gb_DO8_Config.Size = new System.Drawing.Size(148, 95);
+            this.gb_DO8_Config.Size = new System.Drawing.Size(130, 95);
             this.gb_DO8_Config.TabIndex = 9;
             this.gb_DO8_Config.Text = "Module config";
             // 
@@ -1807,7 +1815,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO8_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_DO8_Load.Name = "bt_DO8_Load";
-            this.bt_DO8_Load.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO8_Load.Size = new System.Drawing.Size(100, 25);
             this.bt_DO8_Load.TabIndex = 1;
             this.bt_DO8_Load.Text = "Load from file";
             this.bt_DO8_Load.UseVisualStyleBackColor = true;
@@ -1817,7 +1825,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO8_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_DO8_Save.Name = "bt_DO8_Save";
-            this.bt_DO8_Save.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO8_Save.Size = new System.Drawing.Size(100, 25);
             this.bt_DO8_Save.TabIndex = 0;
             this.bt_DO8_Save.Text = "Save to file";
             this.bt_DO8_Save.UseVisualStyleBackColor = true;
@@ -1829,7 +1837,7 @@ namespace EtherCATClassLibrary
             this.gb_DO16_Config.Controls.Add(this.bt_DO16_Load);
             this.gb_DO16_Config.Location = new System.Drawing.Point(8, 356);
             this.gb_DO16_Config.Name = "gb_DO16_Config";
-            this.gb_DO16_Config.Size = new System.Drawing.Size(148, 95);
+            this.gb_DO16_Config.Size = new System.Drawing.Size(130, 95);
             this.gb_DO16_Config.TabIndex = 9;
             this.gb_DO16_Config.Text = "Module config";
             // 
@@ -1837,7 +1845,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO16_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_DO16_Load.Name = "bt_DO16_Load";
-            this.bt_DO16_Load.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO16_Load.Size = new System.Drawing.Size(100, 25);
             this.bt_DO16_Load.TabIndex = 1;
             this.bt_DO16_Load.Text = "Load from file";
             this.bt_DO16_Load.UseVisualStyleBackColor = true;
@@ -1847,7 +1855,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO16_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_DO16_Save.Name = "bt_DO16_Save";
-            this.bt_DO16_Save.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO16_Save.Size = new System.Drawing.Size(100, 25);
             this.bt_DO16_Save.TabIndex = 0;
             this.bt_DO16_Save.Text = "Save to file";
             this.bt_DO16_Save.UseVisualStyleBackColor = true;
@@ -1859,7 +1867,7 @@ namespace EtherCATClassLibrary
             this.gb_DO32_Config.Controls.Add(this.bt_DO32_Load);
             this.gb_DO32_Config.Location = new System.Drawing.Point(8, 356);
             this.gb_DO32_Config.Name = "gb_DO32_Config";
-            this.gb_DO32_Config.Size = new System.Drawing.Size(148, 95);
+            this.gb_DO32_Config.Size = new System.Drawing.Size(130, 95);
             this.gb_DO32_Config.TabIndex = 9;
             this.gb_DO32_Config.Text = "Module config";
             // 
@@ -1867,7 +1875,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO32_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_DO32_Load.Name = "bt_DO32_Load";
-            this.bt_DO32_Load.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO32_Load.Size = new System.Drawing.Size(100, 25);
             this.bt_DO32_Load.TabIndex = 1;
             this.bt_DO32_Load.Text = "Load from file";
             this.bt_DO32_Load.UseVisualStyleBackColor = true;
@@ -1877,7 +1885,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_DO32_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_DO32_Save.Name = "bt_DO32_Save";
-            this.bt_DO32_Save.Size = new System.Drawing.Size(118, 25);
+            this.bt_DO32_Save.Size = new System.Drawing.Size(100, 25);
             this.bt_DO32_Save.TabIndex = 0;
             this.bt_DO32_Save.Text = "Save to file";
             this.bt_DO32_Save.UseVisualStyleBackColor = true;
@@ -1887,9 +1895,9 @@ namespace EtherCATClassLibrary
             // 
             this.gb_AI_Config.Controls.Add(this.bt_AI_Save);
             this.gb_AI_Config.Controls.Add(this.bt_AI_Load);
-            this.gb_AI_Config.Location = new System.Drawing.Point(490, 206);
+            this.gb_AI_Config.Location = new System.Drawing.Point(456, 206);
             this.gb_AI_Config.Name = "gb_AI_Config";
-            this.gb_AI_Config.Size = new System.Drawing.Size(138, 95);
+            this.gb_AI_Config.Size = new System.Drawing.Size(124, 95);
             this.gb_AI_Config.TabIndex = 3;
             this.gb_AI_Config.Text = "Module config";
             // 
@@ -1897,7 +1905,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AI_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_AI_Load.Name = "bt_AI_Load";
-            this.bt_AI_Load.Size = new System.Drawing.Size(108, 25);
+            this.bt_AI_Load.Size = new System.Drawing.Size(94, 25);
             this.bt_AI_Load.TabIndex = 1;
             this.bt_AI_Load.Text = "Load from file";
             this.bt_AI_Load.UseVisualStyleBackColor = true;
@@ -1907,7 +1915,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AI_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_AI_Save.Name = "bt_AI_Save";
-            this.bt_AI_Save.Size = new System.Drawing.Size(108, 25);
+            this.bt_AI_Save.Size = new System.Drawing.Size(94, 25);
             this.bt_AI_Save.TabIndex = 0;
             this.bt_AI_Save.Text = "Save to file";
             this.bt_AI_Save.UseVisualStyleBackColor = true;
@@ -1919,7 +1927,7 @@ namespace EtherCATClassLibrary
             this.gb_AO_Config.Controls.Add(this.bt_AO_Load);
             this.gb_AO_Config.Location = new System.Drawing.Point(392, 175);
             this.gb_AO_Config.Name = "gb_AO_Config";
-            this.gb_AO_Config.Size = new System.Drawing.Size(190, 95);
+            this.gb_AO_Config.Size = new System.Drawing.Size(170, 95);
             this.gb_AO_Config.TabIndex = 13;
             this.gb_AO_Config.Text = "Module config";
             // 
@@ -1927,7 +1935,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AO_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_AO_Load.Name = "bt_AO_Load";
-            this.bt_AO_Load.Size = new System.Drawing.Size(160, 25);
+            this.bt_AO_Load.Size = new System.Drawing.Size(140, 25);
             this.bt_AO_Load.TabIndex = 1;
             this.bt_AO_Load.Text = "Load from file";
             this.bt_AO_Load.UseVisualStyleBackColor = true;
@@ -1937,7 +1945,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AO_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_AO_Save.Name = "bt_AO_Save";
-            this.bt_AO_Save.Size = new System.Drawing.Size(160, 25);
+            this.bt_AO_Save.Size = new System.Drawing.Size(140, 25);
             this.bt_AO_Save.TabIndex = 0;
             this.bt_AO_Save.Text = "Save to file";
             this.bt_AO_Save.UseVisualStyleBackColor = true;
@@ -1947,9 +1955,9 @@ namespace EtherCATClassLibrary
             // 
             this.gb_AIPUH_Config.Controls.Add(this.bt_AIPUH_Save);
             this.gb_AIPUH_Config.Controls.Add(this.bt_AIPUH_Load);
-            this.gb_AIPUH_Config.Location = new System.Drawing.Point(490, 318);
+            this.gb_AIPUH_Config.Location = new System.Drawing.Point(456, 318);
             this.gb_AIPUH_Config.Name = "gb_AIPUH_Config";
-            this.gb_AIPUH_Config.Size = new System.Drawing.Size(138, 95);
+            this.gb_AIPUH_Config.Size = new System.Drawing.Size(124, 95);
             this.gb_AIPUH_Config.TabIndex = 4;
             this.gb_AIPUH_Config.Text = "Module config";
             // 
@@ -1957,7 +1965,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AIPUH_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_AIPUH_Load.Name = "bt_AIPUH_Load";
-            this.bt_AIPUH_Load.Size = new System.Drawing.Size(108, 25);
+            this.bt_AIPUH_Load.Size = new System.Drawing.Size(94, 25);
             this.bt_AIPUH_Load.TabIndex = 1;
             this.bt_AIPUH_Load.Text = "Load from file";
             this.bt_AIPUH_Load.UseVisualStyleBackColor = true;
@@ -1967,7 +1975,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AIPUH_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_AIPUH_Save.Name = "bt_AIPUH_Save";
-            this.bt_AIPUH_Save.Size = new System.Drawing.Size(108, 25);
+            this.bt_AIPUH_Save.Size = new System.Drawing.Size(94, 25);
             this.bt_AIPUH_Save.TabIndex = 0;
             this.bt_AIPUH_Save.Text = "Save to file";
             this.bt_AIPUH_Save.UseVisualStyleBackColor = true;
@@ -1975,9 +1983,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DO8_HexSend
             // 
-            this.bt_DO8_HexSend.Location = new System.Drawing.Point(476, 291);
+            this.bt_DO8_HexSend.Location = new System.Drawing.Point(426, 291);
             this.bt_DO8_HexSend.Name = "bt_DO8_HexSend";
-            this.bt_DO8_HexSend.Size = new System.Drawing.Size(60, 25);
+            this.bt_DO8_HexSend.Size = new System.Drawing.Size(50, 25);
             this.bt_DO8_HexSend.TabIndex = 6;
             this.bt_DO8_HexSend.Text = "Send";
             this.bt_DO8_HexSend.UseVisualStyleBackColor = true;
@@ -1985,9 +1993,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DO16_HexSend
             // 
-            this.bt_DO16_HexSend.Location = new System.Drawing.Point(476, 291);
+            this.bt_DO16_HexSend.Location = new System.Drawing.Point(426, 291);
             this.bt_DO16_HexSend.Name = "bt_DO16_HexSend";
-            this.bt_DO16_HexSend.Size = new System.Drawing.Size(60, 25);
+            this.bt_DO16_HexSend.Size = new System.Drawing.Size(50, 25);
             this.bt_DO16_HexSend.TabIndex = 6;
             this.bt_DO16_HexSend.Text = "Send";
             this.bt_DO16_HexSend.UseVisualStyleBackColor = true;
@@ -1995,9 +2003,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_DO328_HexSend
             // 
-            this.bt_DO328_HexSend.Location = new System.Drawing.Point(486, 291);
+            this.bt_DO328_HexSend.Location = new System.Drawing.Point(436, 291);
             this.bt_DO328_HexSend.Name = "bt_DO328_HexSend";
-            this.bt_DO328_HexSend.Size = new System.Drawing.Size(60, 25);
+            this.bt_DO328_HexSend.Size = new System.Drawing.Size(50, 25);
             this.bt_DO328_HexSend.TabIndex = 6;
             this.bt_DO328_HexSend.Text = "Send";
             this.bt_DO328_HexSend.UseVisualStyleBackColor = true;
@@ -2006,9 +2014,9 @@ namespace EtherCATClassLibrary
             // gb_AO_Cali
             // 
             this.gb_AO_Cali.Controls.Add(this.panel18);
-            this.gb_AO_Cali.Location = new System.Drawing.Point(400, 70);
+            this.gb_AO_Cali.Location = new System.Drawing.Point(392, 70);
             this.gb_AO_Cali.Name = "gb_AO_Cali";
-            this.gb_AO_Cali.Size = new System.Drawing.Size(190, 95);
+            this.gb_AO_Cali.Size = new System.Drawing.Size(170, 95);
             this.gb_AO_Cali.TabIndex = 12;
             this.gb_AO_Cali.Text = "Trim";
             // 
@@ -2023,6 +2031,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_E5082
             // 
+            this.TabModule_E5082.AutoScroll = true;
             this.TabModule_E5082.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_E5082.Controls.Add(this.panel6);
             this.TabModule_E5082.Location = new System.Drawing.Point(4, 22);
@@ -2038,7 +2047,7 @@ namespace EtherCATClassLibrary
             this.tc_E5082.Controls.Add(this.tp_E5082_ch2);
             this.tc_E5082.Location = new System.Drawing.Point(4, 246);
             this.tc_E5082.Name = "tc_E5082";
-            this.tc_E5082.Size = new System.Drawing.Size(636, 330);
+            this.tc_E5082.Size = new System.Drawing.Size(600, 350);
             this.tc_E5082.TabIndex = 1;
             // 
             // tp_E5082_ch1
@@ -2049,7 +2058,7 @@ namespace EtherCATClassLibrary
             this.tp_E5082_ch1.Controls.Add(this.gb_E5082_ch1_Compare);
             this.tp_E5082_ch1.Location = new System.Drawing.Point(4, 22);
             this.tp_E5082_ch1.Name = "tp_E5082_ch1";
-            this.tp_E5082_ch1.Size = new System.Drawing.Size(628, 304);
+            this.tp_E5082_ch1.Size = new System.Drawing.Size(592, 324);
             this.tp_E5082_ch1.TabIndex = 0;
             this.tp_E5082_ch1.Text = "Channel 1 settings";
             this.tp_E5082_ch1.UseVisualStyleBackColor = true;
@@ -2062,7 +2071,7 @@ namespace EtherCATClassLibrary
             this.tp_E5082_ch2.Controls.Add(this.gb_E5082_ch2_Compare);
             this.tp_E5082_ch2.Location = new System.Drawing.Point(4, 22);
             this.tp_E5082_ch2.Name = "tp_E5082_ch2";
-            this.tp_E5082_ch2.Size = new System.Drawing.Size(628, 304);
+            this.tp_E5082_ch2.Size = new System.Drawing.Size(592, 324);
             this.tp_E5082_ch2.TabIndex = 1;
             this.tp_E5082_ch2.Text = "Channel 2 settings";
             this.tp_E5082_ch2.UseVisualStyleBackColor = true;
@@ -2083,8 +2092,8 @@ namespace EtherCATClassLibrary
             this.splitContainer6.IsSplitterFixed = true;
             this.splitContainer6.Location = new System.Drawing.Point(4, 4);
             this.splitContainer6.Name = "splitContainer6";
-            this.splitContainer6.Size = new System.Drawing.Size(636, 236);
-            this.splitContainer6.SplitterDistance = 316;
+            this.splitContainer6.Size = new System.Drawing.Size(600, 236);
+            this.splitContainer6.SplitterDistance = 298;
             this.splitContainer6.TabIndex = 0;
             // 
             // gb_E5082_ch1
@@ -2149,7 +2158,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_DIO.Controls.Add(this.bt_E5082_ch1_ApplyInvert);
             this.gb_E5082_ch1_DIO.Location = new System.Drawing.Point(8, 108);
             this.gb_E5082_ch1_DIO.Name = "gb_E5082_ch1_DIO";
-            this.gb_E5082_ch1_DIO.Size = new System.Drawing.Size(296, 120);
+            this.gb_E5082_ch1_DIO.Size = new System.Drawing.Size(282, 120);
             this.gb_E5082_ch1_DIO.TabIndex = 11;
             this.gb_E5082_ch1_DIO.Text = "DIO";
             // 
@@ -2161,7 +2170,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_DIO.Controls.Add(this.bt_E5082_ch2_ApplyInvert);
             this.gb_E5082_ch2_DIO.Location = new System.Drawing.Point(8, 108);
             this.gb_E5082_ch2_DIO.Name = "gb_E5082_ch2_DIO";
-            this.gb_E5082_ch2_DIO.Size = new System.Drawing.Size(296, 120);
+            this.gb_E5082_ch2_DIO.Size = new System.Drawing.Size(282, 120);
             this.gb_E5082_ch2_DIO.TabIndex = 11;
             this.gb_E5082_ch2_DIO.Text = "DIO";
             // 
@@ -2352,7 +2361,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_Overflow.Controls.Add(this.label63);
             this.gb_E5082_ch1_Overflow.Location = new System.Drawing.Point(6, 6);
             this.gb_E5082_ch1_Overflow.Name = "gb_E5082_ch1_Overflow";
-            this.gb_E5082_ch1_Overflow.Size = new System.Drawing.Size(300, 100);
+            this.gb_E5082_ch1_Overflow.Size = new System.Drawing.Size(284, 100);
             this.gb_E5082_ch1_Overflow.TabIndex = 0;
             this.gb_E5082_ch1_Overflow.Text = "Overflow";
             // 
@@ -2401,9 +2410,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_OverflowNormal
             // 
-            this.rb_E5082_ch1_OverflowNormal.AutoSize = true;
-            this.rb_E5082_ch1_OverflowNormal.Location = new System.Drawing.Point(80, 22);
+            this.rb_E5082_ch1_OverflowNormal.Location = new System.Drawing.Point(60, 22);
             this.rb_E5082_ch1_OverflowNormal.Name = "rb_E5082_ch1_OverflowNormal";
+            this.rb_E5082_ch1_OverflowNormal.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch1_OverflowNormal.TabIndex = 1;
             this.rb_E5082_ch1_OverflowNormal.Checked = true;
             this.rb_E5082_ch1_OverflowNormal.Text = "Normal";
@@ -2412,9 +2421,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_OverflowRing
             // 
-            this.rb_E5082_ch1_OverflowRing.AutoSize = true;
-            this.rb_E5082_ch1_OverflowRing.Location = new System.Drawing.Point(160, 22);
+            this.rb_E5082_ch1_OverflowRing.Location = new System.Drawing.Point(150, 22);
             this.rb_E5082_ch1_OverflowRing.Name = "rb_E5082_ch1_OverflowRing";
+            this.rb_E5082_ch1_OverflowRing.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch1_OverflowRing.TabIndex = 2;
             this.rb_E5082_ch1_OverflowRing.Text = "Ring";
             this.rb_E5082_ch1_OverflowRing.UseVisualStyleBackColor = true;
@@ -2433,9 +2442,9 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_Compare.Controls.Add(this.label81);
             this.gb_E5082_ch1_Compare.Controls.Add(this.gb_E5082_ch1_CompareMode);
             this.gb_E5082_ch1_Compare.Controls.Add(this.gb_E5082_ch1_CompareOutput);
-            this.gb_E5082_ch1_Compare.Location = new System.Drawing.Point(312, 6);
+            this.gb_E5082_ch1_Compare.Location = new System.Drawing.Point(296, 6);
             this.gb_E5082_ch1_Compare.Name = "gb_E5082_ch1_Compare";
-            this.gb_E5082_ch1_Compare.Size = new System.Drawing.Size(308, 292);
+            this.gb_E5082_ch1_Compare.Size = new System.Drawing.Size(290, 314);
             this.gb_E5082_ch1_Compare.TabIndex = 3;
             this.gb_E5082_ch1_Compare.Text = "Compare";
             // 
@@ -2456,7 +2465,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_CompareOutput.Controls.Add(this.pb_E5082_ch1_CompareTrigger);
             this.gb_E5082_ch1_CompareOutput.Location = new System.Drawing.Point(6, 158);
             this.gb_E5082_ch1_CompareOutput.Name = "gb_E5082_ch1_CompareOutput";
-            this.gb_E5082_ch1_CompareOutput.Size = new System.Drawing.Size(296, 128);
+            this.gb_E5082_ch1_CompareOutput.Size = new System.Drawing.Size(278, 150);
             this.gb_E5082_ch1_CompareOutput.TabIndex = 10;
             this.gb_E5082_ch1_CompareOutput.Text = "Output";
             // 
@@ -2510,9 +2519,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_CompareLevelReverse
             // 
-            this.rb_E5082_ch1_CompareLevelReverse.AutoSize = true;
-            this.rb_E5082_ch1_CompareLevelReverse.Location = new System.Drawing.Point(160, 46);
+            this.rb_E5082_ch1_CompareLevelReverse.Location = new System.Drawing.Point(170, 46);
             this.rb_E5082_ch1_CompareLevelReverse.Name = "rb_E5082_ch1_CompareLevelReverse";
+            this.rb_E5082_ch1_CompareLevelReverse.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch1_CompareLevelReverse.TabIndex = 4;
             this.rb_E5082_ch1_CompareLevelReverse.Text = "Reverse";
             this.rb_E5082_ch1_CompareLevelReverse.UseVisualStyleBackColor = true;
@@ -2520,9 +2529,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_CompareLevelNormal
             // 
-            this.rb_E5082_ch1_CompareLevelNormal.AutoSize = true;
             this.rb_E5082_ch1_CompareLevelNormal.Location = new System.Drawing.Point(80, 46);
             this.rb_E5082_ch1_CompareLevelNormal.Name = "rb_E5082_ch1_CompareLevelNormal";
+            this.rb_E5082_ch1_CompareLevelNormal.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch1_CompareLevelNormal.TabIndex = 3;
             this.rb_E5082_ch1_CompareLevelNormal.Checked = true;
             this.rb_E5082_ch1_CompareLevelNormal.Text = "Normal";
@@ -2545,7 +2554,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_CompareMode.Controls.Add(this.rb_E5082_ch1_CompareBoth);
             this.gb_E5082_ch1_CompareMode.Location = new System.Drawing.Point(6, 106);
             this.gb_E5082_ch1_CompareMode.Name = "gb_E5082_ch1_CompareMode";
-            this.gb_E5082_ch1_CompareMode.Size = new System.Drawing.Size(296, 48);
+            this.gb_E5082_ch1_CompareMode.Size = new System.Drawing.Size(278, 48);
             this.gb_E5082_ch1_CompareMode.TabIndex = 9;
             this.gb_E5082_ch1_CompareMode.Text = "Condition";
             // 
@@ -2569,9 +2578,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_CompareBoth
             // 
-            this.rb_E5082_ch1_CompareBoth.AutoSize = true;
-            this.rb_E5082_ch1_CompareBoth.Location = new System.Drawing.Point(220, 20);
+            this.rb_E5082_ch1_CompareBoth.Location = new System.Drawing.Point(205, 20);
             this.rb_E5082_ch1_CompareBoth.Name = "rb_E5082_ch1_CompareBoth";
+            this.rb_E5082_ch1_CompareBoth.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch1_CompareBoth.TabIndex = 3;
             this.rb_E5082_ch1_CompareBoth.Text = "Both";
             this.rb_E5082_ch1_CompareBoth.UseVisualStyleBackColor = true;
@@ -2579,9 +2588,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_CompareSmaller
             // 
-            this.rb_E5082_ch1_CompareSmaller.AutoSize = true;
-            this.rb_E5082_ch1_CompareSmaller.Location = new System.Drawing.Point(145, 20);
+            this.rb_E5082_ch1_CompareSmaller.Location = new System.Drawing.Point(135, 20);
             this.rb_E5082_ch1_CompareSmaller.Name = "rb_E5082_ch1_CompareSmaller";
+            this.rb_E5082_ch1_CompareSmaller.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch1_CompareSmaller.TabIndex = 2;
             this.rb_E5082_ch1_CompareSmaller.Text = "Smaller";
             this.rb_E5082_ch1_CompareSmaller.UseVisualStyleBackColor = true;
@@ -2589,9 +2598,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_CompareGreater
             // 
-            this.rb_E5082_ch1_CompareGreater.AutoSize = true;
-            this.rb_E5082_ch1_CompareGreater.Location = new System.Drawing.Point(70, 20);
+            this.rb_E5082_ch1_CompareGreater.Location = new System.Drawing.Point(65, 20);
             this.rb_E5082_ch1_CompareGreater.Name = "rb_E5082_ch1_CompareGreater";
+            this.rb_E5082_ch1_CompareGreater.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch1_CompareGreater.TabIndex = 1;
             this.rb_E5082_ch1_CompareGreater.Checked = true;
             this.rb_E5082_ch1_CompareGreater.Text = "Greater";
@@ -2650,7 +2659,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_Latch.Controls.Add(this.bt_E5082_ch1_LatchData);
             this.gb_E5082_ch1_Latch.Location = new System.Drawing.Point(6, 184);
             this.gb_E5082_ch1_Latch.Name = "gb_E5082_ch1_Latch";
-            this.gb_E5082_ch1_Latch.Size = new System.Drawing.Size(300, 114);
+            this.gb_E5082_ch1_Latch.Size = new System.Drawing.Size(284, 114);
             this.gb_E5082_ch1_Latch.TabIndex = 2;
             this.gb_E5082_ch1_Latch.Text = "Latch";
             // 
@@ -2666,9 +2675,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_LatchFalling
             // 
-            this.rb_E5082_ch1_LatchFalling.AutoSize = true;
-            this.rb_E5082_ch1_LatchFalling.Location = new System.Drawing.Point(135, 50);
+            this.rb_E5082_ch1_LatchFalling.Location = new System.Drawing.Point(130, 50);
             this.rb_E5082_ch1_LatchFalling.Name = "rb_E5082_ch1_LatchFalling";
+            this.rb_E5082_ch1_LatchFalling.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch1_LatchFalling.TabIndex = 6;
             this.rb_E5082_ch1_LatchFalling.Text = "Falling";
             this.rb_E5082_ch1_LatchFalling.UseVisualStyleBackColor = true;
@@ -2676,9 +2685,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch1_LatchRising
             // 
-            this.rb_E5082_ch1_LatchRising.AutoSize = true;
-            this.rb_E5082_ch1_LatchRising.Location = new System.Drawing.Point(60, 50);
+            this.rb_E5082_ch1_LatchRising.Location = new System.Drawing.Point(55, 50);
             this.rb_E5082_ch1_LatchRising.Name = "rb_E5082_ch1_LatchRising";
+            this.rb_E5082_ch1_LatchRising.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch1_LatchRising.TabIndex = 5;
             this.rb_E5082_ch1_LatchRising.Checked = true;
             this.rb_E5082_ch1_LatchRising.Text = "Rising";
@@ -2740,7 +2749,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_Overflow.Controls.Add(this.label67);
             this.gb_E5082_ch2_Overflow.Location = new System.Drawing.Point(6, 6);
             this.gb_E5082_ch2_Overflow.Name = "gb_E5082_ch2_Overflow";
-            this.gb_E5082_ch2_Overflow.Size = new System.Drawing.Size(300, 100);
+            this.gb_E5082_ch2_Overflow.Size = new System.Drawing.Size(284, 100);
             this.gb_E5082_ch2_Overflow.TabIndex = 0;
             this.gb_E5082_ch2_Overflow.Text = "Overflow";
             // 
@@ -2789,9 +2798,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_OverflowNormal
             // 
-            this.rb_E5082_ch2_OverflowNormal.AutoSize = true;
-            this.rb_E5082_ch2_OverflowNormal.Location = new System.Drawing.Point(80, 22);
+            this.rb_E5082_ch2_OverflowNormal.Location = new System.Drawing.Point(60, 22);
             this.rb_E5082_ch2_OverflowNormal.Name = "rb_E5082_ch2_OverflowNormal";
+            this.rb_E5082_ch2_OverflowNormal.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch2_OverflowNormal.TabIndex = 1;
             this.rb_E5082_ch2_OverflowNormal.Checked = true;
             this.rb_E5082_ch2_OverflowNormal.Text = "Normal";
@@ -2800,9 +2809,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_OverflowRing
             // 
-            this.rb_E5082_ch2_OverflowRing.AutoSize = true;
-            this.rb_E5082_ch2_OverflowRing.Location = new System.Drawing.Point(160, 22);
+            this.rb_E5082_ch2_OverflowRing.Location = new System.Drawing.Point(150, 22);
             this.rb_E5082_ch2_OverflowRing.Name = "rb_E5082_ch2_OverflowRing";
+            this.rb_E5082_ch2_OverflowRing.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch2_OverflowRing.TabIndex = 2;
             this.rb_E5082_ch2_OverflowRing.Text = "Ring";
             this.rb_E5082_ch2_OverflowRing.UseVisualStyleBackColor = true;
@@ -2821,9 +2830,9 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_Compare.Controls.Add(this.label82);
             this.gb_E5082_ch2_Compare.Controls.Add(this.gb_E5082_ch2_CompareMode);
             this.gb_E5082_ch2_Compare.Controls.Add(this.gb_E5082_ch2_CompareOutput);
-            this.gb_E5082_ch2_Compare.Location = new System.Drawing.Point(312, 6);
+            this.gb_E5082_ch2_Compare.Location = new System.Drawing.Point(296, 6);
             this.gb_E5082_ch2_Compare.Name = "gb_E5082_ch2_Compare";
-            this.gb_E5082_ch2_Compare.Size = new System.Drawing.Size(308, 292);
+            this.gb_E5082_ch2_Compare.Size = new System.Drawing.Size(290, 314);
             this.gb_E5082_ch2_Compare.TabIndex = 3;
             this.gb_E5082_ch2_Compare.Text = "Compare";
             // 
@@ -2844,7 +2853,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_CompareOutput.Controls.Add(this.pb_E5082_ch2_CompareTrigger);
             this.gb_E5082_ch2_CompareOutput.Location = new System.Drawing.Point(6, 158);
             this.gb_E5082_ch2_CompareOutput.Name = "gb_E5082_ch2_CompareOutput";
-            this.gb_E5082_ch2_CompareOutput.Size = new System.Drawing.Size(296, 128);
+            this.gb_E5082_ch2_CompareOutput.Size = new System.Drawing.Size(278, 150);
             this.gb_E5082_ch2_CompareOutput.TabIndex = 10;
             this.gb_E5082_ch2_CompareOutput.Text = "Output";
             // 
@@ -2898,9 +2907,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_CompareLevelReverse
             // 
-            this.rb_E5082_ch2_CompareLevelReverse.AutoSize = true;
-            this.rb_E5082_ch2_CompareLevelReverse.Location = new System.Drawing.Point(160, 46);
+            this.rb_E5082_ch2_CompareLevelReverse.Location = new System.Drawing.Point(170, 46);
             this.rb_E5082_ch2_CompareLevelReverse.Name = "rb_E5082_ch2_CompareLevelReverse";
+            this.rb_E5082_ch2_CompareLevelReverse.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch2_CompareLevelReverse.TabIndex = 4;
             this.rb_E5082_ch2_CompareLevelReverse.Text = "Reverse";
             this.rb_E5082_ch2_CompareLevelReverse.UseVisualStyleBackColor = true;
@@ -2908,9 +2917,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_CompareLevelNormal
             // 
-            this.rb_E5082_ch2_CompareLevelNormal.AutoSize = true;
             this.rb_E5082_ch2_CompareLevelNormal.Location = new System.Drawing.Point(80, 46);
             this.rb_E5082_ch2_CompareLevelNormal.Name = "rb_E5082_ch2_CompareLevelNormal";
+            this.rb_E5082_ch2_CompareLevelNormal.Size = new System.Drawing.Size(80, 20);
             this.rb_E5082_ch2_CompareLevelNormal.TabIndex = 3;
             this.rb_E5082_ch2_CompareLevelNormal.Checked = true;
             this.rb_E5082_ch2_CompareLevelNormal.Text = "Normal";
@@ -2933,7 +2942,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_CompareMode.Controls.Add(this.rb_E5082_ch2_CompareBoth);
             this.gb_E5082_ch2_CompareMode.Location = new System.Drawing.Point(6, 106);
             this.gb_E5082_ch2_CompareMode.Name = "gb_E5082_ch2_CompareMode";
-            this.gb_E5082_ch2_CompareMode.Size = new System.Drawing.Size(296, 48);
+            this.gb_E5082_ch2_CompareMode.Size = new System.Drawing.Size(278, 48);
             this.gb_E5082_ch2_CompareMode.TabIndex = 9;
             this.gb_E5082_ch2_CompareMode.Text = "Condition";
             // 
@@ -2957,9 +2966,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_CompareBoth
             // 
-            this.rb_E5082_ch2_CompareBoth.AutoSize = true;
-            this.rb_E5082_ch2_CompareBoth.Location = new System.Drawing.Point(220, 20);
+            this.rb_E5082_ch2_CompareBoth.Location = new System.Drawing.Point(205, 20);
             this.rb_E5082_ch2_CompareBoth.Name = "rb_E5082_ch2_CompareBoth";
+            this.rb_E5082_ch2_CompareBoth.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch2_CompareBoth.TabIndex = 3;
             this.rb_E5082_ch2_CompareBoth.Text = "Both";
             this.rb_E5082_ch2_CompareBoth.UseVisualStyleBackColor = true;
@@ -2967,9 +2976,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_CompareSmaller
             // 
-            this.rb_E5082_ch2_CompareSmaller.AutoSize = true;
-            this.rb_E5082_ch2_CompareSmaller.Location = new System.Drawing.Point(145, 20);
+            this.rb_E5082_ch2_CompareSmaller.Location = new System.Drawing.Point(135, 20);
             this.rb_E5082_ch2_CompareSmaller.Name = "rb_E5082_ch2_CompareSmaller";
+            this.rb_E5082_ch2_CompareSmaller.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch2_CompareSmaller.TabIndex = 2;
             this.rb_E5082_ch2_CompareSmaller.Text = "Smaller";
             this.rb_E5082_ch2_CompareSmaller.UseVisualStyleBackColor = true;
@@ -2977,9 +2986,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_CompareGreater
             // 
-            this.rb_E5082_ch2_CompareGreater.AutoSize = true;
-            this.rb_E5082_ch2_CompareGreater.Location = new System.Drawing.Point(70, 20);
+            this.rb_E5082_ch2_CompareGreater.Location = new System.Drawing.Point(65, 20);
             this.rb_E5082_ch2_CompareGreater.Name = "rb_E5082_ch2_CompareGreater";
+            this.rb_E5082_ch2_CompareGreater.Size = new System.Drawing.Size(68, 20);
             this.rb_E5082_ch2_CompareGreater.TabIndex = 1;
             this.rb_E5082_ch2_CompareGreater.Checked = true;
             this.rb_E5082_ch2_CompareGreater.Text = "Greater";
@@ -3038,7 +3047,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_Latch.Controls.Add(this.bt_E5082_ch2_LatchData);
             this.gb_E5082_ch2_Latch.Location = new System.Drawing.Point(6, 184);
             this.gb_E5082_ch2_Latch.Name = "gb_E5082_ch2_Latch";
-            this.gb_E5082_ch2_Latch.Size = new System.Drawing.Size(300, 114);
+            this.gb_E5082_ch2_Latch.Size = new System.Drawing.Size(284, 114);
             this.gb_E5082_ch2_Latch.TabIndex = 2;
             this.gb_E5082_ch2_Latch.Text = "Latch";
             // 
@@ -3054,9 +3063,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_LatchFalling
             // 
-            this.rb_E5082_ch2_LatchFalling.AutoSize = true;
-            this.rb_E5082_ch2_LatchFalling.Location = new System.Drawing.Point(135, 50);
+            this.rb_E5082_ch2_LatchFalling.Location = new System.Drawing.Point(130, 50);
             this.rb_E5082_ch2_LatchFalling.Name = "rb_E5082_ch2_LatchFalling";
+            this.rb_E5082_ch2_LatchFalling.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch2_LatchFalling.TabIndex = 6;
             this.rb_E5082_ch2_LatchFalling.Text = "Falling";
             this.rb_E5082_ch2_LatchFalling.UseVisualStyleBackColor = true;
@@ -3064,9 +3073,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_LatchRising
             // 
-            this.rb_E5082_ch2_LatchRising.AutoSize = true;
-            this.rb_E5082_ch2_LatchRising.Location = new System.Drawing.Point(60, 50);
+            this.rb_E5082_ch2_LatchRising.Location = new System.Drawing.Point(55, 50);
             this.rb_E5082_ch2_LatchRising.Name = "rb_E5082_ch2_LatchRising";
+            this.rb_E5082_ch2_LatchRising.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch2_LatchRising.TabIndex = 5;
             this.rb_E5082_ch2_LatchRising.Checked = true;
             this.rb_E5082_ch2_LatchRising.Text = "Rising";
@@ -3152,7 +3161,7 @@ namespace EtherCATClassLibrary
             // 
             // bt_E5082_ch1_ApplyInvert
             // 
-            this.bt_E5082_ch1_ApplyInvert.Location = new System.Drawing.Point(205, 88);
+            this.bt_E5082_ch1_ApplyInvert.Location = new System.Drawing.Point(190, 88);
             this.bt_E5082_ch1_ApplyInvert.Name = "bt_E5082_ch1_ApplyInvert";
             this.bt_E5082_ch1_ApplyInvert.Size = new System.Drawing.Size(85, 25);
             this.bt_E5082_ch1_ApplyInvert.TabIndex = 3;
@@ -3162,7 +3171,7 @@ namespace EtherCATClassLibrary
             // 
             // bt_E5082_ch2_ApplyInvert
             // 
-            this.bt_E5082_ch2_ApplyInvert.Location = new System.Drawing.Point(205, 88);
+            this.bt_E5082_ch2_ApplyInvert.Location = new System.Drawing.Point(190, 88);
             this.bt_E5082_ch2_ApplyInvert.Name = "bt_E5082_ch2_ApplyInvert";
             this.bt_E5082_ch2_ApplyInvert.Size = new System.Drawing.Size(85, 25);
             this.bt_E5082_ch2_ApplyInvert.TabIndex = 3;
@@ -3177,7 +3186,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch1_Initial.Controls.Add(this.label79);
             this.gb_E5082_ch1_Initial.Location = new System.Drawing.Point(6, 110);
             this.gb_E5082_ch1_Initial.Name = "gb_E5082_ch1_Initial";
-            this.gb_E5082_ch1_Initial.Size = new System.Drawing.Size(300, 70);
+            this.gb_E5082_ch1_Initial.Size = new System.Drawing.Size(284, 70);
             this.gb_E5082_ch1_Initial.TabIndex = 1;
             this.gb_E5082_ch1_Initial.Text = "Initial value";
             // 
@@ -3207,7 +3216,7 @@ namespace EtherCATClassLibrary
             this.gb_E5082_ch2_Initial.Controls.Add(this.label80);
             this.gb_E5082_ch2_Initial.Location = new System.Drawing.Point(6, 110);
             this.gb_E5082_ch2_Initial.Name = "gb_E5082_ch2_Initial";
-            this.gb_E5082_ch2_Initial.Size = new System.Drawing.Size(300, 70);
+            this.gb_E5082_ch2_Initial.Size = new System.Drawing.Size(284, 70);
             this.gb_E5082_ch2_Initial.TabIndex = 1;
             this.gb_E5082_ch2_Initial.Text = "Initial value";
             // 
@@ -3265,7 +3274,7 @@ namespace EtherCATClassLibrary
             // label83
             // 
             this.label83.AutoSize = true;
-            this.label83.Location = new System.Drawing.Point(245, 74);
+            this.label83.Location = new System.Drawing.Point(80, 96);
             this.label83.Name = "label83";
             this.label83.TabIndex = 8;
             this.label83.Text = "0 ~ 4294967295";
@@ -3273,7 +3282,7 @@ namespace EtherCATClassLibrary
             // label84
             // 
             this.label84.AutoSize = true;
-            this.label84.Location = new System.Drawing.Point(245, 74);
+            this.label84.Location = new System.Drawing.Point(80, 96);
             this.label84.Name = "label84";
             this.label84.TabIndex = 8;
             this.label84.Text = "0 ~ 4294967295";
@@ -3306,9 +3315,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AIPUH_ApplyEnable
             // 
-            this.bt_AIPUH_ApplyEnable.Location = new System.Drawing.Point(10, 52);
+            this.bt_AIPUH_ApplyEnable.Location = new System.Drawing.Point(8, 52);
             this.bt_AIPUH_ApplyEnable.Name = "bt_AIPUH_ApplyEnable";
-            this.bt_AIPUH_ApplyEnable.Size = new System.Drawing.Size(115, 25);
+            this.bt_AIPUH_ApplyEnable.Size = new System.Drawing.Size(108, 25);
             this.bt_AIPUH_ApplyEnable.TabIndex = 1;
             this.bt_AIPUH_ApplyEnable.Text = "Apply";
             this.bt_AIPUH_ApplyEnable.UseVisualStyleBackColor = true;
@@ -3318,17 +3327,17 @@ namespace EtherCATClassLibrary
             // 
             this.gb_AIPUH_EnableChannel.Controls.Add(this.cb_AIPUH_EnableAll);
             this.gb_AIPUH_EnableChannel.Controls.Add(this.bt_AIPUH_ApplyEnable);
-            this.gb_AIPUH_EnableChannel.Location = new System.Drawing.Point(490, 116);
+            this.gb_AIPUH_EnableChannel.Location = new System.Drawing.Point(456, 116);
             this.gb_AIPUH_EnableChannel.Name = "gb_AIPUH_EnableChannel";
-            this.gb_AIPUH_EnableChannel.Size = new System.Drawing.Size(138, 90);
+            this.gb_AIPUH_EnableChannel.Size = new System.Drawing.Size(124, 90);
             this.gb_AIPUH_EnableChannel.TabIndex = 2;
             this.gb_AIPUH_EnableChannel.Text = "Channel enable";
             // 
             // rb_E5082_ch1_LatchBoth
             // 
-            this.rb_E5082_ch1_LatchBoth.AutoSize = true;
-            this.rb_E5082_ch1_LatchBoth.Location = new System.Drawing.Point(210, 50);
+            this.rb_E5082_ch1_LatchBoth.Location = new System.Drawing.Point(205, 50);
             this.rb_E5082_ch1_LatchBoth.Name = "rb_E5082_ch1_LatchBoth";
+            this.rb_E5082_ch1_LatchBoth.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch1_LatchBoth.TabIndex = 7;
             this.rb_E5082_ch1_LatchBoth.Text = "Both";
             this.rb_E5082_ch1_LatchBoth.UseVisualStyleBackColor = true;
@@ -3336,9 +3345,9 @@ namespace EtherCATClassLibrary
             // 
             // rb_E5082_ch2_LatchBoth
             // 
-            this.rb_E5082_ch2_LatchBoth.AutoSize = true;
-            this.rb_E5082_ch2_LatchBoth.Location = new System.Drawing.Point(210, 50);
+            this.rb_E5082_ch2_LatchBoth.Location = new System.Drawing.Point(205, 50);
             this.rb_E5082_ch2_LatchBoth.Name = "rb_E5082_ch2_LatchBoth";
+            this.rb_E5082_ch2_LatchBoth.Size = new System.Drawing.Size(72, 20);
             this.rb_E5082_ch2_LatchBoth.TabIndex = 7;
             this.rb_E5082_ch2_LatchBoth.Text = "Both";
             this.rb_E5082_ch2_LatchBoth.UseVisualStyleBackColor = true;
@@ -3359,7 +3368,7 @@ namespace EtherCATClassLibrary
             // label88
             // 
             this.label88.AutoSize = true;
-            this.label88.Location = new System.Drawing.Point(120, 24);
+            this.label88.Location = new System.Drawing.Point(110, 24);
             this.label88.Name = "label88";
             this.label88.TabIndex = 2;
             this.label88.Text = "Flag (click to clear):";
@@ -3379,7 +3388,7 @@ namespace EtherCATClassLibrary
             // label87
             // 
             this.label87.AutoSize = true;
-            this.label87.Location = new System.Drawing.Point(120, 24);
+            this.label87.Location = new System.Drawing.Point(110, 24);
             this.label87.Name = "label87";
             this.label87.TabIndex = 2;
             this.label87.Text = "Flag (click to clear):";
@@ -3399,7 +3408,7 @@ namespace EtherCATClassLibrary
             // label90
             // 
             this.label90.AutoSize = true;
-            this.label90.Location = new System.Drawing.Point(120, 24);
+            this.label90.Location = new System.Drawing.Point(110, 24);
             this.label90.Name = "label90";
             this.label90.TabIndex = 2;
             this.label90.Text = "Flag (click to clear):";
@@ -3419,7 +3428,7 @@ namespace EtherCATClassLibrary
             // label89
             // 
             this.label89.AutoSize = true;
-            this.label89.Location = new System.Drawing.Point(120, 24);
+            this.label89.Location = new System.Drawing.Point(110, 24);
             this.label89.Name = "label89";
             this.label89.TabIndex = 2;
             this.label89.Text = "Flag (click to clear):";
@@ -3427,7 +3436,7 @@ namespace EtherCATClassLibrary
             // label91
             // 
             this.label91.AutoSize = true;
-            this.label91.Location = new System.Drawing.Point(80, 102);
+            this.label91.Location = new System.Drawing.Point(80, 124);
             this.label91.Name = "label91";
             this.label91.TabIndex = 11;
             this.label91.Text = "Output level:";
@@ -3435,7 +3444,7 @@ namespace EtherCATClassLibrary
             // label92
             // 
             this.label92.AutoSize = true;
-            this.label92.Location = new System.Drawing.Point(80, 102);
+            this.label92.Location = new System.Drawing.Point(80, 124);
             this.label92.Name = "label92";
             this.label92.TabIndex = 11;
             this.label92.Text = "Output level:";
@@ -3444,7 +3453,7 @@ namespace EtherCATClassLibrary
             // 
             this.pb_E5082_ch1_CompareDO.Enabled = false;
             this.pb_E5082_ch1_CompareDO.Image = global::EtherCATClassLibrary.Properties.Resources.white;
-            this.pb_E5082_ch1_CompareDO.Location = new System.Drawing.Point(40, 96);
+            this.pb_E5082_ch1_CompareDO.Location = new System.Drawing.Point(40, 118);
             this.pb_E5082_ch1_CompareDO.Name = "pb_E5082_ch1_CompareDO";
             this.pb_E5082_ch1_CompareDO.Size = new System.Drawing.Size(26, 25);
             this.pb_E5082_ch1_CompareDO.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
@@ -3456,7 +3465,7 @@ namespace EtherCATClassLibrary
             // label93
             // 
             this.label93.AutoSize = true;
-            this.label93.Location = new System.Drawing.Point(6, 102);
+            this.label93.Location = new System.Drawing.Point(6, 124);
             this.label93.Name = "label93";
             this.label93.TabIndex = 9;
             this.label93.Text = "DO:";
@@ -3464,7 +3473,7 @@ namespace EtherCATClassLibrary
             // pb_E5082_ch1_CompareTrigger
             // 
             this.pb_E5082_ch1_CompareTrigger.Enabled = false;
-            this.pb_E5082_ch1_CompareTrigger.Location = new System.Drawing.Point(160, 96);
+            this.pb_E5082_ch1_CompareTrigger.Location = new System.Drawing.Point(170, 118);
             this.pb_E5082_ch1_CompareTrigger.Name = "pb_E5082_ch1_CompareTrigger";
             this.pb_E5082_ch1_CompareTrigger.Size = new System.Drawing.Size(80, 25);
             this.pb_E5082_ch1_CompareTrigger.TabIndex = 12;
@@ -3476,7 +3485,7 @@ namespace EtherCATClassLibrary
             // 
             this.pb_E5082_ch2_CompareDO.Enabled = false;
             this.pb_E5082_ch2_CompareDO.Image = global::EtherCATClassLibrary.Properties.Resources.white;
-            this.pb_E5082_ch2_CompareDO.Location = new System.Drawing.Point(40, 96);
+            this.pb_E5082_ch2_CompareDO.Location = new System.Drawing.Point(40, 118);
             this.pb_E5082_ch2_CompareDO.Name = "pb_E5082_ch2_CompareDO";
             this.pb_E5082_ch2_CompareDO.Size = new System.Drawing.Size(26, 25);
             this.pb_E5082_ch2_CompareDO.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
@@ -3488,7 +3497,7 @@ namespace EtherCATClassLibrary
             // label94
             // 
             this.label94.AutoSize = true;
-            this.label94.Location = new System.Drawing.Point(6, 102);
+            this.label94.Location = new System.Drawing.Point(6, 124);
             this.label94.Name = "label94";
             this.label94.TabIndex = 9;
             this.label94.Text = "DO:";
@@ -3496,7 +3505,7 @@ namespace EtherCATClassLibrary
             // pb_E5082_ch2_CompareTrigger
             // 
             this.pb_E5082_ch2_CompareTrigger.Enabled = false;
-            this.pb_E5082_ch2_CompareTrigger.Location = new System.Drawing.Point(160, 96);
+            this.pb_E5082_ch2_CompareTrigger.Location = new System.Drawing.Point(170, 118);
             this.pb_E5082_ch2_CompareTrigger.Name = "pb_E5082_ch2_CompareTrigger";
             this.pb_E5082_ch2_CompareTrigger.Size = new System.Drawing.Size(80, 25);
             this.pb_E5082_ch2_CompareTrigger.TabIndex = 12;
@@ -3538,6 +3547,7 @@ namespace EtherCATClassLibrary
             // 
             // TabModule_AOH
             // 
+            this.TabModule_AOH.AutoScroll = true;
             this.TabModule_AOH.BackColor = System.Drawing.SystemColors.Control;
             this.TabModule_AOH.Controls.Add(this.label106);
             this.TabModule_AOH.Controls.Add(this.cb_AOH_ChannelIndex);
@@ -3564,9 +3574,9 @@ namespace EtherCATClassLibrary
             // 
             this.groupBox1.Controls.Add(this.panel7);
             this.groupBox1.Controls.Add(this.bt_AOH_CaliDefault);
-            this.groupBox1.Location = new System.Drawing.Point(440, 70);
+            this.groupBox1.Location = new System.Drawing.Point(412, 70);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(190, 160);
+            this.groupBox1.Size = new System.Drawing.Size(170, 160);
             this.groupBox1.TabIndex = 12;
             this.groupBox1.Text = "Trim";
             // 
@@ -3577,14 +3587,14 @@ namespace EtherCATClassLibrary
             this.panel7.Controls.Add(this.bt_AOH_CaliSpanPos);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel7.Name = "panel7";
-            this.panel7.Size = new System.Drawing.Size(190, 105);
+            this.panel7.Size = new System.Drawing.Size(170, 105);
             this.panel7.TabIndex = 0;
             // 
             // bt_AOH_CaliSpanPos
             // 
-            this.bt_AOH_CaliSpanPos.Location = new System.Drawing.Point(10, 71);
+            this.bt_AOH_CaliSpanPos.Location = new System.Drawing.Point(5, 71);
             this.bt_AOH_CaliSpanPos.Name = "bt_AOH_CaliSpanPos";
-            this.bt_AOH_CaliSpanPos.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_CaliSpanPos.Size = new System.Drawing.Size(155, 25);
             this.bt_AOH_CaliSpanPos.TabIndex = 2;
             this.bt_AOH_CaliSpanPos.Text = "Trim for 10 V";
             this.bt_AOH_CaliSpanPos.UseVisualStyleBackColor = true;
@@ -3592,9 +3602,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AOH_CaliZero
             // 
-            this.bt_AOH_CaliZero.Location = new System.Drawing.Point(10, 38);
+            this.bt_AOH_CaliZero.Location = new System.Drawing.Point(5, 38);
             this.bt_AOH_CaliZero.Name = "bt_AOH_CaliZero";
-            this.bt_AOH_CaliZero.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_CaliZero.Size = new System.Drawing.Size(155, 25);
             this.bt_AOH_CaliZero.TabIndex = 1;
             this.bt_AOH_CaliZero.Text = "Trim for 0 V";
             this.bt_AOH_CaliZero.UseVisualStyleBackColor = true;
@@ -3602,9 +3612,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AOH_CaliSpanNeg
             // 
-            this.bt_AOH_CaliSpanNeg.Location = new System.Drawing.Point(10, 5);
+            this.bt_AOH_CaliSpanNeg.Location = new System.Drawing.Point(5, 5);
             this.bt_AOH_CaliSpanNeg.Name = "bt_AOH_CaliSpanNeg";
-            this.bt_AOH_CaliSpanNeg.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_CaliSpanNeg.Size = new System.Drawing.Size(155, 25);
             this.bt_AOH_CaliSpanNeg.TabIndex = 0;
             this.bt_AOH_CaliSpanNeg.Text = "Trim for -10 V";
             this.bt_AOH_CaliSpanNeg.UseVisualStyleBackColor = true;
@@ -3615,7 +3625,7 @@ namespace EtherCATClassLibrary
             this.groupBox2.Controls.Add(this.panel_AOH_SetValue);
             this.groupBox2.Location = new System.Drawing.Point(8, 236);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(420, 150);
+            this.groupBox2.Size = new System.Drawing.Size(400, 150);
             this.groupBox2.TabIndex = 11;
             this.groupBox2.Text = "Output value";
             // 
@@ -3692,7 +3702,7 @@ namespace EtherCATClassLibrary
             // lb_trackbarAOHMax
             // 
             this.lb_trackbarAOHMax.AutoSize = true;
-            this.lb_trackbarAOHMax.Location = new System.Drawing.Point(350, 80);
+            this.lb_trackbarAOHMax.Location = new System.Drawing.Point(330, 80);
             this.lb_trackbarAOHMax.Name = "lb_trackbarAOHMax";
             this.lb_trackbarAOHMax.TabIndex = 6;
             this.lb_trackbarAOHMax.Text = "20 mA";
@@ -3711,7 +3721,7 @@ namespace EtherCATClassLibrary
             this.textBox4.Multiline = true;
             this.textBox4.Name = "textBox4";
             this.textBox4.ReadOnly = true;
-            this.textBox4.Size = new System.Drawing.Size(392, 2);
+            this.textBox4.Size = new System.Drawing.Size(372, 2);
             this.textBox4.TabIndex = 7;
             this.textBox4.TabStop = false;
             // 
@@ -3721,7 +3731,7 @@ namespace EtherCATClassLibrary
             this.trackBarAOH.LargeChange = 1000;
             this.trackBarAOH.Maximum = 20000;
             this.trackBarAOH.Name = "trackBarAOH";
-            this.trackBarAOH.Size = new System.Drawing.Size(392, 45);
+            this.trackBarAOH.Size = new System.Drawing.Size(372, 45);
             this.trackBarAOH.TabIndex = 4;
             this.trackBarAOH.TickFrequency = 1000;
             this.trackBarAOH.Scroll += new System.EventHandler(this.trackBarAOH_Scroll);
@@ -3730,9 +3740,9 @@ namespace EtherCATClassLibrary
             // 
             this.groupBox3.Controls.Add(this.bt_AOH_Save);
             this.groupBox3.Controls.Add(this.bt_AOH_Load);
-            this.groupBox3.Location = new System.Drawing.Point(432, 236);
+            this.groupBox3.Location = new System.Drawing.Point(412, 236);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(190, 95);
+            this.groupBox3.Size = new System.Drawing.Size(170, 95);
             this.groupBox3.TabIndex = 13;
             this.groupBox3.Text = "Module config";
             // 
@@ -3740,7 +3750,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AOH_Load.Location = new System.Drawing.Point(15, 58);
             this.bt_AOH_Load.Name = "bt_AOH_Load";
-            this.bt_AOH_Load.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_Load.Size = new System.Drawing.Size(140, 25);
             this.bt_AOH_Load.TabIndex = 1;
             this.bt_AOH_Load.Text = "Load from file";
             this.bt_AOH_Load.UseVisualStyleBackColor = true;
@@ -3750,7 +3760,7 @@ namespace EtherCATClassLibrary
             // 
             this.bt_AOH_Save.Location = new System.Drawing.Point(15, 25);
             this.bt_AOH_Save.Name = "bt_AOH_Save";
-            this.bt_AOH_Save.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_Save.Size = new System.Drawing.Size(140, 25);
             this.bt_AOH_Save.TabIndex = 0;
             this.bt_AOH_Save.Text = "Save to file";
             this.bt_AOH_Save.UseVisualStyleBackColor = true;
@@ -3783,7 +3793,7 @@ namespace EtherCATClassLibrary
             this.lvModule_AOH.HideSelection = false;
             this.lvModule_AOH.Location = new System.Drawing.Point(8, 70);
             this.lvModule_AOH.Name = "lvModule_AOH";
-            this.lvModule_AOH.Size = new System.Drawing.Size(420, 130);
+            this.lvModule_AOH.Size = new System.Drawing.Size(400, 130);
             this.lvModule_AOH.TabIndex = 6;
             this.lvModule_AOH.UseCompatibleStateImageBehavior = false;
             this.lvModule_AOH.View = System.Windows.Forms.View.Details;
@@ -3873,9 +3883,9 @@ namespace EtherCATClassLibrary
             // 
             // bt_AOH_CaliDefault
             // 
-            this.bt_AOH_CaliDefault.Location = new System.Drawing.Point(13, 125);
+            this.bt_AOH_CaliDefault.Location = new System.Drawing.Point(8, 125);
             this.bt_AOH_CaliDefault.Name = "bt_AOH_CaliDefault";
-            this.bt_AOH_CaliDefault.Size = new System.Drawing.Size(160, 25);
+            this.bt_AOH_CaliDefault.Size = new System.Drawing.Size(155, 25);
             this.bt_AOH_CaliDefault.TabIndex = 1;
             this.bt_AOH_CaliDefault.Text = "Default calibration";
             this.bt_AOH_CaliDefault.UseVisualStyleBackColor = true;
