@@ -1432,7 +1432,7 @@ namespace EtherCATClassLibrary
 
             for (i = 0; i < setting.Length; i++)
             {
-                IntPtr aPointer = new IntPtr(setting_ptr.ToInt32() + i * Marshal.SizeOf(typeof(drabetix.aec_pdo_Setting_t)));
+                IntPtr aPointer = new IntPtr(setting_ptr.ToInt64() + i * Marshal.SizeOf(typeof(drabetix.aec_pdo_Setting_t)));
                 Marshal.StructureToPtr(setting[i], aPointer, false);
             }
             // With no settings, the native call gets IntPtr.Zero and a count of 0 instead of a
@@ -1628,7 +1628,7 @@ namespace EtherCATClassLibrary
                 // Slaves are addressed by position 0 to m_slaveCount - 1 with alias 0, and the
                 // return codes are not checked.
                 for (uint i = 0; i < theNIC.m_slaveCount; i++)
-                    drabetix.aec_SetDeviceState(theNIC.m_nicIndex, 0, (ushort)i, (byte)drabetix.AL_STATE.STATE_INIT);
+                    drabetix.aec_SetDeviceState(theNIC.m_nicIndex, 0, (ushort)i, (byte)drabetix.StateCode.AEC_SLAVE_STATE_INIT);
 
                 ECAT_StopOP_Click(null, null);
                 ECAT_CloseNIC_Click(null, null);
@@ -1672,7 +1672,7 @@ namespace EtherCATClassLibrary
                     EtherCATNode_NIC theNIC = node as EtherCATNode_NIC;
                     for (uint i = 0; i < theNIC.m_slaveCount; i++)
                     {
-                        drabetix.aec_SetDeviceState(theNIC.m_nicIndex, 0, (ushort)i, (byte)drabetix.AL_STATE.STATE_INIT);
+                        drabetix.aec_SetDeviceState(theNIC.m_nicIndex, 0, (ushort)i, (byte)drabetix.StateCode.AEC_SLAVE_STATE_INIT);
                     }
 
                     if (theNIC.m_runFlag == true)
@@ -1801,7 +1801,9 @@ namespace EtherCATClassLibrary
             // 
             // ECATImageList
             // 
-            this.ECATImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ECATImageList.ImageStream")));
+            // The image stream is not shipped: 19 blank placeholder images stand in for it.
+            for (int i = 0; i < 19; i++)
+                this.ECATImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ECATImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.ECATImageList.Images.SetKeyName(0, "resource12.png");
             this.ECATImageList.Images.SetKeyName(1, "PCI.png");

@@ -1030,10 +1030,10 @@ namespace EtherCATClassLibrary
 													// back from BitStart. For example, BitStart 0 with
 													// PDO sizes of 2 and 4 bytes gives offsets 0 and 16,
 													// and the next offset is 48.
-													IOLength.Add(pdoNode.m_syncSize * 8);
+													IOLength.Add((uint)(pdoNode.m_syncSize * 8));
 													IOOffs.Add(BitstartInt);
 
-													BitstartInt += pdoNode.m_syncSize * 8; //Next PDO Start
+													BitstartInt += (uint)(pdoNode.m_syncSize * 8); //Next PDO Start
 												}
 											}
 
@@ -1144,10 +1144,10 @@ namespace EtherCATClassLibrary
 												foreach (EtherCATNode_PDO pdoNode in tempSlave.m_RxPdoNodeList)
 												{
 													IOName.Add(tempSlave.m_slaveName + "." + pdoNode.m_xdoName);
-													IOLength.Add(pdoNode.m_syncSize * 8);
+													IOLength.Add((uint)(pdoNode.m_syncSize * 8));
 													IOOffs.Add(BitstartInt);
 
-													BitstartInt += pdoNode.m_syncSize * 8; //Next PDO Start
+													BitstartInt += (uint)(pdoNode.m_syncSize * 8); //Next PDO Start
 												}
 											}
 

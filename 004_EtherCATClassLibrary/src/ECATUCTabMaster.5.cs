@@ -377,48 +377,6 @@ namespace EtherCATClassLibrary
         /// //////////////////////////////////////////////////////////
         ///// module:Topology
 
-        //slave port parameter definition
-        private class slaveport
-        {
-            public int next_slave;    //next slave postion, -1:no slave, >=0:has slave
-            public string port_type;
-            public slaveport()
-            {
-                
-            }
-        }
-
-        //slave parameter definition
-        private class slave
-        {
-            public uint positon;     //slave position;
-            public uint ID;             //slave EtherCAT ID
-            public uint VendorID;
-            public uint depth;          //depth of slave to master
-            public uint width;          //width of slave
-            public uint port1_width;    //width of segment connected to port1 of slave
-            public uint port2_width;    //width of segment connected to port2 of slave
-            public uint port3_width;    //width of segment connected to port3 of slave
-            public string slaveName;
-            public uint pre_slavePort;       //port no of present device used to connect pre slave.
-            public uint trans_delay;    //slave transmission delay
-            public slave()
-            {
-                // Every port starts unconnected (-1). A port whose link is down or looped
-                // therefore counts as having no downstream slave.
-                port1 = new slaveport();
-                port2 = new slaveport();
-                port3 = new slaveport();
-                port1.next_slave = -1;
-                port2.next_slave = -1;
-                port3.next_slave = -1;
-            }
-            public slaveport port1;     //port1 of slave
-            public slaveport port2;     //port2 of slave
-            public slaveport port3;     //port3 of slave
-            public string slave_type;   //type of slave
-        }
-
         private void Topology_Initial(EtherCATNode_NIC nicNode)
         {
             m_nicNode = nicNode;

@@ -3,18 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using EtherCATClassLibrary.Advise;
-using EtherCATClassLibrary.Report;
-using EtherCATClassLibrary.ThreadCmd;
-using EtherCATClassLibrary.Versioning;
-using EtherCATClassLibrary.DrawNetWork;
-using EtherCATClassLibrary.FileRunner;
-using EtherCATClassLibrary.CoeManager;
-using EtherCATClassLibrary.CrossTab;
-using EtherCATClassLibrary.ThreadInvoke;
-
-using EtherCATClassLibrary.CrossTab.Structures;
-using EtherCATClassLibrary.DrawNetWork.Structures;
 
 
 namespace EtherCATClassLibrary

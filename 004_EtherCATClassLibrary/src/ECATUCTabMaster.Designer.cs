@@ -1896,7 +1896,9 @@ namespace EtherCATClassLibrary
 			// 
 			// imageList_topology
 			// 
-			this.imageList_topology.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList_topology.ImageStream")));
+			// The image stream is not shipped: 3 blank placeholder images stand in for it.
+			for (int i = 0; i < 3; i++)
+				this.imageList_topology.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageList_topology.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList_topology.Images.SetKeyName(0, "resource2.png");
 			this.imageList_topology.Images.SetKeyName(1, "resource3.png");

@@ -13,7 +13,6 @@ namespace EtherCATClassLibrary
     #region ECATUCTabModule
     internal partial class ECATUCTabModule : System.Windows.Forms.UserControl
     {
-        private ECATformCaliAI m_formCaliAI;
 
         /// <summary>
         /// Applies the eight AI channel enable checkboxes to the slave. The mask is written while

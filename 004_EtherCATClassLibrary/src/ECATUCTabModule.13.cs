@@ -183,7 +183,7 @@ namespace EtherCATClassLibrary
                         // AIMaskIsClicked must hold at least eight entries. A checked entry is
                         // written as "True", so the mask is stored per channel rather than as a
                         // bit field.
-                        node.InnerText = lNode.AIMaskIsClicked[i] == true ? "True" : "False";
+                        node.InnerText = lNode.AIMaskIsClicked[(int)i] == true ? "True" : "False";
                         module.AppendChild(node);
                     } 
                 }
@@ -227,7 +227,7 @@ namespace EtherCATClassLibrary
                     for (i = 0; i < 8; i++)
                     {
                         node = xmldoc.CreateElement("Ch" + i);
-                        node.InnerText = lNode.AIMaskIsClicked[i] == true ? "True" : "False";
+                        node.InnerText = lNode.AIMaskIsClicked[(int)i] == true ? "True" : "False";
                         module.AppendChild(node);
                     } 
                 }

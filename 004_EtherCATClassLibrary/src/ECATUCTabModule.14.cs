@@ -295,7 +295,7 @@ namespace EtherCATClassLibrary
                                 // total.
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_PREOP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;
@@ -441,7 +441,7 @@ namespace EtherCATClassLibrary
                                 u8_count = 0;
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_OP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;
@@ -484,7 +484,7 @@ namespace EtherCATClassLibrary
                                 u8_count = 0;
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_PREOP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;
@@ -640,7 +640,7 @@ namespace EtherCATClassLibrary
                                 u8_count = 0;
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_OP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;
@@ -679,7 +679,7 @@ namespace EtherCATClassLibrary
                                 u8_count = 0;
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_PREOP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;
@@ -839,7 +839,7 @@ namespace EtherCATClassLibrary
                                 u8_count = 0;
                                 do
                                 {
-                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)EC_DEVICE_STATE.EC_DEVICE_STATE_OP);
+                                    u32_status = drabetix.aec_SetDeviceState(node.m_nicIndex, node.m_alias, node.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP);
                                     if (u32_status != 0)
                                     {
                                         u8_count++;

@@ -404,7 +404,7 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module module = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave slave = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Master master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                EtherCATNode_NIC master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 //get setting
 
                 BitArray sendData = null;
@@ -633,7 +633,7 @@ namespace EtherCATClassLibrary
                 {
                     return;//0x08: Operational
                 }
-                EtherCATNode_Master master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                EtherCATNode_NIC master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 //get setting
                 BitArray sendData = null;
                 
@@ -740,7 +740,7 @@ namespace EtherCATClassLibrary
                 {
                     EtherCATNode_Module module = m_TreeView.SelectedNode as EtherCATNode_Module;
                     EtherCATNode_Slave slave = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                    EtherCATNode_Master master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                    EtherCATNode_NIC master = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
 
                     //get setting
                     ushort valueLow = 0;

@@ -12,7 +12,6 @@ namespace EtherCATClassLibrary
         /// Calibration dialog reused by both trim buttons; each click sets its node, slot, channel
         /// and target before showing it modally.
         /// </summary>
-        private ECATformCaliAO m_formCaliAO;
 
         #region Function for Analog Output Module
         void cb_AO_AllfollowCH0_CheckedChanged(object sender, EventArgs e)
@@ -23,7 +22,7 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module selNode = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave slaveNode = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Device deviceNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Device;
+                EtherCATNode_NIC deviceNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 int iStart = 0;
                 int iEnd = 0;
                 if (cb_AO_AllfollowCH0.Checked)
@@ -173,7 +172,7 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module selNode = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave slaveNode = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Device deviceNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Device;
+                EtherCATNode_NIC deviceNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 int iStart = 0;
                 int iEnd = 0;
                 if (cb_AO_AllfollowCH0.Checked)
@@ -214,7 +213,7 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module selNode = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave slvNode = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Device dvcNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Device;
+                EtherCATNode_NIC dvcNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 // Track bar limits are set from the selection before the device write, so they
                 // show the new range even if the write fails.
                 if (cb_AO_OutputRange.SelectedIndex == 0)
@@ -269,7 +268,7 @@ namespace EtherCATClassLibrary
                     // Output range is written over SDO only after the slave is requested into
                     // PRE-OP; the request is retried up to 11 times, 10 ms apart, before the whole
                     // change is treated as failed.
-                    res = drabetix.aec_SetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, (ushort)EtherCATStateEnum.EC_STATE_PREOP);
+                    res = drabetix.aec_SetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP);
                     if (res != (uint)ErrorCode.ECERR.SUCCESS)
                     {
                         retryCount++;
@@ -292,12 +291,12 @@ namespace EtherCATClassLibrary
                         // up to 5 times, 200 ms apart, and the write is skipped unless PRE-OP is
                         // actually seen.
                         res = drabetix.aec_GetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, ref SlaveState);
-                        if (SlaveState != (byte)EtherCATStateEnum.EC_STATE_PREOP)
+                        if (SlaveState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP)
                         {
                             Thread.Sleep(200);
                             retryCount++;
                         }
-                    } while (SlaveState != (byte)EtherCATStateEnum.EC_STATE_PREOP && retryCount < 5);
+                    } while (SlaveState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_PREOP && retryCount < 5);
                     if (retryCount >= 5)
                     {
                         MessageBox.Show("Change slot configuration [AO Output Range] fail!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -443,7 +442,7 @@ namespace EtherCATClassLibrary
                 retryCount = 0;
                 do
                 {
-                    res = drabetix.aec_SetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, (ushort)EtherCATStateEnum.EC_STATE_OP);
+                    res = drabetix.aec_SetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP);
                     if (res != (uint)ErrorCode.ECERR.SUCCESS)
                     {
                         retryCount++;
@@ -460,13 +459,13 @@ namespace EtherCATClassLibrary
                     res = drabetix.aec_GetDeviceState(slvNode.m_nicIndex, slvNode.m_alias, slvNode.m_position, ref SlaveState);
                     // Polls for OP up to 10 times, 200 ms apart; the result is not checked, and
                     // the "done" message depends only on the earlier steps.
-                    if (SlaveState != (byte)EtherCATStateEnum.EC_STATE_OP)
+                    if (SlaveState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP)
                     {
                         Thread.Sleep(200);
                         retryCount++;
                     }
                 }
-                while ((SlaveState != (byte)EtherCATStateEnum.EC_STATE_OP) && retryCount < 10);
+                while ((SlaveState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP) && retryCount < 10);
                 if (bActionSucceed)
                     MessageBox.Show("Change slot configuration [AO Output Range] done!", "Information", MessageBoxButtons.OK);
             }

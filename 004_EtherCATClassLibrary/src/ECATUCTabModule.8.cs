@@ -9,7 +9,6 @@ namespace EtherCATClassLibrary
 {
     internal partial class ECATUCTabModule:UserControl
     {
-        private ECATformCaliAO m_formCaliAO;
 
      /// <summary>
      /// Writes the fail-safe value for the selected channel. The device is switched to state 0x02,
@@ -25,7 +24,7 @@ namespace EtherCATClassLibrary
             {
                 TreeNode selNode = m_TreeView.SelectedNode;
                 EtherCATNode_Slave selModule = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Master devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                EtherCATNode_NIC devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 UInt32 u32Bytelength = 0x01;
                 UInt32 u32abortCode = 0;
                 uint ret = 0;
@@ -195,7 +194,7 @@ namespace EtherCATClassLibrary
             {
                 EtherCATNode_Module selnode = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave selModule = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Master devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                EtherCATNode_NIC devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 int StartIndex = 0;
                 int FinishIndex = 0;
                 if (cb_AOH_AllfollowCH0.Checked == true)
@@ -406,7 +405,7 @@ namespace EtherCATClassLibrary
 
                 EtherCATNode_Module selnode = m_TreeView.SelectedNode as EtherCATNode_Module;
                 EtherCATNode_Slave selModule = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
-                EtherCATNode_Master devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_Master;
+                EtherCATNode_NIC devNode = m_TreeView.SelectedNode.Parent.Parent as EtherCATNode_NIC;
                 int StartIndex = 0;
                 int FinishIndex = 0;
                 if (cb_AOH_AllfollowCH0.Checked == true)

@@ -10,7 +10,6 @@ namespace EtherCATClassLibrary {
 
     internal partial class ECATUCTabModule : UserControl
     {
-        private ECATformCaliAI m_formCaliAI = null;
 
         private void bt_AOH_CaliDefault_Click(object sender, EventArgs e)
         {

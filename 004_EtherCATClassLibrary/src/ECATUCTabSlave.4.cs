@@ -578,7 +578,7 @@ namespace EtherCATClassLibrary
                 #region RequestSlave state to boot
                 // FoE upgrade needs Boot, so it is requested only when the cached state is
                 // something else.
-                if (this.selNode.m_currentState != (byte)ECAT_SLAVE_STATE.ECAT_STATE_BOOT)
+                if (this.selNode.m_currentState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_BOOT)
                 {
 
                     uint result;
@@ -588,7 +588,7 @@ namespace EtherCATClassLibrary
                     // Up to 11 attempts, 10 ms apart, before the request is given up and logged.
                     do
                     {
-                        result = drabetix.aec_SetDeviceState(nicNode.m_nicIndex, this.selNode.m_alias, this.selNode.m_position, (byte)ECAT_SLAVE_STATE.ECAT_STATE_BOOT);
+                        result = drabetix.aec_SetDeviceState(nicNode.m_nicIndex, this.selNode.m_alias, this.selNode.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_BOOT);
                         if (result != 0)
                         {
                             count++;
@@ -616,12 +616,12 @@ namespace EtherCATClassLibrary
                     do
                     {
                         result = drabetix.aec_GetDeviceState(nicNode.m_nicIndex, this.selNode.m_alias, this.selNode.m_position, ref aState);
-                        if (aState != (byte)ECAT_SLAVE_STATE.ECAT_STATE_BOOT)
+                        if (aState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_BOOT)
                         {
                             Thread.Sleep(200);
                             count++;
                         }
-                    } while ((aState != (byte)ECAT_SLAVE_STATE.ECAT_STATE_BOOT) && count < 10);
+                    } while ((aState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_BOOT) && count < 10);
                     // The count reaches 10 only when Boot was never reported, so the upgrade is
                     // abandoned before any transfer.
                     if (count >= 10)
@@ -637,7 +637,7 @@ namespace EtherCATClassLibrary
                     }
                     this.TabSlaveOnline_RequestedState.Text = "Boot";
 
-                    this.selNode.m_requestState = (byte)ECAT_SLAVE_STATE.ECAT_STATE_BOOT;
+                    this.selNode.m_requestState = (byte)drabetix.StateCode.AEC_SLAVE_STATE_BOOT;
                     #region Hide CoE tabpage
                     // The CoE pages are removed while the slave is in Boot. The firmware page is
                     // selected so the view does not jump to another page.
@@ -679,7 +679,7 @@ namespace EtherCATClassLibrary
                     {
                         // After success the slave is sent back to Init, with the same 11-attempt
                         // retry. The outcome of this request is not checked.
-                        result = drabetix.aec_SetDeviceState(nicNode.m_nicIndex, this.selNode.m_alias, this.selNode.m_position, (byte)ECAT_SLAVE_STATE.ECAT_STATE_INIT);
+                        result = drabetix.aec_SetDeviceState(nicNode.m_nicIndex, this.selNode.m_alias, this.selNode.m_position, (byte)drabetix.StateCode.AEC_SLAVE_STATE_INIT);
                         if (result != 0)
                         {
                             count++;

@@ -10,14 +10,7 @@ namespace EtherCATClassLibrary
         /// Defining a delegate function to run the function in the main thread or other threads.
         /// This can avoid the cross-thread operation not valid error!!!
         /// </summary>
-        delegate void myDelegate(ListViewItem myString);
         myDelegate ListViewMsg;
-
-        /// <summary>
-        /// Defining a delegate for safely return firmware upgrade results to main thread from background thread.
-        /// This can avoid the cross-thread operation not valid error!!!
-        /// </summary>
-        public delegate void ECATDelegate(ListViewItem item);
 
         /// <summary>
         /// Public delegate function array. User can add its customized functions

@@ -198,7 +198,6 @@ namespace EtherCATClassLibrary
             base.Controls.Add(this.label3);
             base.Controls.Add(this.label2);
             base.Controls.Add(this.label1);
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "ECATformCaliAO";

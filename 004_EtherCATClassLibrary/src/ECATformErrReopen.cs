@@ -287,7 +287,6 @@ namespace EtherCATClassLibrary
             base.Controls.Add(this.bt_closeDev);
             base.Controls.Add(this.bt_linkReopen);
             base.Controls.Add(this.lb_linkState);
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "ECATformErrReopen";

@@ -246,7 +246,6 @@ namespace EtherCATClassLibrary
             this.ClientSize = new System.Drawing.Size(594, 92);
             this.Controls.Add(this.btScan_OK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ECATformScanNIC";

@@ -106,6 +106,16 @@ namespace EtherCATClassLibrary
     class ErrorCode
     {
         /// <summary>
+        /// Other names the callers use for drabetix.ErrorCode.AEC_SUCCESS and for the CoE data-type
+        /// codes of an SDO entry.
+        /// </summary>
+        public const uint AECAT_RESULT_OK = (uint)drabetix.ErrorCode.AEC_SUCCESS;
+        public enum ECERR : uint { SUCCESS = drabetix.ErrorCode.AEC_SUCCESS }
+        public enum AEC_RETURN_CODE : uint { SUCCESS = drabetix.ErrorCode.AEC_SUCCESS }
+        public enum SDO_RCODE : uint { SUCCESS = drabetix.AbortCode.AEC_OD_SUCCESSFUL }
+        public enum SDO_DATA_TYPE : ushort { BOOLEANENTRY = 1, INT8ENTRY = 2, INT16ENTRY = 3, INT32ENTRY = 4, UINT8ENTRY = 5, UINT16ENTRY = 6, UINT32ENTRY = 7, REAL32ENTRY = 8, VSTR = 9 }
+
+        /// <summary>
         /// Shows a warning box for known SDO abort codes only. Any other code, including 0, shows
         /// nothing and returns silently. Keep these texts in step with SdoAbortString.
         /// </summary>

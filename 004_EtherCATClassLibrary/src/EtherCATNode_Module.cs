@@ -689,7 +689,7 @@ namespace EtherCATClassLibrary
         /// <param name="pdata">The pointer of the returned value.</param>
         /// <param name="datatype">The data type of the entry.</param>
         /// <returns>A string format value of the entry.</returns>
-        internal string GetReturnValueString(nint pdata, string datatype)
+        internal string GetReturnValueString(IntPtr pdata, string datatype)
         {
             try
             {
@@ -1096,7 +1096,7 @@ namespace EtherCATClassLibrary
         {
             uint result = 0;
 
-            nint tempDataBuffer = new nint();
+            IntPtr tempDataBuffer = new IntPtr();
             uint abortcode = 0;
             try
             {

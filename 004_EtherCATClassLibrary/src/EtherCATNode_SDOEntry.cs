@@ -222,7 +222,7 @@ namespace EtherCATClassLibrary
                     // may overwrite it with the number of bytes it actually transferred.
                     L_DataLength = (m_bitLength >> 3);
                     if (L_DataLength <= 0) L_DataLength = 1;
-                    ret = drabetix.aec_GetSDOData(NicNum, (ushort)Alias, (ushort)Position, sdoNode.m_index, m_subIndex, ref L_DataLength, ref abortCode, Buffer);
+                    ret = drabetix.aec_GetSDOData(NicNum, (ushort)Alias, (ushort)Position, sdoNode.m_index, (uint)m_subIndex, ref L_DataLength, ref abortCode, Buffer);
                     if (ret != (uint)ErrorCode.AEC_RETURN_CODE.SUCCESS)
                     {
                         retryCount++;
@@ -298,7 +298,7 @@ namespace EtherCATClassLibrary
                     L_DataLength = (m_bitLength >> 3);
                     if (L_DataLength <= 0) L_DataLength = 1;
 
-                    ret = drabetix.aec_SetSDOData(NicNum, (ushort)Alias, (ushort)Position, sdoNode.m_index, m_subIndex, ref L_DataLength, ref abortCode, pWrite);
+                    ret = drabetix.aec_SetSDOData(NicNum, (ushort)Alias, (ushort)Position, sdoNode.m_index, (uint)m_subIndex, ref L_DataLength, ref abortCode, pWrite);
                     if (ret != (uint)ErrorCode.AEC_RETURN_CODE.SUCCESS)
                     {
                         retryCount++;

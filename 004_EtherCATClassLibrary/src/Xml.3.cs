@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Collections.Generic;
 
-using ESIFile;
-using EssentialTools;
+using static EtherCATClassLibrary.ESIFile;
 
 namespace EtherCATClassLibrary
 {

@@ -1,4 +1,4 @@
-using ESIFile;
+using static EtherCATClassLibrary.ESIFile;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace EtherCATClassLibrary
 {
-    class Xml
+    partial class Xml
     {
         /// <summary>
         /// Fills selNode.ESI.EtherCATModule from the file at selNode.ESI.EtherCATModulefilepath. It

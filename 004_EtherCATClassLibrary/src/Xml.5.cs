@@ -8,7 +8,7 @@ namespace EtherCATClassLibrary
     /// <summary>
     /// Internal by default, so only code in this assembly can use it.
     /// </summary>
-    class Xml
+    partial class Xml
     {
         /// <summary>
         /// Constructor takes no arguments and sets no state.

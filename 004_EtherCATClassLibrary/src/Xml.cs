@@ -4,7 +4,7 @@ using System.Xml;
 
 namespace EtherCATClassLibrary
 {
-    class Xml
+    partial class Xml
     {
         /// <summary>
         /// Builds the whole configuration document from selNode's stored ENI model and then asks

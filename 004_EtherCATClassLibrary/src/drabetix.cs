@@ -19,6 +19,18 @@ namespace EtherCATClassLibrary
         internal const int AEC_STATE_STRING_SIZE = 64;
         internal const int DRABETIX_SII_SIZE = 2048;
 
+        /// <summary>
+        /// Other names the callers use for ErrorCode.AEC_SUCCESS, ECAT_MBOX_TYPE.AEC_MBOX_COE and
+        /// the StateCode values.
+        /// </summary>
+        internal const uint EC_E_NOERROR = (uint)ErrorCode.AEC_SUCCESS;
+        internal const ushort EC_MBOX_TYPE_COE = (ushort)ECAT_MBOX_TYPE.AEC_MBOX_COE;
+        internal const byte EC_STATE_INIT = (byte)StateCode.AEC_SLAVE_STATE_INIT;
+        internal const byte EC_STATE_PREOP = (byte)StateCode.AEC_SLAVE_STATE_PREOP;
+        internal const byte EC_STATE_BOOTSTRAP = (byte)StateCode.AEC_SLAVE_STATE_BOOT;
+        internal const byte EC_STATE_SAFEOP = (byte)StateCode.AEC_SLAVE_STATE_SAFEOP;
+        internal const byte EC_STATE_OPERATIONAL = (byte)StateCode.AEC_SLAVE_STATE_OP;
+
 
         #region ----------------    AEC ERROR CONSTANT DEFINITION    --------------
 
