@@ -50,6 +50,7 @@ namespace EtherCATClassLibrary
 		public UInt32 aecOnlineInitNetwork(ref EtherCATNode_Root PCNode)
 		{
 			this.PCNode = PCNode;
+			PCNode.ScanESIFiles();
 			m_pdoSettingList = new ArrayList();
 
 			UInt32 retval;

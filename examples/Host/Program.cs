@@ -14,6 +14,7 @@ namespace Host
             string mode = args.Length > 0 ? args[0] : "";
             switch (mode)
             {
+                case "ecat": return EcatMode.Run(args);
             }
             Console.Error.WriteLine("usage: mono Host.exe ecat|gcode|motion|robot|refobj");
             return 2;
