@@ -153,7 +153,7 @@ namespace EtherCATClassLibrary
             {
                 // Element i starts at i times the marshalled structure size past the start of the
                 // buffer.
-                IntPtr curPtr = new System.IntPtr(IntPtr_Rx.ToInt32() + i * System.Runtime.InteropServices.Marshal.SizeOf(typeof(drabetix.aec_PDOMapping_List_t)));
+                IntPtr curPtr = new System.IntPtr(IntPtr_Rx.ToInt64() + i * System.Runtime.InteropServices.Marshal.SizeOf(typeof(drabetix.aec_PDOMapping_List_t)));
 
                 tempRxPDOList[i] = (drabetix.aec_PDOMapping_List_t)(System.Runtime.InteropServices.Marshal.PtrToStructure(curPtr, typeof(drabetix.aec_PDOMapping_List_t)));
 
@@ -172,7 +172,7 @@ namespace EtherCATClassLibrary
 
             for (uint i = 0; i < Pdo_Infor[1]; i++)
             {
-                IntPtr curPtr = new System.IntPtr(IntPtr_Tx.ToInt32() + i * System.Runtime.InteropServices.Marshal.SizeOf(typeof(drabetix.aec_PDOMapping_List_t)));
+                IntPtr curPtr = new System.IntPtr(IntPtr_Tx.ToInt64() + i * System.Runtime.InteropServices.Marshal.SizeOf(typeof(drabetix.aec_PDOMapping_List_t)));
 
                 tempTxPDOList[i] = (drabetix.aec_PDOMapping_List_t)(System.Runtime.InteropServices.Marshal.PtrToStructure(curPtr, typeof(drabetix.aec_PDOMapping_List_t)));
 

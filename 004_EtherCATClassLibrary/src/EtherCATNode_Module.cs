@@ -139,6 +139,7 @@ namespace EtherCATClassLibrary
                 rxPdoNode.Text = rxPdoNode.m_xdoName;
                 rxPdoNode.ImageIndex = 4;
                 rxPdoNode.SelectedImageIndex = 4;
+                Nodes.Add(rxPdoNode);
                 m_RxPdoNodeList.Add(rxPdoNode);
                 // The sync manager is tallied only when the slave's list already has a slot for
                 // this PDO's SM number. PDOs pointing at a missing SM still appear in the tree but
@@ -170,6 +171,7 @@ namespace EtherCATClassLibrary
                 txPdoNode.Text = txPdoNode.m_xdoName;
                 txPdoNode.ImageIndex = 3;
                 txPdoNode.SelectedImageIndex = 3;
+                Nodes.Add(txPdoNode);
                 m_TxPdoNodeList.Add(txPdoNode);
                 if (slaveNode.m_SyncMList != null && slaveNode.m_SyncMList.Count >= Convert.ToInt32(txPdoNode.m_pdoSMNum) + 1)
                 {

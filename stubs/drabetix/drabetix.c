@@ -119,6 +119,7 @@ typedef struct {
     uint16_t sm_start[4], sm_size[4]; uint8_t sm_ctrl[4];
     const od_def *od;
     const wire_def *wires;
+    const uint8_t (*cfg_defaults)[4];    /* module, channel, sub, value; ends with module 0xFF */
 } slave_def;
 
 #define IDENTITY(v, p, r, s) \
@@ -170,6 +171,14 @@ static const wire_def wires_mdp[] = {
     {0}
 };
 
+/* The analog input modules (slots 6 and 7) come with all channels enabled (0x2180:03) and set to
+ * +/-10 V (range code 8 in 0x2180+ch:04). */
+static const uint8_t cfg_mdp[][4] = {
+    {5, 0, 3, 0xFF}, {5, 0, 4, 8},
+    {6, 0, 3, 0x3F}, {6, 0, 4, 8}, {6, 1, 4, 8}, {6, 2, 4, 8}, {6, 3, 4, 8}, {6, 4, 4, 8}, {6, 5, 4, 8},
+    {0xFF}
+};
+
 static const od_def od_ai[] = {
     {0x1000, 0, T_UINT32, 32, RO, "Device type", "0x00000191"},
     {0x1008, 0, T_STRING, 56, RO, "Device name", "Sim 2AI"},
@@ -189,11 +198,11 @@ static const od_def od_ai[] = {
 
 static const slave_def slave_defs[] = {
     {0x13FE, 0x00051001, 0x00010000, 1001, MBOX_COE | MBOX_FOE, "SIM-8DIO", "Sim 8DI/8DO", "SimIO",
-     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 1, 3}, {0x26, 0x22, 0x64, 0x20}, od_dio, wires_dio},
+     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 1, 3}, {0x26, 0x22, 0x64, 0x20}, od_dio, wires_dio, NULL},
     {0x13FE, 0x00051002, 0x00010000, 1002, MBOX_COE | MBOX_FOE, "SIM-MDP", "Sim modular coupler", "SimIO",
-     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 24, 46}, {0x26, 0x22, 0x64, 0x20}, od_mdp, wires_mdp},
+     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 24, 46}, {0x26, 0x22, 0x64, 0x20}, od_mdp, wires_mdp, cfg_mdp},
     {0x00000AAA, 0x00000201, 0x00000001, 2001, MBOX_COE, "SIM-2AI", "Sim 2AI", "SimAnalog",
-     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 0, 4}, {0x26, 0x22, 0x64, 0x20}, od_ai, NULL},
+     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 0, 4}, {0x26, 0x22, 0x64, 0x20}, od_ai, NULL, NULL},
 };
 #define NSLAVES_WIRED 3
 
@@ -292,6 +301,8 @@ static void slave_power_up(slave_t *s, const slave_def *def, int pos)
         wr16(s->regs + 0x802 + 8 * i, def->sm_size[i]);
         s->regs[0x804 + 8 * i] = def->sm_ctrl[i];
     }
+    for (const uint8_t (*c)[4] = def->cfg_defaults; c && (*c)[0] != 0xFF; c++)
+        s->cfg[(*c)[0]][(*c)[1]][(*c)[2]][0] = (*c)[3];
     s->state = ST_INIT;
     s->regs[0x120] = s->regs[0x130] = ST_INIT;
     for (const od_def *d = def->od; d->index; d++) {
