@@ -163,5 +163,190 @@ namespace Tests
                 Assert.Empty(h.Boxes);
             }
         }
+
+        [Fact]
+        public void Rescan_ReadsTheNetworkAgain()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Nic.m_disable_cb_topoChange = true;
+                EcatHost.aecsim_SetLink(0, 2, 0);
+                h.Select(h.Slave(1));
+                EcatHost.Call(h.Main, "ECAT_NICReScan_Click", null, EventArgs.Empty);
+                EcatHost.Pump(100);
+                Assert.Equal(2, h.Nic.Nodes.Count);
+                Assert.Equal(2u, h.Nic.m_slaveCount);
+                Assert.True(h.Nic.m_runFlag);
+            }
+        }
+
+        [Fact]
+        public void StopAndStartCoE_LeaveAndEnterOp()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                EcatHost.Call(h.Main, "ECAT_StopOP_Click", null, EventArgs.Empty);
+                Assert.False(h.Nic.m_runFlag);
+                Assert.Equal(2, EcatHost.State(1));
+                Assert.Contains("Stop COE communication of NIC 0 successfully", h.Log);
+                EcatHost.Call(h.Main, "ECAT_StartOP_Click", null, EventArgs.Empty);
+                Assert.True(h.Nic.m_runFlag);
+                Assert.Equal(8, EcatHost.State(1));
+            }
+        }
+
+        [Fact]
+        public void NicPage_ShowsAdapterAndSetsAllSlaveStates()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                Assert.Equal("Simulated EtherCAT adapter", EcatHost.Get<TextBox>(tab, "tb_Description").Text);
+                Assert.Equal("02:00:00:00:00:01", EcatHost.Get<TextBox>(tab, "tb_MACAddress").Text);
+                Assert.Equal("3", EcatHost.Get<TextBox>(tab, "tb_SlaveCount").Text);
+                EcatHost.Call(tab, "TabNICOnline_StatePreOp_Click", null, EventArgs.Empty);
+                Assert.Equal(new byte[] { 2, 2, 2 }, new[] { EcatHost.State(0), EcatHost.State(1), EcatHost.State(2) });
+                EcatHost.Call(tab, "TabNICOnline_StateOp_Click", null, EventArgs.Empty);
+                Assert.Equal("Op", EcatHost.Get<TextBox>(tab, "tb_CurrentState").Text);
+                Assert.Equal(new byte[] { 8, 8, 8 }, new[] { EcatHost.State(0), EcatHost.State(1), EcatHost.State(2) });
+            }
+        }
+
+        [Fact]
+        public void CycleTime_SetsTheFrameRate()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                EcatHost.Get<NumericUpDown>(tab, "tb_CycleTime").Value = 5;
+                EcatHost.Call(tab, "bt_setCycleTime_Click", null, EventArgs.Empty);
+                EcatHost.Pump(1500);
+                double rate = Convert.ToDouble(EcatHost.Get<TextBox>(tab, "tb_FrameRate").Text);
+                Assert.InRange(rate, 100, 210);
+                Assert.Equal(5f, h.Nic.m_cycleTime);
+            }
+        }
+
+        [Fact]
+        public void FrameStatistics_CountAndReset()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                EcatHost.Pump(1200);
+                long before = Convert.ToInt64(EcatHost.Get<TextBox>(tab, "tb_TxFrame").Text);
+                Assert.True(before > 300);
+                Assert.Equal(before, Convert.ToInt64(EcatHost.Get<TextBox>(tab, "tb_RxFrame").Text));
+                EcatHost.Call(tab, "bt_TransferReset_Click", null, EventArgs.Empty);
+                EcatHost.Pump(700);
+                Assert.True(Convert.ToInt64(EcatHost.Get<TextBox>(tab, "tb_TxFrame").Text) < before);
+            }
+        }
+
+        static string[][] Rows(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void ExportEni_WritesEverySlaveWithItsIdentityAndProcessData()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                File.Delete(Temp("eni.xml"));
+                h.FileDialogAnswer(Temp("eni.xml"));
+                EcatHost.Call(h.Tab<ECATUCTabMaster>("TabMaster"), "bt_ENI_Click", null, EventArgs.Empty);
+                XmlDocument eni = new XmlDocument();
+                eni.Load(Temp("eni.xml"));
+                XmlNodeList slaves = eni.SelectNodes("/EtherCATConfig/Config/Slave");
+                Assert.Equal(new[] { "Sim 8DI/8DO", "Sim modular coupler", "Sim 2AI" }, slaves.Cast<XmlNode>().Select(s => s.SelectSingleNode("Info/Name").InnerText));
+                Assert.Equal(new[] { "5118", "5118", "2730" }, slaves.Cast<XmlNode>().Select(s => s.SelectSingleNode("Info/VendorId").InnerText));
+                Assert.Equal("331778", slaves[1].SelectSingleNode("Info/ProductCode").InnerText);
+                // outputs then inputs, as the master maps them: the coupler's outputs follow the
+                // 8DI/8DO slave's output byte, its inputs follow all 25 output bytes and 3 input bytes
+                Assert.Equal((0x1A + 1) * 8, Convert.ToInt32(slaves[1].SelectSingleNode("ProcessData/Send/BitStart").InnerText));
+                Assert.Equal((0x1A + 25 + 3) * 8, Convert.ToInt32(slaves[1].SelectSingleNode("ProcessData/Recv/BitStart").InnerText));
+                Assert.Equal(6, slaves[1].SelectNodes("ProcessData/RxPdo").Count);
+            }
+        }
+
+        [Fact]
+        public void MappingTable_ListsMappedEntriesAndExportsThem()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                EcatHost.Get<TabControl>(tab, "TabMaster").SelectedIndex = 1;
+                EcatHost.Pump(100);
+                string[][] dos = Rows(EcatHost.Get<DataGridView>(tab, "dataGridView_RxPDOMapping_DO"));
+                Assert.Equal(new[] { "0x0002", "DO0 ~ DO7 on SIM-DO8", "0", "1", "1" }, dos[0].Take(5));
+                Assert.Equal(8, dos.Length);
+                Assert.Equal(2 + 4 + 2, EcatHost.Get<DataGridView>(tab, "dataGridView_TxPDOMapping_DI").Rows.Count);
+                Assert.Equal(8 + 6, EcatHost.Get<DataGridView>(tab, "dataGridView_TxPDOMapping_AI").Rows.Count);
+                File.Delete(Temp("map.xml"));
+                h.FileDialogAnswer(Temp("map.xml"));
+                EcatHost.Call(tab, "bt_MappingTableXML_Click", null, EventArgs.Empty);
+                XmlDocument map = new XmlDocument();
+                map.Load(Temp("map.xml"));
+                Assert.Equal("DO0 ~ DO7 on SIM-DO8", map.SelectSingleNode("/CFG_Offset/DO/Port0/Description").InnerText);
+                Assert.Equal(8, map.SelectSingleNode("/CFG_Offset/DO").ChildNodes.Count);
+            }
+        }
+
+        [Fact]
+        public void MappingTableXml_ImportRestoresWhatWasExported()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                EcatHost.Get<TabControl>(tab, "TabMaster").SelectedIndex = 1;
+                EcatHost.Pump(100);
+                DataGridView ao = EcatHost.Get<DataGridView>(tab, "dataGridView_RxPDOMapping_AO");
+                h.FileDialogAnswer(Temp("roundtrip.xml"));
+                EcatHost.Call(tab, "bt_MappingTableXML_Click", null, EventArgs.Empty);
+                string[][] exported = Rows(ao);
+                ao.Rows.RemoveAt(0);
+                h.FileDialogAnswer(Temp("roundtrip.xml"));
+                EcatHost.Call(tab, "bt_ImportMappingTableXML_Click", null, EventArgs.Empty);
+                Assert.Equal(exported, Rows(ao));
+                Assert.DoesNotContain(h.Boxes, b => b.Contains("Fail"));
+            }
+        }
+
+        [Fact]
+        public void Topology_DrawsTheLineOfSlavesAndSavesIt()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Nic);
+                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
+                EcatHost.Get<TabControl>(tab, "TabMaster").SelectedIndex = 2;
+                EcatHost.Pump(100);
+                PictureBox[] devices = EcatHost.Get<PictureBox[]>(tab, "m_devLab");
+                Assert.Equal(3, devices.Length);
+                Assert.True(devices[0].Left < devices[1].Left && devices[1].Left < devices[2].Left);
+                File.Delete(Temp("topo.png"));
+                h.FileDialogAnswer(Temp("topo.png"));
+                EcatHost.Call(tab, "SaveTopology_Click", null, EventArgs.Empty);
+                using (System.Drawing.Image png = System.Drawing.Image.FromFile(Temp("topo.png")))
+                    Assert.True(png.Width > devices[2].Right);
+            }
+        }
     }
 }
