@@ -252,6 +252,124 @@ namespace Tests
             }
         }
 
+        /// <summary>Selects the slave and turns on the expert pages (Ctrl+Alt+P).</summary>
+        static ECATUCTabSlave ExpertSlave(EcatHost h, int position)
+        {
+            h.Select(h.Slave(position));
+            ECATUCTabSlave tab = h.Tab<ECATUCTabSlave>("TabSlave");
+            EcatHost.Call(tab, "ECATUCTabSlave_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.P));
+            return tab;
+        }
+
+        static ushort Alias(ushort position)
+        {
+            ushort alias = 0;
+            drabetix.aec_GetAliasByPosition(0, position, ref alias);
+            return alias;
+        }
+
+        [Fact]
+        public void SlaveInfo_ShowsIdentityAndChangesTheId()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Slave(0));
+                ECATUCTabSlave tab = h.Tab<ECATUCTabSlave>("TabSlave");
+                Assert.Equal("Simulated vendor ( ID : 0x13FE )", EcatHost.Get<Label>(tab, "text_VendorName").Text);
+                Assert.Equal("0x00051001", EcatHost.Get<Label>(tab, "text_ProductCode").Text);
+                Assert.Equal("V01.00.00", EcatHost.Get<Label>(tab, "text_firmwareVersion").Text);
+                Assert.NotNull(EcatHost.Get<PictureBox>(tab, "pb_vendor").Image);
+                try
+                {
+                    EcatHost.Get<NumericUpDown>(tab, "nb_SetID").Value = 0x21;
+                    EcatHost.Call(tab, "bt_SetAlias_Click", EcatHost.Get<Button>(tab, "bt_SetID"), EventArgs.Empty);
+                    Assert.Equal(0x21, Alias(0));
+                    Assert.Equal("Sim 8DI/8DO (0x21)", h.Slave(0).Text);
+                    drabetix.aec_SetAliasByPosition(0, 0, 0x22, 0);
+                    EcatHost.Call(tab, "bt_GetAlias_Click", EcatHost.Get<Button>(tab, "bt_GetAlias"), EventArgs.Empty);
+                    Assert.Equal("34", EcatHost.Get<TextBox>(tab, "tb_GetAlias").Text);
+                }
+                finally
+                {
+                    drabetix.aec_SetAliasByPosition(0, 0, 1, 0);
+                }
+            }
+        }
+
+        [Fact]
+        public void SlaveStates_FollowTheButtons()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabSlave tab = ExpertSlave(h, 2);
+                TextBox current = EcatHost.Get<TextBox>(tab, "TabSlaveOnline_CurrentState");
+                EcatHost.Call(tab, "TabSlaveOnline_StateInit_Click", null, EventArgs.Empty);
+                EcatHost.Pump(100);
+                Assert.Equal(1, EcatHost.State(2));
+                Assert.Equal("Init", current.Text);
+                EcatHost.Call(tab, "TabSlaveOnline_StatePreOp_Click", null, EventArgs.Empty);
+                EcatHost.Call(tab, "TabSlaveOnline_StateSafeOp_Click", null, EventArgs.Empty);
+                EcatHost.Pump(100);
+                Assert.Equal(4, EcatHost.State(2));
+                Assert.Equal("Safe-Op", current.Text);
+                EcatHost.Call(tab, "TabSlaveOnline_StateOp_Click", null, EventArgs.Empty);
+                EcatHost.Pump(100);
+                Assert.Equal("Op", current.Text);
+                EcatHost.Call(tab, "TabSlaveOnline_StateBoot_Click", null, EventArgs.Empty);
+                Assert.Contains("[Error] Can not set the state of slave to Boot", h.Log);
+                Assert.Equal(8, EcatHost.State(2));
+            }
+        }
+
+        [Fact]
+        public void ProcessData_ListsSyncManagersAndPdos()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabSlave tab = ExpertSlave(h, 0);
+                EcatHost.Call(tab, "TabSlave_ProcessData_Show");
+                ListView sm = EcatHost.Get<ListView>(tab, "lvSlaveProData_SM");
+                Assert.Equal(new[] { "128", "128", "1", "3" }, sm.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                ListView pdos = EcatHost.Get<ListView>(tab, "lvSlaveProData_PDOList");
+                Assert.Equal(new[] { "0x1600", "0x1A00" }, pdos.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("3", pdos.Items[1].SubItems[1].Text);
+            }
+        }
+
+        [Fact]
+        public void SdoEntry_DownloadAndUpload()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabSlave tab = ExpertSlave(h, 0);
+                EcatHost.Call(tab, "TabSlave_Online_Show");
+                TabControl pages = EcatHost.Get<TabControl>(tab, "TabSlave");
+                pages.SelectedTab = EcatHost.Get<TabPage>(tab, "TabSlave_SDOInfor");
+                EcatHost.Pump(100);
+                TreeView tree = EcatHost.Get<TreeView>(tab, "tvSlave_SDOInfor");
+                EtherCATNode_SDO settings = tree.Nodes[0].Nodes.Cast<EtherCATNode_SDO>().Single(n => n.m_index == 0x8000);
+                tree.SelectedNode = settings.Nodes.Cast<EtherCATNode_SDOEntry>().Single(n => n.m_subIndex == 1);
+                TextBox value = EcatHost.Get<TextBox>(tab, "tabSDOEntryInfor_Value");
+                value.Text = "1234";
+                EcatHost.Call(tab, "tabSDOEntryInfor_DownLoad_Click", null, EventArgs.Empty);
+                uint len = 2, abort = 0;
+                IntPtr buf = Marshal.AllocHGlobal(2);
+                drabetix.aec_GetSDOData(0, 0, 0, 0x8000, 1, ref len, ref abort, buf);
+                Assert.Equal(1234, Marshal.ReadInt16(buf));
+                Marshal.WriteInt16(buf, 10);
+                drabetix.aec_SetSDOData(0, 0, 0, 0x8000, 1, ref len, ref abort, buf);
+                Marshal.FreeHGlobal(buf);
+                value.Text = "";
+                EcatHost.Call(tab, "tabSDOEntryInfor_Upload_Click", null, EventArgs.Empty);
+                Assert.Contains(value.Text, new[] { "10", "0xA", "0x000A" });
+                Assert.DoesNotContain("[Error]", h.Log);
+            }
+        }
+
         static string[][] Rows(DataGridView grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();

@@ -78,9 +78,8 @@ namespace EtherCATClassLibrary
                 lvSlaveProData_PDOList.Columns.Add("Enable", lvSlaveProData_PDOList.Width / 5 - 2, HorizontalAlignment.Center);
                 lvSlaveProData_PDOList.Columns.Add("SM", lvSlaveProData_PDOList.Width / 5 - 2, HorizontalAlignment.Center);
                 uint num = selNode.m_TxPdoCount + selNode.m_RxPdoCount;
-                // Unlike the event handlers, this loop does not test m_moduleNodeList for null, so
-                // a slave without a module list ends in the catch.
-                for (int i = 0; i < selNode.m_moduleNodeList.Count; i++)
+                // A slave without a module list (m_moduleNodeList null) adds no module objects.
+                for (int i = 0; selNode.m_moduleNodeList != null && i < selNode.m_moduleNodeList.Count; i++)
                 {
                     num += (uint)((selNode.m_moduleNodeList[i] as EtherCATNode_Module).m_RxPdoNodeList.Count + (selNode.m_moduleNodeList[i] as EtherCATNode_Module).m_TxPdoNodeList.Count);
                 }
@@ -101,7 +100,7 @@ namespace EtherCATClassLibrary
                     lvSlaveProData_PDOList.Items.Add(pofvar[n]);
                     n++;
                 }
-                for (int i = 0; i < selNode.m_moduleNodeList.Count; i++)
+                for (int i = 0; selNode.m_moduleNodeList != null && i < selNode.m_moduleNodeList.Count; i++)
                 {
                     for (int j = 0; j < (selNode.m_moduleNodeList[i] as EtherCATNode_Module).m_RxPdoCount; j++)
                     {
@@ -121,7 +120,7 @@ namespace EtherCATClassLibrary
                     lvSlaveProData_PDOList.Items.Add(pofvar[n]);
                     n++;
                 }
-                for (int i = 0; i < selNode.m_moduleNodeList.Count; i++)
+                for (int i = 0; selNode.m_moduleNodeList != null && i < selNode.m_moduleNodeList.Count; i++)
                 {
                     for (int j = 0; j < (selNode.m_moduleNodeList[i] as EtherCATNode_Module).m_TxPdoCount; j++)
                     {
