@@ -56,7 +56,11 @@ namespace Tests
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         Boxes.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                        f.Close();
+                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                        if (ok != null)
+                            ok.PerformClick();
+                        else
+                            f.Close();
                     }
                 }
             };
@@ -367,6 +371,78 @@ namespace Tests
                 EcatHost.Call(tab, "tabSDOEntryInfor_Upload_Click", null, EventArgs.Empty);
                 Assert.Contains(value.Text, new[] { "10", "0xA", "0x000A" });
                 Assert.DoesNotContain("[Error]", h.Log);
+            }
+        }
+
+        [Fact]
+        public void Eeprom_UploadEditDownload()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabSlave tab = ExpertSlave(h, 2);
+                try
+                {
+                    EcatHost.Call(tab, "bt_SIIUpload_Click", null, EventArgs.Empty);
+                    RichTextBox hex = EcatHost.Get<RichTextBox>(tab, "m_edtHex");
+                    string[] bytes = hex.Text.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    Assert.Equal(2048, bytes.Length);
+                    Assert.Equal(new[] { "AA", "0A", "00", "00" }, bytes.Skip(16).Take(4));   // vendor ID, word 8
+                    bytes[8] = "07";                                                         // station alias, word 4
+                    hex.Text = string.Join(" ", bytes);
+                    EcatHost.Call(tab, "bt_SIIDownload_Click", null, EventArgs.Empty);
+                    Assert.Equal(7, Alias(2));
+                }
+                finally
+                {
+                    drabetix.aec_SetAliasByPosition(0, 2, 3, 0);
+                }
+            }
+        }
+
+        [Fact]
+        public void EscMemory_ReadAndWriteRegisters()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabSlave tab = ExpertSlave(h, 2);
+                EcatHost.Get<TextBox>(tab, "tb_MemoryOffset").Text = "0120";
+                EcatHost.Get<TextBox>(tab, "tb_MemoryLength").Text = "0002";
+                EcatHost.Call(tab, "bt_MemoryReload_Click", null, EventArgs.Empty);
+                DataGridView grid = EcatHost.Get<DataGridView>(tab, "dataGrid_Memory");
+                Assert.Equal("0008", grid.Rows[0].Cells[3].Value);          // AL control: OP
+                grid.Rows[0].Cells[3].Value = "0002";                       // request PREOP
+                EcatHost.Call(tab, "bt_MemoryWrite_Click", null, EventArgs.Empty);
+                EcatHost.Pump(100);
+                Assert.Equal(2, EcatHost.State(2));
+                Assert.Equal("Pre-Op", EcatHost.Get<TextBox>(tab, "TabSlaveOnline_CurrentState").Text);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpgrade_SendsTheFileByFoeInBoot()
+        {
+            string file = Temp("fw.bin");
+            byte[] firmware = Enumerable.Range(0, 6000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(file, firmware);
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Slave(0));
+                ECATUCTabSlave tab = h.Tab<ECATUCTabSlave>("TabSlave");
+                EcatHost.Get<TextBox>(tab, "tb_FWFile").Text = file;
+                EcatHost.Call(tab, "bt_FWUpgrade_Click", null, EventArgs.Empty);
+                Assert.Contains(h.Boxes, b => b.Contains("Firmware upgrade success"));
+                Assert.Empty(h.Main.EtherCATNode.Nodes);                  // NIC closed for the rescan
+
+                Assert.Equal(0u, drabetix.aec_OpenDevice(0, UIntPtr.Zero, false));
+                drabetix.aec_foe_t foe = new drabetix.aec_foe_t { file_name = "ecat-test-fw.bin", buffer_size = 8000, buffer = Marshal.AllocHGlobal(8000) };
+                Assert.Equal(0u, drabetix.aec_GetFoE(0, ref foe));
+                byte[] back = new byte[foe.data_size];
+                Marshal.Copy(foe.buffer, back, 0, back.Length);
+                Marshal.FreeHGlobal(foe.buffer);
+                Assert.Equal(firmware, back);
             }
         }
 

@@ -665,6 +665,8 @@ namespace EtherCATClassLibrary
             m_aecSlave = new aec_slave_t();
             m_aecSlave.position = m_position;
             m_aecSlave.slave_alias = m_alias;
+            m_aecSlaveSII.slave_position = m_position;
+            m_aecSlaveSII.slave_alias = m_alias;
 
             RetryCount = 0;
             do
