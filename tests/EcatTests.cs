@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -43,31 +44,46 @@ namespace Tests
             Main.SetESIPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ethercat_slave_files"));
             Main.ECATMain_Setting(Form.Left, Form.Width, Form.Top, Form.Height);
             Tree.AfterSelect += Main.ECAT_Select;
-            watcher.Tick += delegate
-            {
-                Form[] open = Application.OpenForms.Cast<Form>().ToArray();
-                if (open.Any(f => f is WaitForm))
-                    return;
-                foreach (Form f in open)
-                {
-                    if (f == Form || !f.Visible || Answer(f))
-                        continue;
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Boxes.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
-                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
-                        if (ok != null)
-                            ok.PerformClick();
-                        else
-                            f.Close();
-                    }
-                }
-            };
+            watcher.Tick += Watch;
             watcher.Start();
             Form.Show();
             Main.ECATMain_Load(null, EventArgs.Empty);
             Pump(100);
+        }
+
+        /// <summary>
+        /// A timer does not tick again while its handler runs, so an answer that opens another
+        /// dialog gets a second watcher for as long as it lasts.
+        /// </summary>
+        void Watch(object sender, EventArgs e)
+        {
+            Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+            if (open.Any(f => f is WaitForm) || !open.Any(f => f != Form && f.Visible))
+                return;
+            Timer nested = new Timer { Interval = 50 };
+            nested.Tick += Watch;
+            nested.Start();
+            try { AnswerDialogs(open); }
+            finally { nested.Dispose(); }
+        }
+
+        void AnswerDialogs(Form[] open)
+        {
+            foreach (Form f in open)
+            {
+                if (f == Form || !f.Visible || Answer(f))
+                    continue;
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Boxes.Add(f.Text + ": " + (text == null ? "" : text.GetValue(f)));
+                    Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null)
+                        ok.PerformClick();
+                    else
+                        f.Close();
+                }
+            }
         }
 
         public static void Pump(int ms)
@@ -443,6 +459,113 @@ namespace Tests
                 Marshal.Copy(foe.buffer, back, 0, back.Length);
                 Marshal.FreeHGlobal(foe.buffer);
                 Assert.Equal(firmware, back);
+            }
+        }
+
+        static ushort InputWord(ushort position, ushort index, byte sub)
+        {
+            drabetix.aec_pdo_data_t[] data = { new drabetix.aec_pdo_data_t { Index = index, SubIndex = sub, DataLen = 2, pValue = Marshal.AllocHGlobal(2) } };
+            drabetix.aec_GetPDOData(0, 0, position, data, 1);
+            ushort value = (ushort)Marshal.ReadInt16(data[0].pValue);
+            Marshal.FreeHGlobal(data[0].pValue);
+            return value;
+        }
+
+        [Fact]
+        public void PdoPage_ShowsTheModulePdo()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                h.Select(h.Slave(1).Nodes[5].Nodes[0]);                    // AI module in slot 6: its inputs
+                ECATUCTabXDO tab = h.Tab<ECATUCTabXDO>("TabXDO");
+                Assert.Same(tab, h.Panel.Controls[0]);
+                Assert.Equal("TxPDO", EcatHost.Get<ComboBox>(tab, "TabXDOInfor_Type").Text);
+                Assert.Equal("0x1A05", EcatHost.Get<TextBox>(tab, "TabXDOInfor_Index").Text);
+                Assert.Equal("8", EcatHost.Get<TextBox>(tab, "TabXDOInfor_EntryCount").Text);
+                Assert.Equal("128", EcatHost.Get<TextBox>(tab, "TabXDOInfor_BitLength").Text);
+            }
+        }
+
+        [Fact]
+        public void EntryValueAndTrend_WriteAnOutputAndPlotTheInputWiredToIt()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                ECATUCTabEntry tab = h.Tab<ECATUCTabEntry>("TabEntry");
+                h.Select(h.Slave(1).Nodes[7].Nodes[0].Nodes[0]);          // AO module, slot 8: "AO 1"
+                EcatHost.Get<TextBox>(tab, "TabEntryInfor_ValReadWrite").Text = "1000";
+                EcatHost.Call(tab, "TabEntryInfor_RW_Click", null, EventArgs.Empty);
+                EcatHost.Pump(50);
+                Assert.Equal(1000, InputWord(1, 0x6050, 1));                // AI 1 of slot 6 is wired to AO 1
+
+                h.Select(h.Slave(1).Nodes[5].Nodes[0].Nodes[0]);          // AI module, slot 6: "AI 1"
+                EcatHost.Get<TabControl>(tab, "TabEntry").SelectedIndex = 1;
+                EcatHost.Pump(1000);
+                CydazoGraph trend = EcatHost.Get<CydazoGraph>(tab, "TabEntry_advTrend");
+                Assert.Equal("1000", trend.YAxisValue);
+                Assert.True(EcatHost.Get<List<float>>(trend, "m_values").Count >= 4);
+                Assert.DoesNotContain("[Error]", h.Log);
+            }
+        }
+
+        [Fact]
+        public void TopologyChange_OpensTheErrorDialogWhichReopensTheNic()
+        {
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                string dialog = null;
+                Func<Form, bool> scan = h.Answer;
+                h.Answer = f =>
+                {
+                    ECATformErrReopen err = f as ECATformErrReopen;
+                    if (err == null) return scan(f);
+                    dialog = err.LinkState;
+                    EcatHost.Call(err, "bt_linkReopen_Click", null, EventArgs.Empty);
+                    return true;
+                };
+                EcatHost.aecsim_SetLink(0, 2, 0);                          // cable pulled in front of the 2AI slave
+                EcatHost.Pump(1500);
+                Assert.Contains("[Error] Slave ID: 0x0003 on NIC: 0 Link down! Please check!", h.Log);
+                Assert.Equal("Slave ID: 0x0003 on NIC: 0 link down! Close or Reopen!", dialog);
+                Assert.Equal(2, h.Nic.Nodes.Count);                       // reopened and scanned again
+                Assert.True(h.Nic.m_runFlag);
+            }
+        }
+
+        [Fact]
+        public void EsiMatching_NeedsVendorAndProductCode()
+        {
+            ArrayList esi = new ArrayList();
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ethercat_slave_files"), "*.xml"))
+                Assert.True(new Xml().scanESI(ref esi, file));
+            Assert.Equal(new[] { "0AAA:00000201", "13FE:00051001", "13FE:00051002" },
+                esi.Cast<EtherCATNode_ESI>().Select(e => string.Format("{0:X4}:{1:X8}", e.m_vendorID, e.m_productCode)).OrderBy(s => s));
+
+            using (EcatHost h = new EcatHost())
+            {
+                h.Scan();
+                drabetix.aec_sii_t sii = new drabetix.aec_sii_t { slave_position = 2 };
+                drabetix.aec_GetSII(0, ref sii);
+                byte[] original = (byte[])sii.sii_words.Clone();
+                try
+                {
+                    sii.sii_words[20] = 0x99;                               // product code, word 10
+                    drabetix.aec_SetSII(0, ref sii, 0);
+                    h.Select(h.Nic);
+                    EcatHost.Call(h.Main, "ECAT_NICReScan_Click", null, EventArgs.Empty);
+                    EcatHost.Pump(100);
+                    Assert.Contains(h.Boxes, b => b.Contains("Cannot find the ESI file of SIM-2AI(ID : 0x0003)"));
+                    Assert.Equal("Sim 8DI/8DO (0x1)", h.Slave(0).Text);
+                    Assert.Equal("SIM-2AI (0x3)", h.Slave(2).Text);
+                }
+                finally
+                {
+                    sii.sii_words = original;
+                    drabetix.aec_SetSII(0, ref sii, 0);
+                }
             }
         }
 

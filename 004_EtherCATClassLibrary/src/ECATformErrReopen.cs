@@ -67,7 +67,9 @@ namespace EtherCATClassLibrary
 
         /// <summary>
         /// Order matters here. Callbacks 2 and 3 run while the NIC node is still in the tree. The
-        /// node is then removed, and the form is closed and disposed before ECATFunction[0] runs.
+        /// node is then removed and the form closed before ECATFunction[0] runs; it is disposed
+        /// after that scan, because under Mono a dialog opened after disposing this modal form
+        /// never lets this form's ShowDialog return.
         /// </summary>
         private void bt_linkReopen_Click(object sender, EventArgs e)
         {
@@ -80,8 +82,8 @@ namespace EtherCATClassLibrary
             tag.Remove();
             this.m_TreeNode = parent;
             base.Close();
-            base.Dispose();
             this.ECATFunction[0].Invoke(null, null);
+            base.Dispose();
         }
 
         /// <summary>
