@@ -17,8 +17,8 @@ namespace Advantech.MotionComponent
         #region filed
         private const int WM_MOUSEWHEEL = 0x020A;
         private Axis m_Axis = null;
-        private TN_VISIBLE m_TNVisible = null;
-        private TN_NAME m_TnNode = null;
+        private TN_VISIBLE m_TNVisible = new TN_VISIBLE();
+        private TN_NAME m_TnNode = new TN_NAME();
         private bool m_ShowNumKeypad = false;
         private bool m_IsDgvCmbEnter = false;
         private bool m_IsCmbDropDown = false;
@@ -104,8 +104,8 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// m_Axis, m_TnNode and m_TNVisible are declared null here and must be assigned before this
-        /// runs. Otherwise initPage1 and initTnNode throw.
+        /// m_Axis is declared null here and must be assigned by the constructor before this runs.
+        /// Otherwise initPage1 throws.
         /// </summary>
         private void AxisPropertiesEditor_Load(object sender, EventArgs e)
         {

@@ -184,6 +184,28 @@ namespace Advantech.MotionComponent
                 this.myPane.YAxis.Scale.Min = point.Y - 1;
             }
         }
+        /// <summary>
+        /// The live tool path: once a path file is drawn, each tick adds the command positions of
+        /// the two chosen axes to the curve when they have moved since the last point.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (!IsStart)
+            {
+                return;
+            }
+            HorizontalAxis.GetCmdPosition(ref CurX);
+            VerticalAxis.GetCmdPosition(ref CurY);
+            if (CurX != lastX || CurY != lastY || pathCurve.Points.Count == 0)
+            {
+                PointPair point = new PointPair(CurX, CurY);
+                pathCurve.AddPoint(point);
+                changePaneXY(point);
+                lastX = CurX;
+                lastY = CurY;
+                GraphControlPath.Refresh();
+            }
+        }
         #endregion
         #region Coordinate system property
         internal MotionDevice MotionDevice

@@ -21,6 +21,11 @@ namespace Advantech.MotionComponent
 			{
 				return m_Axis;
 			}
+			set
+			{
+				m_Axis = value;
+				InitDT();
+			}
 		}
 		#endregion 
 

@@ -1322,5 +1322,26 @@ namespace Advantech.MotionComponent
             catch { }
         }
         
+        /// <summary>
+        /// The keypad forms of the grid: they open GlobalCS's keypad on the clicked cell's value
+        /// and return true with the entered value on OK.
+        /// </summary>
+        private bool TouchBox_UInt(object sender, DataGridViewCellEventArgs e, out uint value)
+        {
+            value = 0;
+            return GlobalCS.TouchBox_UInt(Convert.ToString(((DataGridView)sender)[e.ColumnIndex, e.RowIndex].Value), ref value);
+        }
+
+        private bool TouchBox_Int(object sender, DataGridViewCellEventArgs e, out int value)
+        {
+            value = 0;
+            return GlobalCS.TouchBox_Int(Convert.ToString(((DataGridView)sender)[e.ColumnIndex, e.RowIndex].Value), ref value);
+        }
+
+        private bool TouchBox_Double(object sender, DataGridViewCellEventArgs e, out double value)
+        {
+            value = 0;
+            return GlobalCS.TouchBox_Double(Convert.ToString(((DataGridView)sender)[e.ColumnIndex, e.RowIndex].Value), ref value);
+        }
     }
 }
