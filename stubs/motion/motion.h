@@ -55,7 +55,7 @@ enum { GM_STOPPING, GM_UNREADY, GM_READY, GM_EXECUTING, GM_SINGLEPAUSE, GM_PAUSE
 #define EV_VHEND   0x20u
 #define EV_LTCBUF  0x40u
 
-typedef struct { uint32_t ch, id, len; uint8_t data[64]; } prop_t;
+typedef struct { uint32_t ch, id, len; uint8_t data[128]; } prop_t;
 typedef struct { prop_t *v; int n, cap; } props_t;
 
 typedef struct obj { int tag; int open; props_t props; uint32_t last_err; } obj_t;
