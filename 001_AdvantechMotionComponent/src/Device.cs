@@ -37,13 +37,13 @@ namespace Advantech.MotionComponent
         uint m_Interrupt;
         uint m_BusNumber;
         uint m_SlotNumber;
-        // Firmware
-        StringBuilder m_DriverVersion = new StringBuilder();
-        StringBuilder m_DllVersion = new StringBuilder();
-        StringBuilder m_FirmVersion = new StringBuilder();
-        StringBuilder m_CPLDVersion = new StringBuilder();
-        StringBuilder m_CPLD1Version = new StringBuilder();
-        StringBuilder m_LatestFwVersion = new StringBuilder();
+        // Firmware: each buffer holds the 32 characters the version reads hand to the driver
+        StringBuilder m_DriverVersion = new StringBuilder(32);
+        StringBuilder m_DllVersion = new StringBuilder(32);
+        StringBuilder m_FirmVersion = new StringBuilder(32);
+        StringBuilder m_CPLDVersion = new StringBuilder(32);
+        StringBuilder m_CPLD1Version = new StringBuilder(32);
+        StringBuilder m_LatestFwVersion = new StringBuilder(32);
         uint m_MinorFwVersion;
         #endregion
 
