@@ -161,6 +161,7 @@ static int prop_default(obj_t *o, uint32_t id, double *num, const char **text)
 		case 57: *num = b->ao; return 0;
 		case 59: *num = b->cnt; return 0;
 		case 201: *num = b->board; return 0;
+		case 286: for (int r = 0; r < b->rings && r < MAX_RING; r++) *num += ((card_t *)o)->ring[r].n; return 0;
 		case 207: case 208: *text = "1.0.0.0"; return 0;
 		case 214: case 218: case 219: case 221: *text = "1.00"; return 0;
 		}

@@ -442,7 +442,7 @@ uint32_t Acm_GmLoadJob(void *h, const char *file, uint32_t *errrow)
 	g->job = text;
 	g->line = ls;
 	g->nline = n;
-	g->row = 0;
+	g->row = g->err = g->err_row = 0;
 	g->state = GM_READY;
 	return E_OK;
 }
