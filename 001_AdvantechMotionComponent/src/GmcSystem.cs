@@ -100,8 +100,8 @@ namespace Advantech.MotionComponent
         }
 
         /// <summary>
-        /// Returns false at the first word whose number cannot be read; what was added before it
-        /// stays in Path.
+        /// Returns false at the first word whose number cannot be read (such as X1.2.3); what was
+        /// added before it stays in Path.
         /// </summary>
         public bool GetPath(string[] Lines, GmcPathList Path, int AbscissaAxis, int OrdinateAxis)
         {
@@ -121,6 +121,9 @@ namespace Advantech.MotionComponent
                 {
                     char letter = m.Groups[1].Value[0];
                     double value;
+                    // A letter with no number (the letters of a word such as SSPND) is passed over.
+                    if (m.Groups[2].Value.Length == 0)
+                        continue;
                     if (!double.TryParse(m.Groups[2].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                         return false;
                     int axis = AxisLetters.IndexOf(letter);
