@@ -153,7 +153,7 @@ namespace Advantech.MotionComponent
                             // has bits 0 and 2 set, so the values 1 and 4 are listed. The loop
                             // runs only up to the bit of PulseOutMode.NOT_SUPPORT, so any mask bits
                             // at or above it are ignored.
-                            for (UInt32 i = 0; i < (UInt32)System.Math.Log((double)PulseOutMode.NOT_SUPPORT, 2); i++)
+                            for (UInt32 i = 0; (1u << (Int32)i) < (UInt32)PulseOutMode.NOT_SUPPORT; i++)
                             {
                                 if (((m_Axis.FtPulseOutModeMap >> (Int32)i) & 1) == 1)
                                 {
