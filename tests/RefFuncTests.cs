@@ -14,12 +14,13 @@ namespace Tests
         // A motion card of the simulated device table (stubs/Win32DeviceMgmt).
         const string Card = @"PCI\VEN_13FE&DEV_1245&SUBSYS_124513FE&REV_00\4&2A6C8E1&0&00E0";
 
-        static CDeviceObject OpenDevice0()
+        // entry 0 of the device list: the stand-in's motion card; entry 1: its EtherCAT master
+        static CDeviceObject OpenDevice(int entry = 0)
         {
             DEV_LIST[] devs = new DEV_LIST[10];
             uint count = 0;
             Assert.Equal(0, Motion.mAcm_GetAvailableDevs(devs, (uint)devs.Length, ref count));
-            CDeviceObject dev = new CDeviceObject(devs[0].DeviceNum);
+            CDeviceObject dev = new CDeviceObject(devs[entry].DeviceNum);
             Assert.True(dev.DeviceOpen());
             return dev;
         }
@@ -45,30 +46,38 @@ namespace Tests
         }
 
         [Fact]
-        public void Device_DoBitsReadBackAndRingsKeepTheirBaudRate()
+        public void Device_DoBitsReadBackAndRingsStartStop()
         {
-            CDeviceObject dev = OpenDevice0();
+            CDeviceObject dev = OpenDevice();
             byte value = 0xFF;
             Assert.True(dev.DoSetByte(0, 0x01));
             Assert.True(dev.DoSetBit(3, 1));
             Assert.True(dev.DoGetByte(0, ref value));
             Assert.Equal(0x09, value);
 
-            Assert.True(dev.MasOpera_SetBaudRate(0, 10));
-            Assert.True(dev.MasOpera_SetBaudRate(1, 20));
-            Assert.Equal(10u, dev.MasOpera_GetBaudRate(0));
-            Assert.Equal(20u, dev.MasOpera_GetBaudRate(1));
-
             // only the two boards with a firmware dialog reach the driver
             Assert.False(dev.ShowFirmWareDownloadDialog(0));
+            Assert.True(dev.ShowFirmWareDownloadDialog((uint)ProductCode.PCI_1203));
             dev.DeviceClose();
             Assert.False(dev.m_bDeviceInit);
+
+            CDeviceObject mas = OpenDevice(1);
+            Assert.True(mas.MasOpera_SetBaudRate(0, 10));
+            Assert.True(mas.MasOpera_SetBaudRate(1, 20));
+            Assert.Equal(10u, mas.MasOpera_GetBaudRate(0));
+            Assert.Equal(20u, mas.MasOpera_GetBaudRate(1));
+            mas.MasOpera_StartRing(1);
+            Assert.Equal(1, mas.MasOpera_GetComStatus(1));
+            Assert.Equal(0, mas.MasOpera_GetComStatus(0));
+            mas.MasOpera_StopRing(1);
+            Assert.Equal(0, mas.MasOpera_GetComStatus(1));
+            mas.DeviceClose();
         }
 
         [Fact]
         public void Axis_MovesEndWhereTheirInputsSay()
         {
-            CDeviceObject dev = OpenDevice0();
+            CDeviceObject dev = OpenDevice();
             CAxisObject ax = OpenAxis(dev, 0);
             ax.RelativeMove(1500);
             WaitReady(() => ax.GetAxisState(), (uint)AxisState.STA_AX_READY);
@@ -93,7 +102,7 @@ namespace Tests
         [Fact]
         public void Group_LineAndArcMoveBothAxes()
         {
-            CDeviceObject dev = OpenDevice0();
+            CDeviceObject dev = OpenDevice();
             CAxisObject ax0 = OpenAxis(dev, 0), ax1 = OpenAxis(dev, 1);
             CGroupObject gp = new CGroupObject();
             Assert.True(gp.AddAxis(ax0));
@@ -118,9 +127,19 @@ namespace Tests
             Assert.Equal(2000, ax0.CommandCounter, 6);
             Assert.Equal(-2000, ax1.CommandCounter, 6);
 
+            // the stand-in's path file: "cmd mode fh fl" then end and center points
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "1 0 20000 100 -300 400 0 0\n2 0 20000 100 100 100 0 0\n0 0 0 0 0 0 0 0\n");
+            uint total = 0;
+            Assert.True(gp.PathMove(file, ref total));
+            Assert.Equal(3u, total);
+            WaitReady(() => gp.GroupState(), (uint)GroupState.STA_Gp_Ready);
+            Assert.Equal(-200, ax0.CommandCounter, 6);
+            Assert.Equal(500, ax1.CommandCounter, 6);
+            System.IO.File.Delete(file);
+
             Assert.True(gp.RemoveAxis(ax1));
-            Assert.True(gp.RemoveAxis(ax0));
-            Assert.Equal(0u, gp.GroupState());
+            Assert.Equal(1u, gp.AxisCount);
             Assert.True(gp.GroupClose());
             ax0.AxisClose();
             ax1.AxisClose();

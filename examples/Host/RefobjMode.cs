@@ -83,7 +83,7 @@ namespace Host
             Report(gp, ax0, ax1, "arc by 2000,0 around +1000,0");
 
             gp.RemoveAxis(ax1);
-            gp.RemoveAxis(ax0);
+            Console.WriteLine("group after removing axis 1: {0} axis", gp.AxisCount);
             gp.GroupClose();
             ax0.AxisClose();
             ax1.AxisClose();
