@@ -87,6 +87,7 @@ double ax_cmdpos(axis_t *a) { ax_update(a); return ax_pos_at(a, now_s()); }
 /* the axis stands still at p */
 void ax_set_pos(axis_t *a, double p)
 {
+	mdaq_sample(a);
 	a->mode = M_IDLE;
 	a->run = NULL;
 	a->pos0 = a->target = a->last = p;

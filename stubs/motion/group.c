@@ -189,6 +189,7 @@ static void build_seg(seg_t *g, const double *s, int kind, int rel, int ccw, con
 	}
 	g->kind = SEG_LINE;
 	if (kind == K_DWELL || kind == K_SKIP) {
+		memcpy(g->e, s, n * sizeof(double));
 		g->kind = SEG_DWELL;
 		g->dur = kind == K_DWELL && deg > 0 ? deg : 0;
 	} else if (n < 2) {

@@ -217,6 +217,8 @@ uint32_t Acm_DaqCntGetLatchBufferStatus(void *h, uint16_t ch, uint32_t *remain, 
 static mdaq_t *mdaq_get(card_t *d, uint16_t ch) { return ch < 4 ? &d->mdaq[ch] : NULL; }
 #define MDAQ(h, ch) DEV(h); mdaq_t *m = mdaq_get(d, ch); if (!m) return fail(&d->h, E_PARAM)
 
+/* takes the samples due by now from the axis' current motion; called before that motion
+   changes (ax_set_pos) and when the samples are read */
 static void mdaq_fill(card_t *d, mdaq_t *m)
 {
 	if (!m->running || m->axis >= (uint32_t)d->b->axes) return;
@@ -225,10 +227,21 @@ static void mdaq_fill(card_t *d, mdaq_t *m)
 	int due = (int)((now_s() - m->t0) / p) + 1;
 	if (due > (int)m->count) due = m->count;
 	if (due > 4096) due = 4096;
-	ax_update(a);
 	for (; m->filled < due; m->filled++)
 		m->data[m->filled] = (int32_t)lround(ax_pos_at(a, m->t0 + m->filled * p) + (m->type ? a->act_off : 0));
 	if (m->filled >= (int)m->count || m->filled >= 4096) m->running = 0;
+}
+
+void mdaq_sample(axis_t *a)
+{
+	for (int i = 0; i < 4; i++)
+		if (a->dev->mdaq[i].axis == (uint32_t)a->idx) mdaq_fill(a->dev, &a->dev->mdaq[i]);
+}
+
+static void mdaq_update(card_t *d, mdaq_t *m)
+{
+	if (m->axis < (uint32_t)d->b->axes) ax_update(&d->ax[m->axis]);
+	mdaq_fill(d, m);
 }
 
 uint32_t Acm_DevMDaqConfig(void *h, uint16_t ch, uint32_t period, uint32_t axis, uint32_t method, uint32_t type, uint32_t count)
@@ -269,7 +282,7 @@ uint32_t Acm_DevMDaqStop(void *h)
 {
 	API;
 	DEV(h);
-	for (int i = 0; i < 4; i++) { mdaq_fill(d, &d->mdaq[i]); d->mdaq[i].running = 0; }
+	for (int i = 0; i < 4; i++) { mdaq_update(d, &d->mdaq[i]); d->mdaq[i].running = 0; }
 	return E_OK;
 }
 
@@ -286,7 +299,7 @@ uint32_t Acm_DevMDaqGetStatus(void *h, uint16_t ch, uint16_t *cnt, uint8_t *st)
 {
 	API;
 	MDAQ(h, ch);
-	mdaq_fill(d, m);
+	mdaq_update(d, m);
 	*cnt = m->filled;
 	*st = m->running ? 1 : m->filled && m->filled >= (int)m->count ? 2 : 0;
 	return E_OK;
@@ -296,7 +309,7 @@ uint32_t Acm_DevMDaqGetData(void *h, uint16_t ch, uint16_t start, uint16_t max, 
 {
 	API;
 	MDAQ(h, ch);
-	mdaq_fill(d, m);
+	mdaq_update(d, m);
 	for (int i = 0; i < max && start + i < m->filled; i++) buf[i] = m->data[start + i];
 	return E_OK;
 }

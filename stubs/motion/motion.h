@@ -200,6 +200,9 @@ void ax_start_ptp(axis_t *a, double target, double vel, int state);
 void ax_done(axis_t *a);
 void dev_update(card_t *d);
 
+/* io.c */
+void mdaq_sample(axis_t *a);
+
 /* group.c */
 void run_clear(runner_t *r);
 seg_t *run_add(runner_t *r);
