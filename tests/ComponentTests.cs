@@ -381,6 +381,28 @@ namespace Tests
         }
 
         [Fact]
+        public void CounterOnAChannelTheCardLacksPassesOverTheSetSilently()
+        {
+            // the card has counters 0-3: for channel 6 the driver answers 0x8000000A, which the
+            // setter passes over without a message box and the getter reports as NoSupport
+            MotionDevice dev = OpenCard();
+            Counter cnt = new Counter();
+            cnt.MotionDevice = dev;
+            cnt.ChannelID = 6;
+            try
+            {
+                Assert.Equal(0u, cnt.Open());
+                cnt.PulseInMaxFreq = DevPulseInMaxFreq.FREQ_1MHZ;
+                Assert.Equal(DevPulseInMaxFreq.NoSupport, cnt.PulseInMaxFreq);
+            }
+            finally
+            {
+                cnt.Close();
+                dev.Close();
+            }
+        }
+
+        [Fact]
         public void CounterCountsComparesLatchesAndKeepsItsConfig()
         {
             string file = Path.Combine(Path.GetTempPath(), "ComponentTests_counter.ini");

@@ -15,11 +15,13 @@ pthread_mutex_t g_lock = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP;
 void api_unlock(int *p) { (void)p; pthread_mutex_unlock(&g_lock); }
 
 /* The simulated hardware. DeviceNumber = (type << 24) | (board << 12); the name carries the
-   board id in brackets, as MotionDevice reads it. */
+   board id in brackets, as MotionDevice reads it. A board with two axes or more carries the
+   robot; PCI-1245S is the type whose robot events MotionDevice routes to its SCARA. */
 static const board_t boards[] = {
-	/* name            type  board axes  di  do  ai  ao cnt rings */
-	{ "PCI-1245(#0)", 0x27, 0,    4,   16, 16, 2,  2, 4,  0 },
-	{ "PCI-1203(#1)", 0x62, 1,    0,   32, 32, 8,  4, 4,  2 },
+	/* name             type  board axes  di  do  ai  ao cnt rings */
+	{ "PCI-1245(#0)",  0x27, 0,    4,   16, 16, 2,  2, 4,  0 },
+	{ "PCI-1203(#1)",  0x62, 1,    0,   32, 32, 8,  4, 4,  2 },
+	{ "PCI-1245S(#2)", 0x2E, 2,    4,   16, 16, 2,  2, 4,  0 },
 };
 #define NBOARD ((int)(sizeof(boards) / sizeof(boards[0])))
 card_t g_dev[NBOARD];
@@ -212,12 +214,32 @@ double prop_num(obj_t *o, uint32_t id)
 	return v;
 }
 
+/* How many channels a board has of the kind a channel property belongs to (DI, DO, AI, AO,
+   counter); the AO range IDs 254-257 are device properties of AO channels 0-3. A property of
+   a channel the board lacks is not supported (0x8000000A). */
+static uint32_t chan_count(obj_t *o, uint32_t id)
+{
+	const board_t *b = o->tag == T_DEV ? ((card_t *)o)->b : NULL;
+	if (!b) return NCH;
+	if (id >= 0x5DC && id <= 0x5DE) return b->di;
+	if (id == 0x5DF || (id >= 0x5E6 && id <= 0x5EB)) return b->dout;
+	if (id >= 0x5E1 && id <= 0x5E3) return b->ai;
+	if (id == 0x5E0 || id == 0x5E4 || id == 0x5E5 || id == 0x5F3) return b->ao;
+	if (id >= 0x60E && id <= 0x6A9) return b->cnt;
+	return NCH;
+}
+
+int ecat_prop(card_t *d, uint32_t id, void *val, uint32_t len, int set, uint32_t *ret);
+
 uint32_t Acm_GetProperty(void *h, uint32_t id, void *val, uint32_t *len)
 {
 	API;
 	obj_t *o = get_obj(h, 0);
+	uint32_t r;
 	if (!o) return E_HANDLE;
 	if (!val || !len) return fail(o, E_PARAM);
+	if (id >= 254 && id <= 257 && id - 254 >= chan_count(o, 0x5E0)) return fail(o, E_NOTSUPPORT);
+	if (o->tag == T_DEV && ecat_prop((card_t *)o, id, val, *len, 0, &r)) return r;
 	prop_read(o, 0, id, val, len);
 	return E_OK;
 }
@@ -226,8 +248,11 @@ uint32_t Acm_SetProperty(void *h, uint32_t id, void *val, uint32_t len)
 {
 	API;
 	obj_t *o = get_obj(h, 0);
+	uint32_t r;
 	if (!o) return E_HANDLE;
 	if (!val) return fail(o, E_PARAM);
+	if (id >= 254 && id <= 257 && id - 254 >= chan_count(o, 0x5E0)) return fail(o, E_NOTSUPPORT);
+	if (o->tag == T_DEV && ecat_prop((card_t *)o, id, val, len, 1, &r)) return r;
 	props_set(&o->props, 0, id, val, len);
 	return E_OK;
 }
@@ -238,6 +263,7 @@ uint32_t Acm_GetChannelProperty(void *h, uint32_t ch, uint32_t id, double *val)
 	obj_t *o = get_obj(h, 0);
 	uint32_t n = 8;
 	if (!o) return E_HANDLE;
+	if (ch >= chan_count(o, id)) return fail(o, E_NOTSUPPORT);
 	prop_read(o, ch + 1, id, val, &n);
 	return E_OK;
 }
@@ -247,6 +273,7 @@ uint32_t Acm_SetChannelProperty(void *h, uint32_t ch, uint32_t id, double val)
 	API;
 	obj_t *o = get_obj(h, 0);
 	if (!o) return E_HANDLE;
+	if (ch >= chan_count(o, id)) return fail(o, E_NOTSUPPORT);
 	props_set(&o->props, ch + 1, id, &val, 8);
 	return E_OK;
 }
@@ -256,6 +283,7 @@ uint32_t Acm_GetMultiChannelProperty(void *h, uint32_t id, uint32_t first, uint3
 	API;
 	obj_t *o = get_obj(h, 0);
 	if (!o) return E_HANDLE;
+	if (first + count > chan_count(o, id)) return fail(o, E_NOTSUPPORT);
 	for (uint32_t i = 0; i < count; i++) {
 		uint32_t n = 8;
 		prop_read(o, first + i + 1, id, &vals[i], &n);
@@ -268,6 +296,7 @@ uint32_t Acm_SetMultiChannelProperty(void *h, uint32_t id, uint32_t first, uint3
 	API;
 	obj_t *o = get_obj(h, 0);
 	if (!o) return E_HANDLE;
+	if (first + count > chan_count(o, id)) return fail(o, E_NOTSUPPORT);
 	for (uint32_t i = 0; i < count; i++) props_set(&o->props, first + i + 1, id, &vals[i], 8);
 	return E_OK;
 }

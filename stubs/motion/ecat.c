@@ -25,6 +25,7 @@ static const struct {
 
 void ecat_init(card_t *d)
 {
+	for (int r = 0; r < d->b->rings && r < MAX_RING; r++) d->ring[r].baud = 100;   /* Mbit/s */
 	for (int r = 0; r < d->b->rings && r < MAX_RING; r++)
 		for (size_t i = 0; i < sizeof slaves / sizeof slaves[0]; i++) {
 			if (slaves[i].ring != r) continue;
@@ -46,6 +47,26 @@ void ecat_init(card_t *d)
 			strcpy(s->fw, "1.00");
 			rg->n++;
 		}
+}
+
+/* The ring properties of a master card (IDs 352-369): the slave count of each of 16 rings
+   (read only), the ring index for slave devices (kept as written) and the baud rate of ring r
+   at 354 + r. A card without rings lacks the feature; a ring it lacks is not supported.
+   Returns 0 when id is none of them (or is kept as written), else 1 with the code in *ret. */
+int ecat_prop(card_t *d, uint32_t id, void *val, uint32_t len, int set, uint32_t *ret)
+{
+	int rings = d->b->rings < MAX_RING ? d->b->rings : MAX_RING;
+	if (id < 352 || id >= 354 + 16 || (id == 353 && rings)) return 0;
+	*ret = E_OK;
+	if (!rings) *ret = fail(&d->h, E_FEATURE);
+	else if (id == 352 && set) *ret = fail(&d->h, E_NOTSUPPORT);
+	else if (id == 352)
+		for (uint32_t r = 0; r < 16 && (r + 1) * 4 <= len; r++) ((uint32_t *)val)[r] = r < (uint32_t)rings ? d->ring[r].n : 0;
+	else if (id - 354 >= (uint32_t)rings) *ret = fail(&d->h, E_NOTSUPPORT);
+	else if (len < 4) *ret = fail(&d->h, E_PARAM);
+	else if (set) d->ring[id - 354].baud = *(uint32_t *)val;
+	else *(uint32_t *)val = d->ring[id - 354].baud;
+	return 1;
 }
 
 static card_t *dev_get(void *h) { return (card_t *)get_obj(h, T_DEV); }

@@ -422,6 +422,7 @@ static uint32_t mv_path(group_t *g, path_t *p, uint32_t first, uint32_t last, in
 			if (sg->kind != SEG_DWELL) seg_finish(sg, mv_vel(g, pe->fh));
 			memcpy(s, sg->e, sizeof s);
 		}
+	p->done = p->n;
 	mv_start(g, GP_PATH);
 	return E_OK;
 }
@@ -485,14 +486,14 @@ static uint32_t path_status(group_t *g, uint32_t *cur, uint32_t *cmd, uint32_t *
 	double o[MAX_AX];
 	gp_update(g);
 	*cur = *cmd = 0;
-	*remain = 0;
+	*remain = g->buf.n - g->buf.done;   /* queued, not yet moved */
 	if (g->run.active) {
 		run_eval(&g->run, now_s(), o, &i);
 		if (i < g->run.n) {
 			*cur = g->run.seg[i].row;
 			*cmd = g->run.seg[i].cmd;
 		}
-		*remain = g->run.n - i;
+		*remain += g->run.n - i;
 	}
 	*space = PATH_CAP - g->buf.n;
 	return E_OK;
@@ -506,7 +507,7 @@ static uint32_t path_index(group_t *g, uint32_t idx, uint16_t *cmd, uint16_t *mo
 	*mode = pe->mode;
 	*fh = pe->fh;
 	*fl = pe->fl;
-	for (uint32_t k = 0; k < pe->n; k++) {
+	for (uint32_t k = 0; k < pe->n && k < *n; k++) {
 		if (e) e[k] = pe->e[k];
 		if (c) c[k] = pe->c[k];
 	}
@@ -738,7 +739,7 @@ uint32_t Acm_GpResetPath(void **h)
 	API;
 	group_t *g = h ? gp_get(*h) : NULL;
 	if (!g) return E_HANDLE;
-	g->buf.n = 0;
+	g->buf.n = g->buf.done = 0;
 	return E_OK;
 }
 
@@ -977,7 +978,7 @@ uint32_t Acm_RbResetPath(void **h)
 	API;
 	group_t *g = h ? rb_get(*h) : NULL;
 	if (!g) return E_HANDLE;
-	g->buf.n = 0;
+	g->buf.n = g->buf.done = 0;
 	return E_OK;
 }
 

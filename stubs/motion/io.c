@@ -66,11 +66,13 @@ uint32_t Acm_DaqDiGetByte(void *h, uint16_t port, uint8_t *v)
 	return E_OK;
 }
 
+/* 1 while the I/O is linked: always for on-board I/O, on a master card while a ring runs */
 uint32_t Acm_DaqGetIOLinkStatus(void *h, uint32_t *st)
 {
 	API;
 	DEV(h);
-	*st = 1;
+	*st = d->b->rings == 0;
+	for (int r = 0; r < d->b->rings && r < MAX_RING; r++) *st |= d->ring[r].started != 0;
 	return E_OK;
 }
 

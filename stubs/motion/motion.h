@@ -119,7 +119,7 @@ typedef struct axis {
 typedef struct {
 	uint16_t cmd, mode; double fh, fl, e[MAX_AX], c[MAX_AX]; uint32_t n;
 } pent_t;
-typedef struct { obj_t h; pent_t *v; int n, cap; } path_t;
+typedef struct { obj_t h; pent_t *v; int n, cap, done; } path_t;   /* done: entries already handed to a move */
 
 /* a group of axes, or the card's SCARA robot (then the coordinates are X, Y, Z, U and the
    axes are the joints) */
@@ -144,7 +144,7 @@ typedef struct {
 	props_t sdo, reg;           /* keyed (index, subindex) and (address) */
 } slave_t;
 
-typedef struct { int started; int n; slave_t s[MAX_SLV]; } ring_t;
+typedef struct { int started; int n; slave_t s[MAX_SLV]; uint32_t baud; } ring_t;
 
 typedef struct {
 	char Name[50]; uint32_t Port_Chan_Index, Offset, ByteLength, SlotID, Port_Chan_Index_Module, ModuleID;
