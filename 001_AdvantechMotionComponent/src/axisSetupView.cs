@@ -123,8 +123,8 @@ namespace Advantech.MotionComponent
             // The "Name" and "Configuration Value" headers are also used by their names elsewhere,
             // for example DT.Columns["Name"] below, so renaming them here breaks those lookups.
             DT.Columns.Add("Configuration Value");
-            // Binding the table creates the grid columns automatically. The Columns[0] and
-            // Columns[1] lookups that follow rely on this, so binding must happen before them.
+            // The grid's two columns, made in InitializeComponent, show the table's two columns
+            // by name; binding fills the rows.
             dataGridView1.DataSource = DT;
             dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             // The auto-created columns are pinned to the table before auto-generation is turned

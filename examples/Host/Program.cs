@@ -16,6 +16,7 @@ namespace Host
             {
                 case "refobj": return RefobjMode.Run(args);
                 case "robot": return RobotMode.Run(args);
+                case "motion": return MotionMode.Run(args);
             }
             Console.Error.WriteLine("usage: mono Host.exe ecat|gcode|motion|robot|refobj");
             return 2;
