@@ -25,6 +25,13 @@ namespace Advantech.MotionComponent
             // spelled exactly as the cases below ("Home offset Velocity" has a lower-case o). A
             // row with no matching case is left as typed and stores nothing. If the label or
             // edited cell holds null, ToString throws here or in the case.
+            // Mono raises this event again for the write-back below even when the text is the same
+            // (.NET does not), so a nested call is passed over.
+            if (m_InCellValueChanged)
+                return;
+            m_InCellValueChanged = true;
+            try
+            {
             switch (dataGridView1[0, e.RowIndex].Value.ToString())
             {
                 case "PPU":
@@ -296,6 +303,12 @@ namespace Advantech.MotionComponent
                     dataGridView1[e.ColumnIndex, e.RowIndex].Value = m_Axis.SwPelToleranceValue.ToString();
                     break;
             }
+            }
+            finally
+            {
+                m_InCellValueChanged = false;
+            }
 		}
+		private bool m_InCellValueChanged = false;
     }
 }

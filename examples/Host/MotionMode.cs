@@ -60,7 +60,7 @@ namespace Host
             gm.GCodeGraphView = gcode;
             job = jobFile ?? Path.Combine(Path.GetTempPath(), "motion_demo.nc");
             if (jobFile == null)
-                File.WriteAllText(job, "G90\nG00 X0 Y0\nG01 X1000 Y0 F60000\nG01 X1000 Y1000\nG03 X0 Y1000 I-500 J0\nG01 X0 Y0\nM30\n");
+                File.WriteAllText(job, "G90\nG00 X0 Y0\nG01 X1000 Y0 F60000\nG01 X1000 Y1000\nG03 X0 Y1000 I500 J1000\nG01 X0 Y0\nM30\n");
 
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
             buttons.Controls.Add(MakeButton("Move group", MoveGroup));
