@@ -54,6 +54,8 @@ namespace Host
             x.MotionDevice = y.MotionDevice = device;
             x.PhyID = AxID.AXIS_0;
             y.PhyID = AxID.AXIS_1;
+            // the axes' design values (pulse output mode, speeds, limits ...) go to the card on Open
+            x.UseDesignValue = y.UseDesignValue = true;
             group.AxisList.Add(x);
             group.AxisList.Add(y);
             gm.MotionDevice = device;
