@@ -301,7 +301,11 @@ namespace Tests
             try
             {
                 Assert.Equal(0u, gm.Open());
-                foreach (Axis ax in axes) Assert.Equal(0u, ax.SetCmdPosition(0));
+                foreach (Axis ax in axes)
+                {
+                    Assert.Equal(0u, ax.SetCmdPosition(0));
+                    Assert.Equal(0u, ax.SetActualPosition(0));
+                }
                 Assert.True(view.LoadPathFile(job));
                 GraphPane pane = ((ZedGraphControl)view.Controls[0]).GraphPane;
                 // the rapid move, the line and the arc
