@@ -139,6 +139,7 @@ namespace EtherCATClassLibrary
                 rxPdoNode.Text = rxPdoNode.m_xdoName;
                 rxPdoNode.ImageIndex = 4;
                 rxPdoNode.SelectedImageIndex = 4;
+                Nodes.Add(rxPdoNode);
                 m_RxPdoNodeList.Add(rxPdoNode);
                 // The sync manager is tallied only when the slave's list already has a slot for
                 // this PDO's SM number. PDOs pointing at a missing SM still appear in the tree but
@@ -170,6 +171,7 @@ namespace EtherCATClassLibrary
                 txPdoNode.Text = txPdoNode.m_xdoName;
                 txPdoNode.ImageIndex = 3;
                 txPdoNode.SelectedImageIndex = 3;
+                Nodes.Add(txPdoNode);
                 m_TxPdoNodeList.Add(txPdoNode);
                 if (slaveNode.m_SyncMList != null && slaveNode.m_SyncMList.Count >= Convert.ToInt32(txPdoNode.m_pdoSMNum) + 1)
                 {
@@ -689,7 +691,7 @@ namespace EtherCATClassLibrary
         /// <param name="pdata">The pointer of the returned value.</param>
         /// <param name="datatype">The data type of the entry.</param>
         /// <returns>A string format value of the entry.</returns>
-        internal string GetReturnValueString(nint pdata, string datatype)
+        internal string GetReturnValueString(IntPtr pdata, string datatype)
         {
             try
             {
@@ -1096,7 +1098,7 @@ namespace EtherCATClassLibrary
         {
             uint result = 0;
 
-            nint tempDataBuffer = new nint();
+            IntPtr tempDataBuffer = new IntPtr();
             uint abortcode = 0;
             try
             {

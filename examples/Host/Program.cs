@@ -14,9 +14,11 @@ namespace Host
             string mode = args.Length > 0 ? args[0] : "";
             switch (mode)
             {
+                case "ecat": return EcatMode.Run(args);
                 case "refobj": return RefobjMode.Run(args);
                 case "robot": return RobotMode.Run(args);
                 case "gcode": return GcodeMode.Run(args);
+                case "motion": return MotionMode.Run(args);
             }
             Console.Error.WriteLine("usage: mono Host.exe ecat|gcode|motion|robot|refobj");
             return 2;

@@ -55,7 +55,7 @@ enum { GM_STOPPING, GM_UNREADY, GM_READY, GM_EXECUTING, GM_SINGLEPAUSE, GM_PAUSE
 #define EV_VHEND   0x20u
 #define EV_LTCBUF  0x40u
 
-typedef struct { uint32_t ch, id, len; uint8_t data[64]; } prop_t;
+typedef struct { uint32_t ch, id, len; uint8_t data[128]; } prop_t;
 typedef struct { prop_t *v; int n, cap; } props_t;
 
 typedef struct obj { int tag; int open; props_t props; uint32_t last_err; } obj_t;
@@ -119,7 +119,7 @@ typedef struct axis {
 typedef struct {
 	uint16_t cmd, mode; double fh, fl, e[MAX_AX], c[MAX_AX]; uint32_t n;
 } pent_t;
-typedef struct { obj_t h; pent_t *v; int n, cap; } path_t;
+typedef struct { obj_t h; pent_t *v; int n, cap, done; } path_t;   /* done: entries already handed to a move */
 
 /* a group of axes, or the card's SCARA robot (then the coordinates are X, Y, Z, U and the
    axes are the joints) */
@@ -144,7 +144,7 @@ typedef struct {
 	props_t sdo, reg;           /* keyed (index, subindex) and (address) */
 } slave_t;
 
-typedef struct { int started; int n; slave_t s[MAX_SLV]; } ring_t;
+typedef struct { int started; int n; slave_t s[MAX_SLV]; uint32_t baud; } ring_t;
 
 typedef struct {
 	char Name[50]; uint32_t Port_Chan_Index, Offset, ByteLength, SlotID, Port_Chan_Index_Module, ModuleID;
@@ -199,6 +199,9 @@ void ax_set_pos(axis_t *a, double p);
 void ax_start_ptp(axis_t *a, double target, double vel, int state);
 void ax_done(axis_t *a);
 void dev_update(card_t *d);
+
+/* io.c */
+void mdaq_sample(axis_t *a);
 
 /* group.c */
 void run_clear(runner_t *r);
