@@ -21,8 +21,7 @@ namespace Host
                 Console.Error.WriteLine("no motion device");
                 return 1;
             }
-            uint devNum = list[0].DeviceNum;
-            var device = new MotionDevice((ushort)(devNum >> 24)) { BoardID = (devNum >> 12) & 0xFFF };
+            var device = new MotionDevice { DeviceType = list[0].DeviceName };
             uint ret = device.Open();
             if (ret != 0)
             {
