@@ -175,7 +175,8 @@ static const wire_def wires_mdp[] = {
  * +/-10 V (range code 8 in 0x2180+ch:04). */
 static const uint8_t cfg_mdp[][4] = {
     {5, 0, 3, 0xFF}, {5, 0, 4, 8},
-    {6, 0, 3, 0x3F}, {6, 0, 4, 8}, {6, 1, 4, 8}, {6, 2, 4, 8}, {6, 3, 4, 8}, {6, 4, 4, 8}, {6, 5, 4, 8},
+    {6, 0, 3, 0xFF}, {6, 0, 4, 8}, {6, 1, 4, 8}, {6, 2, 4, 8}, {6, 3, 4, 8}, {6, 4, 4, 8}, {6, 5, 4, 8},
+    {6, 6, 4, 8}, {6, 7, 4, 8},
     {0xFF}
 };
 
@@ -200,7 +201,7 @@ static const slave_def slave_defs[] = {
     {0x13FE, 0x00051001, 0x00010000, 1001, MBOX_COE | MBOX_FOE, "SIM-8DIO", "Sim 8DI/8DO", "SimIO",
      {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 1, 3}, {0x26, 0x22, 0x64, 0x20}, od_dio, wires_dio, NULL},
     {0x13FE, 0x00051002, 0x00010000, 1002, MBOX_COE | MBOX_FOE, "SIM-MDP", "Sim modular coupler", "SimIO",
-     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 24, 46}, {0x26, 0x22, 0x64, 0x20}, od_mdp, wires_mdp, cfg_mdp},
+     {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 24, 50}, {0x26, 0x22, 0x64, 0x20}, od_mdp, wires_mdp, cfg_mdp},
     {0x00000AAA, 0x00000201, 0x00000001, 2001, MBOX_COE, "SIM-2AI", "Sim 2AI", "SimAnalog",
      {0x1000, 0x1080, 0x1100, 0x1180}, {128, 128, 0, 4}, {0x26, 0x22, 0x64, 0x20}, od_ai, NULL, NULL},
 };
