@@ -696,6 +696,8 @@ namespace EtherCATClassLibrary
             // textBox3
             // 
             this.textBox3.Location = new System.Drawing.Point(8, 98);
+            this.textBox3.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.textBox3.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBox3.Multiline = true;
             this.textBox3.Name = "textBox3";
             this.textBox3.ReadOnly = true;
@@ -3718,6 +3720,8 @@ namespace EtherCATClassLibrary
             // textBox4
             // 
             this.textBox4.Location = new System.Drawing.Point(8, 98);
+            this.textBox4.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.textBox4.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBox4.Multiline = true;
             this.textBox4.Name = "textBox4";
             this.textBox4.ReadOnly = true;

@@ -142,7 +142,7 @@ namespace EtherCATClassLibrary
                 {
                     if (bThreadShouldStop)
                         break;
-                    ListViewItem item = new ListViewItem(new string[] { entry.m_entryName, Convert.ToString(entry.m_entryPos),
+                    ListViewItem item = new ListViewItem(new string[] { entry.m_entryName, Convert.ToString(entry.m_subIndex),
                         entry.m_entryType, Convert.ToString(entry.m_bitLength), SDOListValue(entry, m_slaveAlias) });
                     TabSlave_SDOInfor_lvNodeInfor.Invoke(new itemAdd(ItemAdd), item);
                 }
@@ -170,7 +170,7 @@ namespace EtherCATClassLibrary
                     {
                         if (bThreadShouldStop)
                             break;
-                        ListViewItem item = new ListViewItem(new string[] { sdo.m_xdoName, entry.m_entryName, Convert.ToString(entry.m_entryPos),
+                        ListViewItem item = new ListViewItem(new string[] { sdo.m_xdoName, entry.m_entryName, Convert.ToString(entry.m_subIndex),
                             entry.m_entryType, Convert.ToString(entry.m_bitLength), SDOListValue(entry, m_slaveNode.m_alias) });
                         TabSlave_SDOInfor_lvNodeInfor.Invoke(new itemAdd(ItemAdd), item);
                     }

@@ -57,7 +57,7 @@ namespace EtherCATClassLibrary
             this.label1.Location = new Point(7, 12);
             this.label1.Name = "label1";
             this.label1.TabIndex = 0;
-            this.label1.Text = "Channel";
+            this.label1.Text = "Channel:";
             this.tb_Channel.Location = new Point(153, 9);
             this.tb_Channel.Name = "tb_Channel";
             this.tb_Channel.ReadOnly = true;

@@ -49,7 +49,8 @@ namespace EtherCATClassLibrary
             this.label1.Location = new Point(12, 18);
             this.label1.Name = "label1";
             this.label1.TabIndex = 0;
-            this.label1.Text = "Slave ID:";
+            this.label1.Text = "Slave ID: 0x";
+            this.nb_ID.Hexadecimal = true;
             this.nb_ID.Location = new Point(100, 15);
             this.nb_ID.Maximum = new decimal(65535);
             this.nb_ID.Name = "nb_ID";
