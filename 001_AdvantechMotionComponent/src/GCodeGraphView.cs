@@ -3,8 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
-using AdvGraph;
-using AdvGraph.Sequence;
+using ZedGraph;
 using System.IO;
 using System.Timers;
 using Advantech.Motion;
@@ -31,7 +30,7 @@ namespace Advantech.MotionComponent
                 if (this.MotionDevice != null)
                 {
                     changeHorizontalAxis();
-                    ((AdvGraph.Label)(((AdvGraph.Axis)(this.myPane.XAxis)).Title)).Text = ((GCodeAxis)m_HorizontalAxisID).ToString() + " Axis"; ;
+                    ((ZedGraph.Label)(((ZedGraph.Axis)(this.myPane.XAxis)).Title)).Text = ((GCodeAxis)m_HorizontalAxisID).ToString() + " Axis"; ;
                     GraphControlPath.Refresh();
                     if (CurrentPath != "")
                     {
@@ -55,7 +54,7 @@ namespace Advantech.MotionComponent
                 if (this.MotionDevice != null)
                 {
                     changeVerticalAxis();
-                    ((AdvGraph.Label)(((AdvGraph.Axis)(this.myPane.YAxis)).Title)).Text = ((GCodeAxis)m_VerticalAxisID).ToString() + " Axis"; ;
+                    ((ZedGraph.Label)(((ZedGraph.Axis)(this.myPane.YAxis)).Title)).Text = ((GCodeAxis)m_VerticalAxisID).ToString() + " Axis"; ;
                     GraphControlPath.Refresh();
                     if (CurrentPath != "")
                     {
@@ -94,7 +93,7 @@ namespace Advantech.MotionComponent
         #endregion
 
         #region#Private members#
-        private AdvGraph.LineItem pathCurve;
+        private ZedGraph.LineItem pathCurve;
         private double lastX;
         private double lastY;
         private double CurX;
@@ -182,6 +181,28 @@ namespace Advantech.MotionComponent
             if (point.Y < this.myPane.YAxis.Scale.Min)
             {
                 this.myPane.YAxis.Scale.Min = point.Y - 1;
+            }
+        }
+        /// <summary>
+        /// The live tool path: once a path file is drawn, each tick adds the command positions of
+        /// the two chosen axes to the curve when they have moved since the last point.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (!IsStart)
+            {
+                return;
+            }
+            HorizontalAxis.GetCmdPosition(ref CurX);
+            VerticalAxis.GetCmdPosition(ref CurY);
+            if (CurX != lastX || CurY != lastY || pathCurve.Points.Count == 0)
+            {
+                PointPair point = new PointPair(CurX, CurY);
+                pathCurve.AddPoint(point);
+                changePaneXY(point);
+                lastX = CurX;
+                lastY = CurY;
+                GraphControlPath.Refresh();
             }
         }
         #endregion
