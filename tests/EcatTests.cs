@@ -612,7 +612,7 @@ namespace Tests
                 Assert.Equal(new[] { "0x0002", "DO0 ~ DO7 on SIM-DO8", "0", "1", "1" }, dos[0].Take(5));
                 Assert.Equal(8, dos.Length);
                 Assert.Equal(2 + 4 + 2, EcatHost.Get<DataGridView>(tab, "dataGridView_TxPDOMapping_DI").Rows.Count);
-                Assert.Equal(8 + 6, EcatHost.Get<DataGridView>(tab, "dataGridView_TxPDOMapping_AI").Rows.Count);
+                Assert.Equal(8 + 8, EcatHost.Get<DataGridView>(tab, "dataGridView_TxPDOMapping_AI").Rows.Count);
                 File.Delete(Temp("map.xml"));
                 h.FileDialogAnswer(Temp("map.xml"));
                 EcatHost.Call(tab, "bt_MappingTableXML_Click", null, EventArgs.Empty);
