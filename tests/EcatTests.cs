@@ -27,6 +27,7 @@ namespace Tests
         public List<string> Boxes = new List<string>();
         public Func<Form, bool> Answer = f => false;
         Timer watcher = new Timer { Interval = 50 };
+        readonly System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
 
         [DllImport("drabetix.dll")]
         public static extern uint aecsim_SetLink(uint nic, ushort position, int up);
@@ -47,6 +48,8 @@ namespace Tests
             watcher.Tick += Watch;
             watcher.Start();
             Form.Show();
+            // the firmware upgrade's worker reports to this thread, as to the program's UI thread
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ControlContext(Form));
             Main.ECATMain_Load(null, EventArgs.Empty);
             Pump(100);
         }
@@ -158,6 +161,7 @@ namespace Tests
             aecsim_SetLink(0, 0, 1);
             Form.Close();
             Pump(50);
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
         }
     }
 

@@ -18,14 +18,9 @@ namespace Tests
     // stand-in's 4-axis card "PCI1245(#0)" as examples/Host's motion mode binds them.
     public class ViewTests
     {
-        // The first control puts WinForms' synchronization context on the test thread; xunit's
-        // must be back when the test returns, or xunit waits on a context nothing pumps.
-        readonly SynchronizationContext context = SynchronizationContext.Current;
-
         void Close(Form form)
         {
             form.Dispose();
-            SynchronizationContext.SetSynchronizationContext(context);
         }
 
         // Runs the form's message loop (the views' timers and events) until done or 5 s.
