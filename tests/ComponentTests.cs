@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     // 001's components as a host uses them, on the motion driver stand-in (stubs/motion):
-    // "PCI-1245(#0)" is the 4-axis card, "PCI-1203(#1)" the I/O card.
+    // "PCI-1245(M0)" is the 4-axis card, "PCI-1203(M1)" the I/O card.
     public class ComponentTests
     {
         static bool WaitFor(Func<bool> done)
@@ -22,7 +22,7 @@ namespace Tests
         static MotionDevice OpenCard()
         {
             MotionDevice dev = new MotionDevice();
-            dev.DeviceType = "PCI1245(#0)";
+            dev.DeviceType = "PCI1245(M0)";
             Assert.Equal(0u, dev.Open());
             return dev;
         }
@@ -48,7 +48,7 @@ namespace Tests
         public void MotionDeviceListsOpensByTypeOrNumberAndCloses()
         {
             string[] names = new MotionDevice.DeviceTypes().GetStandardValues(null).Cast<string>().ToArray();
-            Assert.Contains("PCI1245(#0)", names);
+            Assert.Contains("PCI1245(M0)", names);
 
             MotionDevice dev = OpenCard();
             Assert.Equal(0x27000000u, dev.DeviceNumber);
@@ -72,7 +72,7 @@ namespace Tests
         public void FunctionMapOfAClosedDeviceFollowsItsOwnType()
         {
             MotionDevice card = new MotionDevice();
-            card.DeviceType = "PCI1245(#0)";
+            card.DeviceType = "PCI1245(M0)";
             DAQDevice io = new DAQDevice();
             Assert.Equal(0x1807u, card.FunctionMap);
             Assert.Equal(0x1B87u, io.FunctionMap);
@@ -359,7 +359,7 @@ namespace Tests
         public void DAQDeviceSetsAndReadsBackItsIO()
         {
             DAQDevice io = new DAQDevice();
-            io.DeviceType = "PCI1203(#1)";
+            io.DeviceType = "PCI1203(M1)";
             Assert.Equal(0u, io.Open());
             try
             {

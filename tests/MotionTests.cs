@@ -7,7 +7,7 @@ namespace Tests
     // 002's own wrappers against the motion driver stand-in (stubs/motion)
     public class MotionTests
     {
-        const uint MasterCard = 0x62001000;   // the simulated EtherCAT master card, "PCI-1203(#1)"
+        const uint MasterCard = 0x62001000;   // the simulated EtherCAT master card, "PCI-1203(M1)"
 
         [Fact]
         public void DeviceListMarshalsNumbersAndNames()
@@ -20,7 +20,7 @@ namespace Tests
             {
                 // the name carries the board id in brackets; the number is (type << 24) | (board << 12)
                 string name = list[i].DeviceName;
-                uint board = uint.Parse(name.Substring(name.IndexOf("(#") + 2).TrimEnd(')'));
+                uint board = uint.Parse(name.Substring(name.IndexOf("(M") + 2).TrimEnd(')'));
                 Assert.Equal(board, (list[i].DeviceNum >> 12) & 0xFFF);
                 IntPtr h = IntPtr.Zero;
                 Assert.Equal((uint)ErrorCode.SUCCESS, Motion.mAcm_DevOpen(list[i].DeviceNum, ref h));

@@ -15,7 +15,7 @@ using Axis = Advantech.MotionComponent.Axis;
 namespace Tests
 {
     // 001's views and axis editor in a host form, bound to components on the motion driver
-    // stand-in's 4-axis card "PCI1245(#0)" as examples/Host's motion mode binds them.
+    // stand-in's 4-axis card "PCI1245(M0)" as examples/Host's motion mode binds them.
     public class ViewTests
     {
         // The first control puts WinForms' synchronization context on the test thread; xunit's
@@ -57,7 +57,7 @@ namespace Tests
         static MotionDevice OpenCard()
         {
             MotionDevice dev = new MotionDevice();
-            dev.DeviceType = "PCI1245(#0)";
+            dev.DeviceType = "PCI1245(M0)";
             Assert.Equal(0u, dev.Open());
             return dev;
         }
@@ -147,8 +147,6 @@ namespace Tests
                 view.Axis = x;
                 x.VelHigh = 1234;
                 x.Acc = 5678;
-                // the file is checked on load: the home offset speed may not be under VelLow
-                x.HomeOffsetVel = 500;
                 Assert.Equal(0u, view.SaveConfig(file));
                 x.VelHigh = 2000;
                 x.Acc = 10000;
@@ -338,7 +336,7 @@ namespace Tests
             string cwd = Environment.CurrentDirectory;
             Container components = new Container();
             MotionDevice dev = new MotionDevice();
-            dev.DeviceType = "PCI1245(#0)";
+            dev.DeviceType = "PCI1245(M0)";
             Axis x = new Axis();
             components.Add(dev, "motionDevice1");
             components.Add(x, "axisX");

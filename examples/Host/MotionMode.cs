@@ -50,7 +50,7 @@ namespace Host
             components.Add(y, "axisY");
             components.Add(group, "group1");
             components.Add(gm, "gmSystem1");
-            device.DeviceType = "PCI1245(#0)";
+            device.DeviceType = "PCI1245(M0)";
             x.MotionDevice = y.MotionDevice = device;
             x.PhyID = AxID.AXIS_0;
             y.PhyID = AxID.AXIS_1;

@@ -287,7 +287,7 @@ uint32_t Acm_AxJog(void *h, uint16_t dir)
 	API;
 	axis_t *a = ax_get(h);
 	if (!a) return E_HANDLE;
-	ax_start_vel(a, dir ? -vel_of(a, 411) : vel_of(a, 411), AX_EXT_JOG);
+	ax_start_vel(a, dir ? -vel_of(a, 696) : vel_of(a, 696), AX_EXT_JOG);
 	return E_OK;
 }
 

@@ -14,14 +14,15 @@
 pthread_mutex_t g_lock = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP;
 void api_unlock(int *p) { (void)p; pthread_mutex_unlock(&g_lock); }
 
-/* The simulated hardware. DeviceNumber = (type << 24) | (board << 12); the name carries the
-   board id in brackets, as MotionDevice reads it. A board with two axes or more carries the
-   robot; PCI-1245S is the type whose robot events MotionDevice routes to its SCARA. */
+/* The simulated hardware. DeviceNumber = (type << 24) | (board << 12); the name is the type and
+   "(M" board id ")", as the components build it and MotionDevice reads it. A board with two axes
+   or more carries the robot; PCI-1245S is the type whose robot events MotionDevice routes to its
+   SCARA. */
 static const board_t boards[] = {
 	/* name             type  board axes  di  do  ai  ao cnt rings */
-	{ "PCI-1245(#0)",  0x27, 0,    4,   16, 16, 2,  2, 4,  0 },
-	{ "PCI-1203(#1)",  0x62, 1,    0,   32, 32, 8,  4, 4,  2 },
-	{ "PCI-1245S(#2)", 0x2E, 2,    4,   16, 16, 2,  2, 4,  0 },
+	{ "PCI-1245(M0)",  0x27, 0,    4,   16, 16, 2,  2, 4,  0 },
+	{ "PCI-1203(M1)",  0x62, 1,    0,   32, 32, 8,  4, 4,  2 },
+	{ "PCI-1245S(M2)", 0x2E, 2,    4,   16, 16, 2,  2, 4,  0 },
 };
 #define NBOARD ((int)(sizeof(boards) / sizeof(boards[0])))
 card_t g_dev[NBOARD];
@@ -130,16 +131,17 @@ void props_set(props_t *p, uint32_t ch, uint32_t id, const void *v, uint32_t len
 void props_free(props_t *p) { free(p->v); p->v = NULL; p->n = p->cap = 0; }
 
 /* The value of a property nobody has written. Returns 1 for a feature map (all bits set);
-   otherwise *num (and *text for the version texts). */
+   otherwise *num (and *text for the version texts). An axis starts with valid settings, as a card
+   does: speeds, a pulse output mode (one bit) and an aux output time the components accept. */
 static int prop_default(obj_t *o, uint32_t id, double *num, const char **text)
 {
 	static const struct { int tag; uint32_t id; double v; } tab[] = {
 		{ T_AX, 302, 4e6 }, { T_AX, 303, 4e8 }, { T_AX, 304, 4e8 }, { T_AX, 305, 4e10 },
 		{ T_AX, 401, 100 }, { T_AX, 402, 2000 }, { T_AX, 403, 10000 }, { T_AX, 404, 10000 },
-		{ T_AX, 410, 100 }, { T_AX, 411, 1000 }, { T_AX, 412, 10000 }, { T_AX, 413, 10000 },
+		{ T_AX, 695, 100 }, { T_AX, 696, 1000 }, { T_AX, 697, 10000 }, { T_AX, 698, 10000 },
 		{ T_AX, 415, 100 }, { T_AX, 416, 1000 }, { T_AX, 417, 10000 }, { T_AX, 418, 10000 },
 		{ T_AX, 551, 1 }, { T_AX, 553, 4e6 }, { T_AX, 554, 4e8 }, { T_AX, 555, 4e8 }, { T_AX, 556, 4e10 },
-		{ T_AX, 657, 1 },
+		{ T_AX, 560, 16 }, { T_AX, 621, 1 }, { T_AX, 654, 8000 }, { T_AX, 657, 1 }, { T_AX, 694, 10000 },
 		{ T_GP, 701, 100 }, { T_GP, 702, 2000 }, { T_GP, 703, 10000 }, { T_GP, 704, 10000 },
 		{ T_GP, 801, 4e6 }, { T_GP, 802, 4e8 }, { T_GP, 803, 4e8 }, { T_GP, 804, 4e10 }, { T_GP, 805, 1 },
 		{ T_RB, 1000, 100 }, { T_RB, 1001, 2000 }, { T_RB, 1002, 10000 }, { T_RB, 1003, 10000 },
