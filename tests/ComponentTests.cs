@@ -102,6 +102,15 @@ namespace Tests
                 Assert.Equal(0u, ax.StopDec());
                 Assert.True(WaitFor(() => ax.State == AxisState.STA_AX_READY));
 
+                ax.JogVelHigh = 1500;
+                Assert.Equal(0u, ax.Jog(1));
+                Assert.True(WaitFor(() => ax.State == AxisState.STA_AX_EXT_JOG));
+                double vel = 0;
+                ax.GetCmdVelocity(ref vel);
+                Assert.Equal(-1500, vel, 6);                          // the axis's own jog speed
+                Assert.Equal(0u, ax.StopDec());
+                Assert.True(WaitFor(() => ax.State == AxisState.STA_AX_READY));
+
                 Assert.Equal(0u, ax.Home(0, 0));
                 Assert.True(WaitFor(() => ax.State == AxisState.STA_AX_READY));
                 Assert.Equal(0, CmdPos(ax), 6);
