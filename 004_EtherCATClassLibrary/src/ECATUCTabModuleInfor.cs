@@ -40,7 +40,7 @@ namespace EtherCATClassLibrary
             EtherCATNode_Slave currentSlaveNode = m_TreeView.SelectedNode.Parent as EtherCATNode_Slave;
             // Process data is polled only while the slave reports OP. In any other state the tick
             // returns without touching the display.
-            if ( currentSlaveNode.m_currentState != (byte)(EtherCATClassLibrary.Properties.EC_STATE.ECAT_OP) )
+            if ( currentSlaveNode.m_currentState != (byte)drabetix.StateCode.AEC_SLAVE_STATE_OP )
                 return;
 
             if (currentModuleNode.m_moduleClass.Equals("adam_dig_in"))

@@ -1,7 +1,6 @@
 namespace EtherCATClassLibrary
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.InteropServices;
     using System.Threading;
@@ -15,7 +14,6 @@ namespace EtherCATClassLibrary
     /// </summary>
     internal class ECATformCaliAI : Form
     {
-        private IContainer components;
         private Button bt_Calibrate;
         private Label label1;
         private Label label2;
@@ -33,15 +31,6 @@ namespace EtherCATClassLibrary
         public ECATformCaliAI()
         {
             this.InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

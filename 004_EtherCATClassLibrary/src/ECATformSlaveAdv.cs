@@ -13,7 +13,6 @@ namespace EtherCATClassLibrary
     /// </summary>
     internal class ECATformSlaveAdv : Form
     {
-        private IContainer components;
         private Label label1;
         private NumericUpDown nb_ID;
         private Button bt_OK;
@@ -26,15 +25,6 @@ namespace EtherCATClassLibrary
         public ECATformSlaveAdv()
         {
             this.InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -31,14 +31,6 @@ namespace EtherCATClassLibrary.Properties
     }
 
     /// <summary>
-    /// AL state of a slave as the module pages compare it (drabetix.StateCode values).
-    /// </summary>
-    internal enum EC_STATE : byte
-    {
-        ECAT_OP = 8,
-    }
-
-    /// <summary>
     /// Input range codes of the analog input modules, in the order of the range selection of the
     /// AI page.
     /// </summary>
