@@ -3,6 +3,9 @@ using System.ComponentModel.Design;
 
 namespace Advantech.MotionComponent
 {
+    /// <summary>
+    /// Design-time designer of the Axis component.
+    /// </summary>
     public partial class AxisDesigner : ComponentDesigner
     {
         /// <summary>

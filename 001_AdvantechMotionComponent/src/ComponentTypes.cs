@@ -1,4 +1,3 @@
-using System.ComponentModel.Design;
 using System.Windows.Forms;
 
 namespace Advantech.MotionComponent
@@ -39,12 +38,5 @@ namespace Advantech.MotionComponent
         public TextBox[] txtName;
         public RadioButton[] rdoName;
         public Axis axis;
-    }
-
-    /// <summary>
-    /// Design-time designer of the Axis component.
-    /// </summary>
-    public partial class AxisDesigner : ComponentDesigner
-    {
     }
 }
