@@ -19,7 +19,7 @@ namespace Tests
             return done();
         }
 
-        static MotionDevice OpenCard()
+        internal static MotionDevice OpenCard()
         {
             MotionDevice dev = new MotionDevice();
             dev.DeviceType = "PCI1245(M0)";
@@ -27,7 +27,7 @@ namespace Tests
             return dev;
         }
 
-        static Axis OpenAxis(MotionDevice dev, AxID id)
+        internal static Axis OpenAxis(MotionDevice dev, AxID id)
         {
             Axis ax = new Axis();
             ax.MotionDevice = dev;
@@ -37,7 +37,7 @@ namespace Tests
             return ax;
         }
 
-        static double CmdPos(Axis ax)
+        internal static double CmdPos(Axis ax)
         {
             double p = 0;
             Assert.Equal(0u, ax.GetCmdPosition(ref p));

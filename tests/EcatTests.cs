@@ -603,7 +603,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MappingTable_ListsMappedEntriesAndExportsThem()
+        public void MappingTable_ListsMappedEntriesExportsAndImportsThem()
         {
             using (EcatHost h = new EcatHost())
             {
@@ -624,25 +624,11 @@ namespace Tests
                 map.Load(Temp("map.xml"));
                 Assert.Equal("DO0 ~ DO7 on SIM-DO8", map.SelectSingleNode("/CFG_Offset/DO/Port0/Description").InnerText);
                 Assert.Equal(8, map.SelectSingleNode("/CFG_Offset/DO").ChildNodes.Count);
-            }
-        }
-
-        [Fact]
-        public void MappingTableXml_ImportRestoresWhatWasExported()
-        {
-            using (EcatHost h = new EcatHost())
-            {
-                h.Scan();
-                h.Select(h.Nic);
-                ECATUCTabMaster tab = h.Tab<ECATUCTabMaster>("TabMaster");
-                EcatHost.Get<TabControl>(tab, "TabMaster").SelectedIndex = 1;
-                EcatHost.Pump(100);
+                // the import restores what was exported
                 DataGridView ao = EcatHost.Get<DataGridView>(tab, "dataGridView_RxPDOMapping_AO");
-                h.FileDialogAnswer(Temp("roundtrip.xml"));
-                EcatHost.Call(tab, "bt_MappingTableXML_Click", null, EventArgs.Empty);
                 string[][] exported = Rows(ao);
                 ao.Rows.RemoveAt(0);
-                h.FileDialogAnswer(Temp("roundtrip.xml"));
+                h.FileDialogAnswer(Temp("map.xml"));
                 EcatHost.Call(tab, "bt_ImportMappingTableXML_Click", null, EventArgs.Empty);
                 Assert.Equal(exported, Rows(ao));
                 Assert.DoesNotContain(h.Boxes, b => b.Contains("Fail"));

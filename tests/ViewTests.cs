@@ -49,29 +49,22 @@ namespace Tests
             return form;
         }
 
-        static MotionDevice OpenCard()
+        // the host form with the view, bound to an axis of the card it opens; all closed after the job
+        void OnAxis(AxID id, Control view, Action<Axis> job)
         {
-            MotionDevice dev = new MotionDevice();
-            dev.DeviceType = "PCI1245(M0)";
-            Assert.Equal(0u, dev.Open());
-            return dev;
-        }
-
-        static Axis OpenAxis(MotionDevice dev, AxID id)
-        {
-            Axis ax = new Axis();
-            ax.MotionDevice = dev;
-            ax.PhyID = id;
-            Assert.Equal(0u, ax.Open());
-            Assert.Equal(0u, ax.SetSvOn(1));
-            return ax;
-        }
-
-        static double CmdPos(Axis ax)
-        {
-            double p = 0;
-            ax.GetCmdPosition(ref p);
-            return p;
+            MotionDevice dev = ComponentTests.OpenCard();
+            Axis x = ComponentTests.OpenAxis(dev, id);
+            Form form = Host(view);
+            try
+            {
+                job(x);
+            }
+            finally
+            {
+                Close(form);
+                x.Close();
+                dev.Close();
+            }
         }
 
         static int Row(DataGridView grid, string name)
@@ -105,11 +98,8 @@ namespace Tests
         [Fact]
         public void AxisSetupViewShowsTheAxisAndWritesAnEditBack()
         {
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_0);
             axisSetupView view = new axisSetupView();
-            Form form = Host(view);
-            try
+            OnAxis(AxID.AXIS_0, view, x =>
             {
                 x.VelHigh = 2100;
                 view.Axis = x;
@@ -120,44 +110,35 @@ namespace Tests
                 ClickCell(grid, row);
                 grid.CurrentCell.Value = "3000";
                 Assert.Equal(3000, x.VelHigh);
-            }
-            finally
-            {
-                Close(form);
-                x.Close();
-                dev.Close();
-            }
+            });
         }
 
         [Fact]
         public void AxisSetupViewSavesAndLoadsItsConfigFile()
         {
             string file = Path.Combine(Path.GetTempPath(), "ViewTests_axis.ini");
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_1);
             axisSetupView view = new axisSetupView();
-            Form form = Host(view);
             try
             {
-                view.Axis = x;
-                x.VelHigh = 1234;
-                x.Acc = 5678;
-                Assert.Equal(0u, view.SaveConfig(file));
-                x.VelHigh = 2000;
-                x.Acc = 10000;
-                Assert.Equal(0u, view.LoadConfig(file));
-                Assert.Equal(1234, x.VelHigh);
-                Assert.Equal(5678, x.Acc);
-                // a missing file, and a file whose first key is bad
-                Assert.Equal(0x80000042u, view.LoadConfig(file + ".none"));
-                File.WriteAllText(file, File.ReadAllText(file).Replace("PlsPerUnit=1", "PlsPerUnit=0"));
-                Assert.Equal(0x82000000u, view.LoadConfig(file));
+                OnAxis(AxID.AXIS_1, view, x =>
+                {
+                    view.Axis = x;
+                    x.VelHigh = 1234;
+                    x.Acc = 5678;
+                    Assert.Equal(0u, view.SaveConfig(file));
+                    x.VelHigh = 2000;
+                    x.Acc = 10000;
+                    Assert.Equal(0u, view.LoadConfig(file));
+                    Assert.Equal(1234, x.VelHigh);
+                    Assert.Equal(5678, x.Acc);
+                    // a missing file, and a file whose first key is bad
+                    Assert.Equal(0x80000042u, view.LoadConfig(file + ".none"));
+                    File.WriteAllText(file, File.ReadAllText(file).Replace("PlsPerUnit=1", "PlsPerUnit=0"));
+                    Assert.Equal(0x82000000u, view.LoadConfig(file));
+                });
             }
             finally
             {
-                Close(form);
-                x.Close();
-                dev.Close();
                 File.Delete(file);
             }
         }
@@ -165,11 +146,8 @@ namespace Tests
         [Fact]
         public void AxisSpeedParamsShowsAndSetsTheSpeeds()
         {
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_0);
             AxisSpeedParams view = new AxisSpeedParams();
-            Form form = Host(view);
-            try
+            OnAxis(AxID.AXIS_0, view, x =>
             {
                 x.VelHigh = 2000;
                 view.Axis = x;
@@ -182,74 +160,50 @@ namespace Tests
                 Assert.Equal(2500, x.VelHigh);
                 Assert.Equal(20000, x.Acc);
                 Assert.Equal(30000, x.Dec);
-            }
-            finally
-            {
-                Close(form);
-                x.Close();
-                dev.Close();
-            }
+            });
         }
 
         [Fact]
         public void AxisPositionShowsPositionsAndResetsTheCounters()
         {
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_2);
             AxisPosition view = new AxisPosition();
-            Form form = Host(view);
-            try
+            OnAxis(AxID.AXIS_2, view, x =>
             {
                 view.Axis = x;
                 Assert.Equal(0u, x.MoveRel(300));
                 Assert.True(Pump(() => x.State == AxisState.STA_AX_READY));
                 view.Refresh();
-                Assert.Equal(CmdPos(x).ToString(), Find<TextBox>(view, "txtCmdPosition").Text);
+                Assert.Equal(ComponentTests.CmdPos(x).ToString(), Find<TextBox>(view, "txtCmdPosition").Text);
                 Assert.NotEqual("0", Find<TextBox>(view, "txtCmdPosition").Text);
                 Find<Button>(view, "btnResetCounter").PerformClick();
                 Assert.Equal("0", Find<TextBox>(view, "txtCmdPosition").Text);
                 Assert.Equal("0", Find<TextBox>(view, "txtActPosition").Text);
-                Assert.Equal(0, CmdPos(x));
-            }
-            finally
-            {
-                Close(form);
-                x.Close();
-                dev.Close();
-            }
+                Assert.Equal(0, ComponentTests.CmdPos(x));
+            });
         }
 
         [Fact]
         public void AxisDiagViewShowsStateAndIOAfterAMove()
         {
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_3);
             AxisDiagView view = new AxisDiagView();
-            Form form = Host(view);
-            try
+            OnAxis(AxID.AXIS_3, view, x =>
             {
                 view.Axis = x;
                 Assert.Equal(0u, x.MoveRel(150));
                 ListView list = Find<ListView>(view, "listView1");
                 Func<string, string> value = name => list.Items.Cast<ListViewItem>().First(i => i.Text == name).SubItems[1].Text;
                 // refreshed by the view's own timer
-                Assert.True(Pump(() => value("State") == "STA_AX_READY" && value("Command Position") == CmdPos(x).ToString()));
+                Assert.True(Pump(() => value("State") == "STA_AX_READY" && value("Command Position") == ComponentTests.CmdPos(x).ToString()));
                 Assert.Equal("ON", value("SVON"));
                 Assert.Equal("AXIS_3", value("PhyID"));
-            }
-            finally
-            {
-                Close(form);
-                x.Close();
-                dev.Close();
-            }
+            });
         }
 
         [Fact]
         public void GroupPathViewTracesAGroupMove()
         {
-            MotionDevice dev = OpenCard();
-            Axis x = OpenAxis(dev, AxID.AXIS_0), y = OpenAxis(dev, AxID.AXIS_1);
+            MotionDevice dev = ComponentTests.OpenCard();
+            Axis x = ComponentTests.OpenAxis(dev, AxID.AXIS_0), y = ComponentTests.OpenAxis(dev, AxID.AXIS_1);
             Group group = new Group();
             group.AxisList.Add(x);
             group.AxisList.Add(y);
@@ -260,7 +214,7 @@ namespace Tests
                 Assert.Equal(0u, group.Open());
                 view.Group = group;
                 view.Start();
-                double x0 = CmdPos(x), y0 = CmdPos(y);
+                double x0 = ComponentTests.CmdPos(x), y0 = ComponentTests.CmdPos(y);
                 uint n = 2;
                 Assert.Equal(0u, group.MoveCircularRel(new double[] { 100, 0 }, new double[] { 200, 0 }, ref n, 0));
                 IPointList points = ((ZedGraphControl)view.Controls[0]).GraphPane.CurveList[0].Points;
@@ -284,8 +238,8 @@ namespace Tests
         {
             string job = Path.Combine(Path.GetTempPath(), "ViewTests_job.nc");
             File.WriteAllText(job, "G90\nG00 X0 Y0\nG01 X100 Y0 F60000\nG03 X0 Y0 I50 J0\nM30\n");
-            MotionDevice dev = OpenCard();
-            Axis[] axes = { OpenAxis(dev, AxID.AXIS_0), OpenAxis(dev, AxID.AXIS_1), OpenAxis(dev, AxID.AXIS_2), OpenAxis(dev, AxID.AXIS_3) };
+            MotionDevice dev = ComponentTests.OpenCard();
+            Axis[] axes = { ComponentTests.OpenAxis(dev, AxID.AXIS_0), ComponentTests.OpenAxis(dev, AxID.AXIS_1), ComponentTests.OpenAxis(dev, AxID.AXIS_2), ComponentTests.OpenAxis(dev, AxID.AXIS_3) };
             GMSystem gm = new GMSystem();
             GCodeGraphView view = new GCodeGraphView();
             gm.MotionDevice = dev;
