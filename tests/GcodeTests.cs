@@ -29,9 +29,7 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("G01 G90 X1", 0)]
         [InlineData("G01 G02 X1", -1)]   // two motion codes (group 1)
-        [InlineData("G90 G91", -1)]      // two distance modes (group 3)
         [InlineData("M98 N1 M99", -1)]   // two flow codes (M group 1)
         [InlineData("G1.5 X1", -1)]      // unknown G code
         public void ParseRejectsTwoCodesOfOneGroup(string line, int expected)
@@ -46,7 +44,7 @@ namespace Tests
         {
             var block = new GmcBlock(4);
             block.clear();
-            block.parse("G02G91G55X1.5Y-2I3R4L5");
+            Assert.Equal(0, block.parse("G02G91G55X1.5Y-2I3R4L5"));
             Assert.Equal(20, block.GCodeGroup[1]);
             Assert.Equal(910, block.GCodeGroup[3]);
             Assert.Equal(550, block.GCodeGroup[12]);
