@@ -252,7 +252,6 @@ namespace ScintillaNET
         internal Line(Scintilla owner, int number) { this.owner = owner; Number = number; }
 
         public int Number { get; private set; }
-        public int StartPosition { get { return owner.LineStart(owner.Text, Number); } }
         /// <summary>Length including the line end.</summary>
         public int Length { get { return Text.Length; } }
 

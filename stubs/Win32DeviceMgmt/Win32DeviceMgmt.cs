@@ -1,7 +1,7 @@
 // Stand-in for the Windows device-manager API (setupapi.dll, cfgmgr32.dll and the advapi32/user32
 // token and shutdown calls) that AdvRefFunc's DevSubfun calls. Windows is not here, so these work
 // over a small simulated device table: a removed device leaves the lists until a rescan of its
-// branch brings it back, and a reboot request is only recorded, never carried out.
+// branch brings it back, and a reboot request is never carried out.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -88,11 +88,6 @@ namespace Advantech.Motion
         private static readonly Dictionary<long, List<Device>> InfoSets = new Dictionary<long, List<Device>>();
         private static long m_NextHandle = 0x1000;
         private static int m_LastError;
-
-        /// <summary>
-        /// Flags of every ExitWindowsEx call, in order. Nothing is shut down.
-        /// </summary>
-        public static readonly List<int> RebootRequests = new List<int>();
 
         public static int GetLastError()
         {
@@ -235,11 +230,10 @@ namespace Advantech.Motion
         }
 
         /// <summary>
-        /// Records the request; the machine is not shut down.
+        /// The machine is not shut down.
         /// </summary>
         public static bool ExitWindowsEx(int uFlags, int dwReason)
         {
-            RebootRequests.Add(uFlags);
             return true;
         }
 

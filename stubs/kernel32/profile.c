@@ -3,8 +3,8 @@
  * Counter.IniFile import: GetPrivateProfileString and WritePrivateProfileString. Written from
  * those callers: a section and key are always given, sections and keys match without regard
  * to case, values are trimmed of blanks, a missing section, key or file gives the default, and
- * a write creates the file, the section or the key as needed (a NULL key removes the section,
- * a NULL value removes the key). Backslashes in the path are read as '/'.
+ * a write creates the file, the section or the key as needed. Backslashes in the path are read
+ * as '/'.
  */
 #include <ctype.h>
 #include <stdio.h>
@@ -125,52 +125,33 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
                                const char *filepath)
 {
     Lines ls;
-    char *path = fix_path(filepath), *entry = NULL;
+    char *path = fix_path(filepath), *entry = malloc(strlen(key) + strlen(val) + 2);
     int sec, k, end, i, ok = 0;
     FILE *f;
-    if (!section) { free(path); return 0; }
     read_lines(path, &ls);
     sec = find_section(&ls, section);
-    if (key && val) {
-        entry = malloc(strlen(key) + strlen(val) + 2);
-        sprintf(entry, "%s=%s", key, val);
-    }
+    sprintf(entry, "%s=%s", key, val);
     if (sec < 0) {
-        if (entry) {
-            /* a new section goes at the end of the file */
-            ls.line = realloc(ls.line, sizeof(char *) * (ls.count + 2));
-            ls.line[ls.count] = malloc(strlen(section) + 3);
-            sprintf(ls.line[ls.count++], "[%s]", section);
-            ls.line[ls.count++] = entry;
-            entry = NULL;
-        }
-    } else if (!key) {
-        /* removes the section and its keys */
-        find_key(&ls, sec, "", &end);
-        for (i = sec; i < end; i++) free(ls.line[i]);
-        memmove(ls.line + sec, ls.line + end, sizeof(char *) * (ls.count - end));
-        ls.count -= end - sec;
+        /* a new section goes at the end of the file */
+        ls.line = realloc(ls.line, sizeof(char *) * (ls.count + 2));
+        ls.line[ls.count] = malloc(strlen(section) + 3);
+        sprintf(ls.line[ls.count++], "[%s]", section);
+        ls.line[ls.count++] = entry;
     } else if ((k = find_key(&ls, sec, key, &end)) >= 0) {
         free(ls.line[k]);
-        if (entry) { ls.line[k] = entry; entry = NULL; }
-        else {
-            memmove(ls.line + k, ls.line + k + 1, sizeof(char *) * (ls.count - k - 1));
-            ls.count--;
-        }
-    } else if (entry) {
+        ls.line[k] = entry;
+    } else {
         /* a new key goes after the section's last key */
         while (end > sec + 1 && ls.line[end - 1][strspn(ls.line[end - 1], " \t")] == 0) end--;
         ls.line = realloc(ls.line, sizeof(char *) * (ls.count + 1));
         memmove(ls.line + end + 1, ls.line + end, sizeof(char *) * (ls.count - end));
         ls.line[end] = entry;
         ls.count++;
-        entry = NULL;
     }
     if ((f = fopen(path, "w"))) {
         for (i = 0; i < ls.count; i++) fprintf(f, "%s\r\n", ls.line[i]);
         ok = fclose(f) == 0;
     }
-    free(entry);
     free_lines(&ls);
     free(path);
     return ok;

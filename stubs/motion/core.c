@@ -402,7 +402,6 @@ uint32_t Acm_DevLoadConfig(void *h, const char *path)
 	card_t *d = (card_t *)get_obj(h, T_DEV);
 	if (!d) return E_HANDLE;
 	if (!file_exists(path)) return fail(&d->h, E_NOFILE);
-	copy_text(d->config, sizeof d->config, path);
 	return E_OK;
 }
 
@@ -622,8 +621,6 @@ uint32_t Acm_DevConfigCAMTable(void *h, uint32_t id, uint32_t periodic, uint32_t
 	if (!d) return E_HANDLE;
 	if (id >= 16) return fail(&d->h, E_PARAM);
 	d->cams[id].periodic = periodic;
-	d->cams[id].mabs = mabs;
-	d->cams[id].sabs = sabs;
 	return E_OK;
 }
 
@@ -650,20 +647,6 @@ uint32_t Acm_DevLoadCAMTableFile(void *h, const char *path, uint32_t id, uint32_
 	return E_OK;
 }
 
-uint32_t Acm_DevMultiTrigSetCmpDO(void *h, uint32_t v)
-{
-	API;
-	card_t *d = (card_t *)get_obj(h, T_DEV);
-	if (!d) return E_HANDLE;
-	props_set(&d->h.props, 0xCD000000u, 0, &v, 4);
-	return E_OK;
-}
+uint32_t Acm_DevMultiTrigSetCmpDO(void *h, uint32_t v) { API; return get_obj(h, T_DEV) ? E_OK : E_HANDLE; }
 
-uint32_t Acm_DevMultiTrigForceCmpOut(void *h, uint32_t v)
-{
-	API;
-	card_t *d = (card_t *)get_obj(h, T_DEV);
-	if (!d) return E_HANDLE;
-	props_set(&d->h.props, 0xCD000000u, 1, &v, 4);
-	return E_OK;
-}
+uint32_t Acm_DevMultiTrigForceCmpOut(void *h, uint32_t v) { API; return get_obj(h, T_DEV) ? E_OK : E_HANDLE; }

@@ -7,7 +7,6 @@
 #include "motion.h"
 #include <stdio.h>
 #include <stdlib.h>
-#include <sys/stat.h>
 
 /* the slaves on the rings of a master card */
 static const struct {
@@ -202,19 +201,16 @@ uint32_t Acm_DevSlaveFwDownload(void *h, uint16_t r, uint16_t pos, const char *n
 	DEV(h);
 	RING(r);
 	char p[1024], q[1100];
-	struct stat st;
 	if (pos >= rg->n) return fail(&d->h, E_NOSLAVE);
 	fix_path(p, path ? path : "", sizeof p);
 	if (!file_exists(p)) {
 		snprintf(q, sizeof q, "%s%s%s", p, *p && p[strlen(p) - 1] != '/' ? "/" : "", name ? name : "");
 		fix_path(p, q, sizeof p);
 	}
-	if (!file_exists(p) || stat(p, &st)) return fail(&d->h, E_NOFILE);
+	if (!file_exists(p)) return fail(&d->h, E_NOFILE);
 	slave_t *s = &rg->s[pos];
 	const char *base = strrchr(p, '/') ? strrchr(p, '/') + 1 : p;
 	copy_text(s->fw, sizeof s->fw, base);
-	s->fw_count++;
-	s->fw_bytes = st.st_size;
 	return E_OK;
 }
 
@@ -368,7 +364,6 @@ uint32_t Acm_DevLoadMapFile(void *h, const char *file)
 	API;
 	DEV(h);
 	if (!file_exists(file)) return fail(&d->h, E_NOFILE);
-	copy_text(d->mapfile, sizeof d->mapfile, file);
 	return E_OK;
 }
 
@@ -377,16 +372,14 @@ uint32_t Acm_LoadENI(void *h, const char *file)
 	API;
 	DEV(h);
 	if (!file_exists(file)) return fail(&d->h, E_NOFILE);
-	copy_text(d->eni, sizeof d->eni, file);
 	return E_OK;
 }
 
-/* pre-scan data: X, Y, Z triples; the card keeps how many it got */
+/* pre-scan data: X, Y, Z triples */
 uint32_t Acm_DevDownloadScanData(void *h, double *data, uint32_t len)
 {
 	API;
 	DEV(h);
 	if (len && !data) return fail(&d->h, E_PARAM);
-	d->scan_count = len;
 	return E_OK;
 }

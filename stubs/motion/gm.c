@@ -599,8 +599,6 @@ uint32_t Acm_GmGetPattern(void *h, uint32_t id, uint32_t *v, uint32_t *len)
 	return E_OK;
 }
 
-static uint32_t set_d(void *h, double *dst, double v) { GM(h); *dst = v; (void)g; return E_OK; }
-
 uint32_t Acm_GmSetFeedRate(void *h, double v) { API; GM(h); g->feed = v; return E_OK; }
 uint32_t Acm_GmGetFeedRate(void *h, double *v) { API; GM(h); *v = g->feed; return E_OK; }
 uint32_t Acm_GmSetFastFeedRate(void *h, double v) { API; GM(h); g->fast = v; return E_OK; }
@@ -619,7 +617,8 @@ uint32_t Acm_GmSetFastFeedRateRatio(void *h, uint32_t ax, double v)
 	API;
 	GM(h);
 	if (ax >= MAX_AX) return fail(&g->h, E_PARAM);
-	return set_d(h, &g->fast_ratio[ax], v);
+	g->fast_ratio[ax] = v;
+	return E_OK;
 }
 
 uint32_t Acm_GmGetFastFeedRateRatio(void *h, uint32_t ax, double *v)

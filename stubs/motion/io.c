@@ -117,12 +117,11 @@ uint32_t Acm_DaqAiGetChannelStatus(void *h, uint16_t ch, uint32_t *st)
 	return E_OK;
 }
 
-/* calibration: the simulated converters are exact; the calls are accepted and recorded */
+/* calibration: the simulated converters are exact; the calls are accepted */
 static uint32_t cali(void *h, uint16_t ch, int out, uint32_t v)
 {
 	DEV(h);
 	if (ch >= (out ? d->b->ao : d->b->ai)) return fail(&d->h, E_PARAM);
-	d->cali[ch] = v;
 	return E_OK;
 }
 

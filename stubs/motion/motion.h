@@ -140,7 +140,7 @@ typedef struct { uint32_t period, axis, method, type, count; double t0; int runn
 typedef struct {
 	int id; const char *name; uint32_t vendor, product, rev, serial;
 	int di, dout, ai, ao, axes; uint32_t modules[4]; int nmod;
-	char fw[64]; uint32_t fw_count, fw_bytes;
+	char fw[64];
 	props_t sdo, reg;           /* keyed (index, subindex) and (address) */
 } slave_t;
 
@@ -151,7 +151,7 @@ typedef struct {
 	char ModuleName[16]; char Description[100];
 } mapinfo_t;
 
-typedef struct { double *m, *s; int n; uint32_t periodic, mabs, sabs; } cam_t;
+typedef struct { double *m, *s; int n; uint32_t periodic; } cam_t;
 
 typedef struct dev {
 	obj_t h; const board_t *b; int opens;
@@ -161,14 +161,13 @@ typedef struct dev {
 	struct gm *gms;
 	uint32_t ax_mask[MAX_AX], gp_mask[3], gp_pending[3];
 	uint8_t dout[NCH / 8];
-	uint16_t ao[NCH]; uint32_t cali[NCH];
+	uint16_t ao[NCH];
 	counter_t cnt[NCH];
 	mdaq_t mdaq[4];
 	ring_t ring[MAX_RING];
 	mapinfo_t *map[7]; int nmap[7];
-	uint32_t scan_count; double fw_t0; int fw_busy;
+	double fw_t0; int fw_busy;
 	cam_t cams[16];
-	char config[260], mapfile[260], eni[260];
 } card_t;
 
 /* core.c */
