@@ -228,7 +228,7 @@ typedef struct {
     slave_t slaves[NSLAVES_WIRED];
     map_entry map[512]; int nmap;
     uint8_t image[8192];
-    float cycle_ms; uint32_t read_timeout;
+    float cycle_ms;
     uint64_t tx, rx, tx_mark; uint64_t start_ms, mark_ms;
     cb_devstate_t cb_state; void *arg_state;
     cb_transfer_t cb_transfer; void *arg_transfer;
@@ -816,7 +816,7 @@ uint32_t aec_SetFrequence(uint32_t nic, float ms)
 uint32_t aec_SetReadFileTimeout(uint32_t nic, uint32_t t)
 {
     NIC_OR_FAIL(nic);
-    n->read_timeout = t;
+    (void)n;
     return 0;
 }
 
