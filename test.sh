@@ -5,8 +5,16 @@ cd "$(dirname "$0")"
 dotnet build All.sln -v q -nologo
 XUNIT=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452)
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$XUNIT/xunit.console.exe" out/Tests.dll -xml out/test-results.xml -parallel none -noshadow
-rc=$?
+# Mono's WinForms/libgdiplus now and then hangs or aborts the runner before it reports (no test
+# fault shows in its output); such a run is cut off after 5 minutes, with a thread dump, and
+# tried again, at most three times.
+for attempt in 1 2 3; do
+    rm -f out/test-results.xml
+    MONO_IOMAP=all xvfb-run -a timeout -s QUIT -k 20 300 mono "$XUNIT/xunit.console.exe" out/Tests.dll -xml out/test-results.xml -parallel none -noshadow
+    rc=$?
+    [ -f out/test-results.xml ] && break
+    echo "test runner stopped without a report (exit $rc), attempt $attempt"
+done
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 try:
