@@ -285,6 +285,40 @@ namespace Tests
         }
 
         [Fact]
+        public void GroupOpenedAfterAnotherClosedMovesAndRaisesMotionDone()
+        {
+            MotionDevice dev = OpenCard();
+            Axis[] ax = { OpenAxis(dev, AxID.AXIS_0), OpenAxis(dev, AxID.AXIS_1), OpenAxis(dev, AxID.AXIS_2), OpenAxis(dev, AxID.AXIS_3) };
+            Group first = new Group(), second = new Group();
+            first.AxisList.Add(ax[0]);
+            first.AxisList.Add(ax[1]);
+            second.AxisList.Add(ax[2]);
+            second.AxisList.Add(ax[3]);
+            try
+            {
+                Assert.Equal(0u, first.Open());
+                Assert.Equal(0u, first.Close());
+                int done = 0;
+                second.MotionDone += (s, e) => Interlocked.Increment(ref done);
+                Assert.Equal(0u, second.Open());
+                uint n = 2;
+                Assert.Equal(0u, second.MoveLinearRel(new double[] { 100, 200 }, ref n));
+                Assert.True(WaitFor(() => done == 1), "group MotionDone after the other group closed");
+                int axisDone = 0;
+                ax[0].MotionDone += (s, e) => Interlocked.Increment(ref axisDone);
+                Assert.Equal(0u, ax[0].MoveRel(50));
+                Assert.True(WaitFor(() => axisDone == 1), "axis events keep coming");
+            }
+            finally
+            {
+                second.Close();
+                foreach (Axis a in ax)
+                    a.Close();
+                dev.Close();
+            }
+        }
+
+        [Fact]
         public void ScaraMovesToAWorldPoint()
         {
             MotionDevice dev = OpenCard();

@@ -332,7 +332,7 @@ namespace Advantech.MotionComponent {
             uint ret = Motion.mAcm_GpClose(ref Handle);
             // The list, the mask and the handle are cleared only on success. After a failed close
             // the group keeps its state and Close can be called again.
-            if (ret == (UInt32)ErrorCode.SUCCESS) { m_Items.Clear(); m_GpAxesInGroup = 0; Handle = IntPtr.Zero; }
+            if (ret == (UInt32)ErrorCode.SUCCESS) { foreach (Axis iAxis in m_Items) iAxis.MotionDevice.OpenedGp.Remove(this); m_Items.Clear(); m_GpAxesInGroup = 0; Handle = IntPtr.Zero; }
             return ret;
         }
 

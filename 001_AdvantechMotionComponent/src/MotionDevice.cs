@@ -72,7 +72,7 @@ namespace Advantech.MotionComponent
         /// These tables are null until a successful Open and are rebuilt by each one.
         /// </summary>
         protected Axis[] OpenedAxes;
-        protected List<Group> OpenedGp;
+        protected internal List<Group> OpenedGp;
         protected SCARA OpenedScara;
 
         private System.ComponentModel.IContainer components;

@@ -102,12 +102,14 @@ namespace Host
             base.OnLoad(e);
             // opened on the UI thread, so the device's events are raised on it
             Ok(device.Open(), "device Open");
+            // before the axes: the G-code view opens axes of its own on X and Y, and the device
+            // raises an axis's events on the one opened last
+            Ok(gm.Open(), "G-code system Open");
             Ok(x.Open(), "axis X Open");
             Ok(y.Open(), "axis Y Open");
             Ok(x.SetSvOn(1), "servo on X");
             Ok(y.SetSvOn(1), "servo on Y");
             Ok(group.Open(), "group Open");
-            Ok(gm.Open(), "G-code system Open");
             setup.Axis = x;
             position.Axis = x;
             speed.Axis = x;
