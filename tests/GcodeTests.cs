@@ -284,12 +284,12 @@ namespace Tests
         public void OpenLoadsANcFileAndPlansItsPath()
         {
             string file = Path.Combine(Path.GetTempPath(), "gcode_open.nc");
-            File.WriteAllText(file, "G90\nG01 X30 Y20\nM30\n");
+            File.WriteAllText(file, "G90\n\nG01 X30 Y20\nM30\n");
             using (var w = new GcodeWindow())
             {
                 ChooseFile(file);
                 w.Click("btnOpen_Click");
-                Assert.Equal("G90\nG01 X30 Y20\nM30\n", w.Editor.Text);
+                Assert.Equal("G90\n\nG01 X30 Y20\nM30\n", w.Editor.Text);
                 Assert.Equal(file, w.Get<string>("GcodeFileName"));
                 GmcPathList path = w.Get<GmcPathList>("GMPath");
                 Assert.True(path.XMax >= 30 && path.YMax >= 20);
@@ -528,6 +528,13 @@ namespace Tests
                 Assert.Equal("G01 X1\nG01 Y2\n", editor.Text);
                 w.Click("redoToolStripMenuItem_Click");
                 Assert.Equal("G01 X1\nG01 \n", editor.Text);
+                // a copied line is pasted as it was
+                editor.Text = "G01 X1\nG01 Y2";
+                editor.Select(7, 6);
+                w.Click("copyToolStripMenuItem_Click");
+                editor.Select(editor.TextLength, 0);
+                w.Click("pasteToolStripMenuItem_Click");
+                Assert.Equal("G01 X1\nG01 Y2G01 Y2", editor.Text);
             }
         }
 

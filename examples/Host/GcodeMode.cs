@@ -7,8 +7,9 @@ using LorveNex;
 
 namespace Host
 {
-    /// <summary>gcode: 006's FrmGMSystem embedded in a window over the first motion board, with its
-    /// axes, the host's status bar and a timer driving TimerProcess.</summary>
+    /// <summary>gcode: 006's FrmGMSystem embedded in a window over a motion board (argument 2: its
+    /// index in the device list, default the first), with its axes, the host's status bar and a
+    /// timer driving TimerProcess.</summary>
     static class GcodeMode
     {
         public static int Run(string[] args)
@@ -21,7 +22,7 @@ namespace Host
                 Console.Error.WriteLine("no motion device");
                 return 1;
             }
-            var device = new MotionDevice { DeviceType = list[0].DeviceName };
+            var device = new MotionDevice { DeviceType = list[args.Length > 1 ? int.Parse(args[1]) : 0].DeviceName };
             uint ret = device.Open();
             if (ret != 0)
             {

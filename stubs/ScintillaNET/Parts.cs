@@ -128,7 +128,7 @@ namespace ScintillaNET
         internal ClipboardCommands(Scintilla owner) { this.owner = owner; }
         public void Cut() { owner.Cut(); }
         public void Copy() { owner.Copy(); }
-        public void Paste() { owner.Paste(); }
+        public void Paste() { owner.Paste(DataFormats.GetFormat(DataFormats.Text)); }
     }
 
     /// <summary>The find window: a text box and "Find Next", searching from the caret without

@@ -120,6 +120,9 @@ namespace ScintillaNET
             int start = Math.Max(0, Math.Min(stylingPos, TextLength));
             int len = Math.Max(0, Math.Min(length, TextLength - start));
             stylingPos += length;
+            // line ends show no colour, and Mono's RichTextBox throws on colouring a range that
+            // ends with one before an empty line: the range is coloured without them
+            len = Text.Substring(start, len).TrimEnd('\n').Length;
             if (len == 0)
                 return;
             Select(start, len);
