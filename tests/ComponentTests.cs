@@ -202,9 +202,11 @@ namespace Tests
             ax.PPU = 7;
             ax.VelHigh = 3456;
             ax.AlarmLogic = AlarmLogic.ALM_ACT_HIGH;
+            ax.JogJerk = 1;
             try
             {
                 Assert.Equal(0u, ax.Open());
+                Assert.Equal(1, ax.JogJerk);
                 // read back from the card
                 Assert.Equal(7u, ax.PPU);
                 Assert.Equal(3456, ax.VelHigh);

@@ -480,6 +480,7 @@ namespace Advantech.MotionComponent
             this.JogVelHigh = this.designValue.JogVelHigh;
             this.JogAcc = this.designValue.JogAcc;
             this.JogDec = this.designValue.JogDec;
+            this.JogJerk = this.designValue.JogJerk;
             this.HomeVelLow = this.designValue.HomeVelLow;
             this.HomeVelHigh = this.designValue.HomeVelHigh;
             this.HomeAcc = this.designValue.HomeAcc;
