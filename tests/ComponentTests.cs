@@ -240,6 +240,10 @@ namespace Tests
                 Assert.Equal(2500, ax.VelHigh);
                 Assert.Equal(AlarmLogic.ALM_ACT_HIGH, ax.AlarmLogic);
                 Assert.Equal(0x80000042u, ax.LoadConfig(file + ".missing", "Axis3"));
+                ax.VelHigh = 2500.00001;   // its fraction prints with an exponent
+                Assert.Equal(0u, ax.SaveConfig(file, "Axis3"));
+                Assert.Equal(0u, ax.LoadConfig(file, "Axis3"));
+                Assert.Equal(2500.00001, ax.VelHigh, 6);
             }
             finally
             {

@@ -385,7 +385,7 @@ namespace Advantech.MotionComponent
             double Part2 = absValue - Part1;
             // Substring(1) drops the leading "0" of a text such as "0.25", keeping ".25" to append
             // to the integer part. A zero fraction gives "0", which leaves an empty string.
-            string s2 = Part2.ToString().Substring(1);
+            string s2 = Part2.ToString("0.####################").Substring(1);
             // The sign is added back by hand because both parts were taken from the absolute
             // value. For example, -2.25 becomes "-" + "2" + ".25".
             string Ret = (dValue < 0 ? "-" : "") + Part1.ToString() + s2;
