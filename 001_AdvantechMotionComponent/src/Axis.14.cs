@@ -305,15 +305,17 @@ namespace Advantech.MotionComponent
                     Str = inifile.IniReadValue(SectionName, "PelLogic");
                     // A missing PelLogic is rejected here only when bit 16 of FtHELMap is set.
                     // Range checking of 0..2 applies in either case.
-                    if ((((FtHELMap & 16) > 0) && (Str == "")) || (Convert.ToUInt32(Str) > 2) || (Convert.ToInt32(Str) < 0))
+                    if ((((FtHELMap & 16) > 0) && (Str == "")) || ((Str != "") && ((Convert.ToUInt32(Str) > 2) || (Convert.ToInt32(Str) < 0))))
                     { return 0x82000041; }
-                    PelLogic = ((HLmtLogic)(Convert.ToUInt32(inifile.IniReadValue(SectionName, "PelLogic"))));
+                    if (Str != "")
+                        PelLogic = ((HLmtLogic)(Convert.ToUInt32(inifile.IniReadValue(SectionName, "PelLogic"))));
 
                     Str = inifile.IniReadValue(SectionName, "MelLogic");
                     // The same rule as PelLogic, but keyed on bit 32 of FtHELMap.
-                    if ((((FtHELMap & 32) > 0) && (Str == "")) || (Convert.ToUInt32(Str) > 2) || (Convert.ToInt32(Str) < 0))
+                    if ((((FtHELMap & 32) > 0) && (Str == "")) || ((Str != "") && ((Convert.ToUInt32(Str) > 2) || (Convert.ToInt32(Str) < 0))))
                     { return 0x82000042; }
-                    MelLogic = ((HLmtLogic)(Convert.ToUInt32(inifile.IniReadValue(SectionName, "MelLogic"))));
+                    if (Str != "")
+                        MelLogic = ((HLmtLogic)(Convert.ToUInt32(inifile.IniReadValue(SectionName, "MelLogic"))));
 
                     Str = inifile.IniReadValue(SectionName, "ElReact");
                     if ((Str == "") || (Convert.ToUInt32(Str) > 2) || (Convert.ToInt32(Str) < 0))
