@@ -207,6 +207,9 @@ namespace Tests
             {
                 Assert.Equal(0u, ax.Open());
                 Assert.Equal(1, ax.JogJerk);
+                ax.SwPelEnable = SwLmtEnable.SOFT_LIMIT_ENABLE;
+                ax.SwPelEnable = SwLmtEnable.SOFT_LIMIT_DISABLE;   // written while open
+                Assert.Equal(SwLmtEnable.SOFT_LIMIT_DISABLE, ax.SwPelEnable);
                 // read back from the card
                 Assert.Equal(7u, ax.PPU);
                 Assert.Equal(3456, ax.VelHigh);

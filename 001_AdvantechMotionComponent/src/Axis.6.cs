@@ -210,9 +210,8 @@ namespace Advantech.MotionComponent
 				m_IN1StopEnable=(uint)value;
 				if(Handle != IntPtr.Zero)
 				{
-					// Disabling while open is never written to the device, so a device that is
-					// already enabled stays enabled until changed some other way.
-					if (m_IN1StopEnable==(uint)IN1StopEnable.IN1_Stop_Disable)
+					// NOT_SUPPORT is never written to the device while open.
+					if (m_IN1StopEnable==(uint)IN1StopEnable.NOT_SUPPORT)
 						return;
 					uint len = 4;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 635,ref m_IN1StopEnable,len); 
@@ -295,9 +294,9 @@ namespace Advantech.MotionComponent
 				m_SwMelEnable=(uint)value;
 				if(Handle != IntPtr.Zero)
 				{
-					// SOFT_LIMIT_DISABLE is never written to the device while open, and
+					// NOT_SUPPORT is never written to the device while open, and
 					// designValue keeps its previous value.
-					if (m_SwMelEnable==(uint)SwLmtEnable.SOFT_LIMIT_DISABLE)
+					if (m_SwMelEnable==(uint)SwLmtEnable.NOT_SUPPORT)
 						return;
 					uint len = 4;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 577,ref m_SwMelEnable,len); 
@@ -381,8 +380,8 @@ namespace Advantech.MotionComponent
 				if(Handle != IntPtr.Zero)
 				{
 					uint len = 4;
-					// As on the minus side, a disable request is never sent to the device.
-					if (m_SwPelEnable==(uint)SwLmtEnable.SOFT_LIMIT_DISABLE)
+					// As on the minus side, NOT_SUPPORT is never sent to the device.
+					if (m_SwPelEnable==(uint)SwLmtEnable.NOT_SUPPORT)
 						return;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 578,ref m_SwPelEnable,len); 
 					if (result == (uint)ErrorCode.SUCCESS) 
@@ -745,10 +744,8 @@ namespace Advantech.MotionComponent
 				m_SwPelToleranceEnable=(uint)value;
 				if(Handle != IntPtr.Zero)
 				{
-					// SOFT_LIMIT_TOLERANCE_ENABLE is the value that is skipped here, not the
-					// disable value, so enabling the tolerance is never written to the device
-					// while open.
-					if (m_SwPelToleranceEnable==(uint)SwLmtToleranceEnable.SOFT_LIMIT_TOLERANCE_ENABLE)
+					// NOT_SUPPORT is never written to the device while open.
+					if (m_SwPelToleranceEnable==(uint)SwLmtToleranceEnable.NOT_SUPPORT)
 						return;
 					uint len = 4;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 668,ref m_SwPelToleranceEnable,len); 
@@ -895,8 +892,8 @@ namespace Advantech.MotionComponent
 				m_SwMelToleranceEnable=(uint)value;
 				if(Handle != IntPtr.Zero)
 				{
-					// Enabling the tolerance is skipped here, the same as on the plus side.
-					if (m_SwMelToleranceEnable==(uint)SwLmtToleranceEnable.SOFT_LIMIT_TOLERANCE_ENABLE)
+					// NOT_SUPPORT is skipped here, the same as on the plus side.
+					if (m_SwMelToleranceEnable==(uint)SwLmtToleranceEnable.NOT_SUPPORT)
 						return;
 					uint len = 4;
 					result=Advantech.Motion.Motion.mAcm_SetProperty(Handle, 673,ref m_SwMelToleranceEnable,len); 
