@@ -156,6 +156,15 @@ namespace Advantech.MotionComponent
         {
            double rate = 0;
 
+            for (int i = 0; i < 4; i++)
+            {
+                if (Regex.IsMatch(data.txtName[i].Text, GlobalCS.regularToUDouble) == false)
+                {
+                    MessageBox.Show("Illegal input", "Advantech Motion Component", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+            }
+
             // Different Motion Device for different solution
             switch (data.axis.MotionDevice.DeviceType)
            {
