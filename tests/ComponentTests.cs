@@ -487,6 +487,7 @@ namespace Tests
                 cnt.CmpDoLogic = CmpPulseLogic.CP_ACT_LOW;
                 Assert.Equal(0u, cnt.LoadConfig(file, "Counter1"));
                 Assert.Equal(CmpPulseLogic.CP_ACT_HIGH, cnt.CmpDoLogic);
+                Assert.Equal((uint)ErrorCode.ERR_ConfigFile, cnt.SaveConfig(Path.Combine(file, "c.ini"), "Counter1"));
             }
             finally
             {

@@ -1663,8 +1663,8 @@ namespace Advantech.MotionComponent
         #region " Configuration File Operations "
 
         /// <summary>
-        /// Wrapper over the Win32 private profile functions. The write result is ignored, so a
-        /// failed write raises no exception and SaveConfig still reports SUCCESS.
+        /// Wrapper over the Win32 private profile functions. A failed write throws IOException,
+        /// which SaveConfig reports as ERR_ConfigFile.
         /// </summary>
         public class	IniFile
         {
@@ -1681,7 +1681,10 @@ namespace Advantech.MotionComponent
             }
             public void	 IniWriteValue(string Section, string Key, string Value)
             {
-                WritePrivateProfileString(Section, Key, Value, this.path);
+                if ((int)WritePrivateProfileString(Section, Key, Value, this.path) == 0)
+                {
+                    throw new IOException("Writing to the configuration file failed.");
+                }
             }
 
             public string	IniReadValue(string Section, string Key)
