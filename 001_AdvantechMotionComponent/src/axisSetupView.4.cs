@@ -258,8 +258,8 @@ namespace Advantech.MotionComponent
 								m_Axis.PelLogic = (Advantech.Motion.HLmtLogic)this.cmb_Temp.SelectedIndex;			
 								// A change to one side's logic can change the combined value the
 								// axis reports, so the combined row is refreshed. This does not
-								// loop back through the HLMT Logic case, because that row is only
-								// written when its text differs.
+								// loop back through the HLMT Logic case, because that row is
+								// written while row events are not sent to the axis.
 								UpdateElLogic();
 								break;
 							case "HLMT- Logic":
@@ -615,14 +615,22 @@ namespace Advantech.MotionComponent
 			{
 				if (DT.Rows [i][0].ToString () ==  "HLMT Logic")
 				{ 
-					// Writing a row raises RowChanged again. Because this only writes when the
-					// shown text differs from the axis value, that nested call ends instead of
-					// writing the axis and this row back and forth.
+					// Writing a row raises RowChanged again. The row is written with IsDTInit set,
+					// so that nested call does not write the axis.
 					if (DT.Rows [i][1].ToString () != ( m_Axis.ElLogic).ToString ())
 					{
 						// The row is given the enum value, not an index. The grid then shows the
 						// enum name, which is what the comparison above matches against.
-						DT.Rows [i][1] = m_Axis.ElLogic;
+						bool wasInit = IsDTInit;
+						IsDTInit = true;
+						try
+						{
+							DT.Rows [i][1] = m_Axis.ElLogic;
+						}
+						finally
+						{
+							IsDTInit = wasInit;
+						}
 					}
 					break;
 				}
