@@ -593,12 +593,12 @@ namespace Advantech.MotionComponent
                         // value is still limited to 0 to 2.
                         if( (((m_Axis.FtHELMap & 16u) >0)
                                 && (strValueTemp == "")) 
-                            || (Convert.ToUInt32(strValueTemp) > 2
-                                    || Convert.ToInt32(strValueTemp) < 0))
+                            || (strValueTemp != "" && (Convert.ToUInt32(strValueTemp) > 2
+                                    || Convert.ToInt32(strValueTemp) < 0)))
                         {
                             return (uint)UIMotionErr.ERR_UiConfigPelLogicInvalid;
                         }
-                        else
+                        else if (strValueTemp != "")
                         {
                             m_Axis.PelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PelLogic"));
                         }
@@ -607,12 +607,12 @@ namespace Advantech.MotionComponent
                         // This matches the PelLogic rule, but uses bit 32 of FtHELMap.
                         if( (((m_Axis.FtHELMap & 32u)>0) 
                                 && (strValueTemp == "")) 
-                            || (Convert.ToUInt32(strValueTemp) > 2 
-                                || Convert.ToInt32(strValueTemp) < 0))
+                            || (strValueTemp != "" && (Convert.ToUInt32(strValueTemp) > 2 
+                                || Convert.ToInt32(strValueTemp) < 0)))
                         {
                             return (uint)UIMotionErr.ERR_UiConfigMelLogicInvalid;
                         }
-                        else
+                        else if (strValueTemp != "")
                         {
                             m_Axis.MelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "MelLogic"));
                         }
