@@ -123,13 +123,13 @@ namespace Tests
                 OnAxis(AxID.AXIS_1, view, x =>
                 {
                     view.Axis = x;
-                    x.VelHigh = 1234;
+                    x.VelHigh = 1234.00001;   // its fraction prints with an exponent
                     x.Acc = 5678;
                     Assert.Equal(0u, view.SaveConfig(file));
                     x.VelHigh = 2000;
                     x.Acc = 10000;
                     Assert.Equal(0u, view.LoadConfig(file));
-                    Assert.Equal(1234, x.VelHigh);
+                    Assert.Equal(1234.00001, x.VelHigh, 6);
                     Assert.Equal(5678, x.Acc);
                     // a missing file, and a file whose first key is bad
                     Assert.Equal(0x80000042u, view.LoadConfig(file + ".none"));

@@ -232,11 +232,11 @@ namespace Advantech.MotionComponent
             string str2;
             double dblTemp;
 
-            // Floor rounds down, not toward zero, so the fraction dValue - dblTemp always lies in
-            // [0, 1), even for negative input. For example, -2.25 gives dblTemp -3 and fraction
-            // 0.75.
-            dblTemp = System.Math.Floor(dValue);
-            str1 = (dValue - dblTemp).ToString();
+            // The parts are taken from the magnitude, so the fraction always lies in [0, 1) and
+            // the sign is added back in front. For example, -2.25 gives dblTemp 2 and fraction
+            // 0.25.
+            dblTemp = System.Math.Floor(System.Math.Abs(dValue));
+            str1 = (System.Math.Abs(dValue) - dblTemp).ToString("0.####################");
             // Dropping the first character removes the leading "0" of "0.xxx", leaving the decimal
             // separator and the digits. For a whole number the fraction prints as "0", so this
             // leaves an empty string and str2 is just the integer part.
@@ -244,7 +244,7 @@ namespace Advantech.MotionComponent
 
             // Example: 12.5 gives "12" + ".5" = "12.5". Both parts are formatted with the current
             // culture, so the separator follows that culture.
-            str2 = dblTemp.ToString() + str1;
+            str2 = (dValue < 0 ? "-" : "") + dblTemp.ToString() + str1;
 
             // When the rebuilt text is 16 characters or fewer, the default formatting of the whole
             // value is returned instead. For 12.5 that returns "12.5".
