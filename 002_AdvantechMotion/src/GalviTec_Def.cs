@@ -72,12 +72,12 @@ namespace Advantech.Motion
         /// <summary>
         /// Indicate that master was in INIT state and INIT->SAFEOP state transition went wrong.
         /// </summary>
-        STATE_ACK_ERR_SAFEOP = 19,
+        STATE_ACK_ERR_SAFEOP = 20,
 
         /// <summary>
         /// Indicate that master was in INIT state and INIT->OP state transition went wrong.
         /// </summary>
-        STATE_ACK_ERR_OP = 20
+        STATE_ACK_ERR_OP = 24
     };
     /// <summary>
     /// Slave states follow the same scheme as the master, with BOOT = 3 added; the error codes are
