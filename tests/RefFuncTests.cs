@@ -66,7 +66,8 @@ namespace Tests
             Assert.True(mas.MasOpera_SetBaudRate(1, 20));
             Assert.Equal(10u, mas.MasOpera_GetBaudRate(0));
             Assert.Equal(20u, mas.MasOpera_GetBaudRate(1));
-            mas.MasOpera_StartRing(1);
+            Assert.False(mas.MasOpera_StartRing(99));
+            Assert.True(mas.MasOpera_StartRing(1));
             Assert.Equal(1, mas.MasOpera_GetComStatus(1));
             Assert.Equal(0, mas.MasOpera_GetComStatus(0));
             mas.MasOpera_StopRing(1);

@@ -215,13 +215,11 @@ namespace AdvRefFunc
         /******************** for Fieldbus master device ************************/
         public bool MasOpera_StartRing(ushort RingNum)
         {
-            Motion.mAcm_MasStartRing(m_DeviceHandle, RingNum);   
-            return true;
+            return ADM_SUCCESS(Motion.mAcm_MasStartRing(m_DeviceHandle, RingNum));
         }
         public bool MasOpera_StopRing(ushort RingNum)
         {
-            Motion.mAcm_MasStopRing(m_DeviceHandle, RingNum);   
-            return true;
+            return ADM_SUCCESS(Motion.mAcm_MasStopRing(m_DeviceHandle, RingNum));
         }
 
         public bool MasOpera_SetBaudRate(ushort RingNum, uint BaudRate)
