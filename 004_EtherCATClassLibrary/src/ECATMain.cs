@@ -594,7 +594,8 @@ namespace EtherCATClassLibrary
 
         /// <summary>
         /// Full rescan. It clears the root, queries the adapter count and resizes the per-NIC
-        /// arrays to it. It closes every NIC still marked open, then shows the scan dialog.
+        /// arrays to it, the callback arrays only after it closes every NIC still marked open. It
+        /// then shows the scan dialog.
         /// Afterwards it opens, registers and starts each NIC the dialog put into nodeNIC.
         /// </summary>
         private void ECAT_NICScan_Click(object sender, EventArgs e)
@@ -618,10 +619,6 @@ namespace EtherCATClassLibrary
             m_formErrReopen = null;
             m_formErrReopen = new ECATformErrReopen[Num];
             EtherCATNode_NIC[] nodeNIC = new EtherCATNode_NIC[Num];
-            cb_devState = new drabetix.CALLBACKFORDevState[Num];
-            cb_topoChange = new drabetix.CALLBACKFORTopoChange[Num];
-            cb_emergency = new drabetix.CALLBACKFOREmergency[Num];
-            cb_transferstatus = new drabetix.CALLBACKFORTransferStatus[Num];
             // The type is read before the selection is moved, and it is reused below to decide
             // whether the ten-NIC limit applies and how nodes are attached.
             Type type = m_TreeView.SelectedNode.GetType();
@@ -712,13 +709,18 @@ namespace EtherCATClassLibrary
                         }
 
                         // A close failure ends the whole scan. Later NICs stay open, the dialog is
-                        // not shown and the arrays stay resized.
+                        // not shown, m_formErrReopen stays resized and the callback arrays keep
+                        // their delegates.
                         return;
                     }
                     m_nicSelected[theNICIndex] = false;
                 }
             }
 
+            cb_devState = new drabetix.CALLBACKFORDevState[Num];
+            cb_topoChange = new drabetix.CALLBACKFORTopoChange[Num];
+            cb_emergency = new drabetix.CALLBACKFOREmergency[Num];
+            cb_transferstatus = new drabetix.CALLBACKFORTransferStatus[Num];
             // The dialog fills nodeNIC from index 0 and receives m_nicSelected by reference.
             m_formScanNIC = new ECATformScanNIC(nodeNIC, ref m_nicSelected);
             m_formScanNIC.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
@@ -766,6 +768,7 @@ namespace EtherCATClassLibrary
                         ret = nodeNIC[i].aecOnlineInitNetwork(ref EtherCATNode);
                         if (ret != 0)
                         {
+                            drabetix.aec_CloseDevice(theNICIndex);
                             EtherCATNode.Nodes.Clear();
                             return;
                         }
@@ -1654,8 +1657,8 @@ namespace EtherCATClassLibrary
         }
         /// <summary>
         /// For every NIC in the tree, all slaves are set to INIT. Only a running NIC is stopped.
-        /// Unregistering and closing happen only after a successful stop, and a close failure moves
-        /// on to the next node.
+        /// Unregistering and closing happen after a successful stop or for an open NIC that is not
+        /// running, and a close failure moves on to the next node.
         /// </summary>
         public void ECAT_CloseAllNic()
         {
@@ -1700,9 +1703,13 @@ namespace EtherCATClassLibrary
                                 m_ListView.Items.Add(new ListViewItem("[Info] Stop COE communication of NIC " + string.Format("{0:D}", theNIC.m_nicIndex) + " successfully!"));
                                 m_ListView.EnsureVisible(m_ListView.Items.Count - 1);
                             }
-
+                        }
+                    }
+                    if (theNIC.m_runFlag == false && m_nicSelected[theNIC.m_nicIndex] == true)
+                    {
+                        {
                             uint theNICIndex = theNIC.m_nicIndex;
-                            ret2 = drabetix.aec_UnRegCallBackDevState(theNICIndex);
+                            uint ret2 = drabetix.aec_UnRegCallBackDevState(theNICIndex);
                             if (ret2 != 0)
                             {
                                 dataItem = new ListViewItem("[Error] Failed to unregister the callback function for slave state! " + ErrorCode.APIErrorString(ret2, theNIC.m_hideTab));
