@@ -1395,9 +1395,9 @@ namespace EtherCATClassLibrary
                             // BufferSize is sized for two Add calls per tick across the plot
                             // width, and both divisions are integer. For example, width 400, step
                             // 20 and interval 100 ms give 400/20 = 20 and 1000/100 = 10, so
-                            // 20*10*2 = 400 points. An interval of 300 ms gives 1000/300 = 3, so
-                            // the result truncates.
-                            TabEntry_advTrend.BufferSize = TabEntry_advTrend.PlotAreaWidth / selNode.m_stepSize * (1000 / selNode.m_timerInterval) * 2;//twice
+                            // 20*1000/100*2 = 400 points. An interval of 300 ms gives 20*1000/300 = 66,
+                            // so the result truncates.
+                            TabEntry_advTrend.BufferSize = TabEntry_advTrend.PlotAreaWidth / selNode.m_stepSize * 1000 / selNode.m_timerInterval * 2;//twice
                             TabEntry_advTrend.Add(0, 0, Convert.ToString(0));
                         }
 
@@ -1441,7 +1441,7 @@ namespace EtherCATClassLibrary
 						// Convert.ToInt32(float) rounds to nearest with ties to even, so 10.6
 						// shows as "0xB(10.6)" and 2.5 as "0x2(2.5)". Negative readings print as
 						// 32-bit two's complement, so -1 shows as "0xFFFFFFFF".
-						TabEntryOnline_Value.Text = "0x"+ Convert.ToString( Convert.ToInt32(m_entryVal[0]),16).ToUpper()+"("+Convert.ToString(m_entryVal[0])+")";
+						TabEntryOnline_Value.Text = FormatTrendValue(m_entryVal[0]);
                         // Two points are added per reading, which is why BufferSize above carries
                         // the factor 2.
                         TabEntry_advTrend.Add(m_entryVal[0], 0, Convert.ToString(0));
@@ -1464,9 +1464,9 @@ namespace EtherCATClassLibrary
 						if(m_entryVal[0] == -1)
 						{
 							// Same sizing as the plain-entry branch: the plot width divided by the
-							// step, times the ticks per second (integer 1000/interval), times two
+							// step, times the ticks per second (1000/interval), times two
 							// points per tick.
-							TabEntry_advTrend.BufferSize = TabEntry_advTrend.PlotAreaWidth / selNode.m_stepSize * (1000/selNode.m_timerInterval)*2;//twice
+							TabEntry_advTrend.BufferSize = TabEntry_advTrend.PlotAreaWidth / selNode.m_stepSize * 1000/selNode.m_timerInterval*2;//twice
                             TabEntry_advTrend.Add(0, 0, Convert.ToString(0));
                         }
 
@@ -1503,7 +1503,7 @@ namespace EtherCATClassLibrary
 						}
 						
 						TabEntry_advTrend.YAxisValue = Convert.ToString(m_entryVal[0]);
-						TabEntryOnline_Value.Text = "0x"+ Convert.ToString( Convert.ToInt32(m_entryVal[0]),16).ToUpper()+"("+Convert.ToString(m_entryVal[0])+")";
+						TabEntryOnline_Value.Text = FormatTrendValue(m_entryVal[0]);
                         TabEntry_advTrend.Add(m_entryVal[0], 0, Convert.ToString(0));
                         TabEntry_advTrend.Add(m_entryVal[0], 0, Convert.ToString(selNode.m_timerInterval));
                     }
@@ -2108,6 +2108,24 @@ namespace EtherCATClassLibrary
 		
 		private void advTrend_Paint()
 		{
+		}
+
+		private static string FormatTrendValue(float val)
+		{
+			string hex;
+			if(val >= int.MinValue && val < int.MaxValue)
+			{
+				hex = Convert.ToString(Convert.ToInt32(val), 16);
+			}
+			else if(val >= long.MinValue && val < long.MaxValue)
+			{
+				hex = Convert.ToString(Convert.ToInt64(val), 16);
+			}
+			else
+			{
+				return Convert.ToString(val);
+			}
+			return "0x" + hex.ToUpper() + "(" + Convert.ToString(val) + ")";
 		}
 
 		private void SetTrendMMY(ref EtherCATNode_PDOEntry entryNode)
