@@ -115,8 +115,8 @@ namespace EtherCATClassLibrary
                         while ((num != 0) && (num1 < 11));
                         Marshal.FreeHGlobal(zero);
                         zero = IntPtr.Zero;
-                        // On a failed mask write the method returns here, before the step that
-                        // restores OP. The slave is left in PRE-OP.
+                        // On a failed mask write flag is cleared, and the step below still
+                        // restores OP.
                         if (num != 0)
                         {
                             ListViewItem listViewItem = new ListViewItem(('[' + "Error" + "] " + "Failed to set Enable. ") + ErrorCode.APIErrorString(num, parent.m_hideTab) + " " + ErrorCode.SdoAbortString(abortCode, parent.m_hideTab));
@@ -127,7 +127,7 @@ namespace EtherCATClassLibrary
                                 this.m_ListView.EnsureVisible(this.m_ListView.Items.Count - 1);
                             }
                             MessageBox.Show("Change slot configuration [AI Enable] fail!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return;
+                            flag = false;
                         }
                     }
                     // Runs whether or not the mask was written, so a slave moved to PRE-OP is
@@ -532,11 +532,11 @@ namespace EtherCATClassLibrary
                 ushort index = 0;
                 if (ch == 0)
                 {
-                    index = Convert.ToUInt16(cb_E5082_ch1_Mode.SelectedIndex);
+                    index = unchecked((ushort)cb_E5082_ch1_Mode.SelectedIndex);
                 }
                 else
                 {
-                    index = Convert.ToUInt16(cb_E5082_ch2_Mode.SelectedIndex);
+                    index = unchecked((ushort)cb_E5082_ch2_Mode.SelectedIndex);
                 }
                 uint num = 0, abortCode = 0;
                 byte num1 = 0;
