@@ -785,9 +785,9 @@ namespace EtherCATClassLibrary
                                                 Int16 AO_Value_Signed = 0;
                                                 // Combo indexes 0 and 1 read the raw value as a
                                                 // signed 16-bit count, and the others as unsigned.
-                                                // The choice follows the currently selected combo
-                                                // item, not the range loaded from the file.
-                                                if (cb_AOH_OutputRange.SelectedIndex >= 0 && cb_AOH_OutputRange.SelectedIndex <= 1)
+                                                // The choice follows the range loaded from the
+                                                // file.
+                                                if (AORange >= 0 && AORange <= 1)
                                                     AO_Value_Signed = Convert.ToInt16(lvModule_AOH.Items[k].SubItems[2].Text.Substring(2), 16);
                                                 else
                                                     AO_Value = Convert.ToUInt16(lvModule_AOH.Items[k].SubItems[2].Text.Substring(2), 16);
@@ -795,12 +795,12 @@ namespace EtherCATClassLibrary
                                                 // the offset range. For example, unsigned 65535
                                                 // gives 10.000 at index 2, and signed 0x8000 gives
                                                 // -10.000 at index 0.
-                                                if (cb_AOH_OutputRange.SelectedIndex == 0) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value_Signed * 20 / 65535);
-                                                else if (cb_AOH_OutputRange.SelectedIndex == 1) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value_Signed * 10 / 65535);
-                                                else if (cb_AOH_OutputRange.SelectedIndex == 2) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 10 / 65535);
-                                                else if (cb_AOH_OutputRange.SelectedIndex == 3) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 5 / 65535);
-                                                else if (cb_AOH_OutputRange.SelectedIndex == 4) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 20 / 65535);
-                                                else if (cb_AOH_OutputRange.SelectedIndex == 5) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 16 / 65535 + 4);
+                                                if (AORange == 0) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value_Signed * 20 / 65535);
+                                                else if (AORange == 1) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value_Signed * 10 / 65535);
+                                                else if (AORange == 2) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 10 / 65535);
+                                                else if (AORange == 3) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 5 / 65535);
+                                                else if (AORange == 4) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 20 / 65535);
+                                                else if (AORange == 5) tb_AOH_Value.Text = String.Format("{0:F3}", (Double)AO_Value * 16 / 65535 + 4);
 
                                                 if (k == 0)
                                                 {
