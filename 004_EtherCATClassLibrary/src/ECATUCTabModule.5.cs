@@ -269,6 +269,8 @@ namespace EtherCATClassLibrary
                     // value is what m_DOdata is rebuilt from if the write fails.
                     uint befValue = getIntFromBitArray(module.m_DOdata, (int)list_cnt * 8, entry.m_bitLength);
                     uint v = 0;
+                    try
+                    {
                     if (module.m_moduleIdent == 105)
                     {
                         // The byte for this entry is cut from the hex text. For example, with
@@ -283,6 +285,18 @@ namespace EtherCATClassLibrary
                     {
                         v = (Convert.ToUInt32(tb_DO32_RawData.Text.Substring(2), 16) >> ((int)list_cnt * 8)) & 0xff;
                     }
+                    }
+                    catch (Exception)
+                    {
+                        ListViewItem item = new ListViewItem("[Error] Invalid hex value!");
+                        item.ForeColor = System.Drawing.Color.Red;
+                        if (m_ListView != null)
+                        {
+                            m_ListView.Items.Add(item);
+                            m_ListView.EnsureVisible(m_ListView.Items.Count - 1);
+                        }
+                        return;
+                    }
                     
 
                     uint result = entry.WriteValue(Convert.ToString(v));//Send        
@@ -296,9 +310,12 @@ namespace EtherCATClassLibrary
                             m_ListView.Items.Add(item);
                             m_ListView.EnsureVisible(m_ListView.Items.Count - 1);
                         }
-                        // On a failed write, m_DOdata is replaced by the bits of the saved entry
-                        // value, and the loop stops.
-                        module.m_DOdata = new BitArray(BitConverter.GetBytes(Convert.ToUInt16(befValue)));
+                        // On a failed write, this entry's bits in m_DOdata are set back to the
+                        // saved entry value, and the loop stops.
+                        for (int i = 0; i < entry.m_bitLength; i++)
+                        {
+                            module.m_DOdata[i + ((int)list_cnt * 8)] = ((befValue >> i) & 1) != 0;
+                        }
                         return;
                     }
 
@@ -524,10 +541,10 @@ namespace EtherCATClassLibrary
             string value = tb_DO8_RawData.Text;
 
             // Text without the prefix is rebuilt with "0x" in front of everything from the fourth
-            // character on, and text shorter than 2 characters becomes just "0x".
+            // character on, and text shorter than 3 characters becomes just "0x".
             if (!(tb_DO8_RawData.Text.StartsWith("0x")))
             {
-                if (tb_DO8_RawData.Text.Length < 2)
+                if (tb_DO8_RawData.Text.Length < 3)
                 {
                     tb_DO8_RawData.Text = "0x";
                 }
@@ -562,7 +579,7 @@ namespace EtherCATClassLibrary
 
             if (!(tb_DO16_RawData.Text.StartsWith("0x")))
             {
-                if (tb_DO16_RawData.Text.Length < 2)
+                if (tb_DO16_RawData.Text.Length < 3)
                 {
                     tb_DO16_RawData.Text = "0x";
                 }
@@ -594,7 +611,7 @@ namespace EtherCATClassLibrary
 
             if (!(tb_DO32_RawData.Text.StartsWith("0x")))
             {
-                if (tb_DO32_RawData.Text.Length < 2)
+                if (tb_DO32_RawData.Text.Length < 3)
                 {
                     tb_DO32_RawData.Text = "0x";
                 }
