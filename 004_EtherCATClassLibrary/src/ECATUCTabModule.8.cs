@@ -54,8 +54,8 @@ namespace EtherCATClassLibrary
                     chk = false;
                 }
 
-                // errCount is not reset before this loop. Retries left over from the state-change
-                // loop count toward this loop's limit of 5.
+                // errCount is reset before this loop, so it has its own limit of 5.
+                errCount = 0;
                 byte byteValue = 0;
                 if (chk == true)
                 {
