@@ -48,6 +48,7 @@ namespace EtherCATClassLibrary {
                 byte devState = 0;
                 if (bOK)
                 {
+                    cntErrLimit = 0;
                     do
                     {
                         uint_ErrCode = drabetix.aec_GetDeviceState((UInt32)tempNode_Slave.m_nicIndex, tempNode_Slave.m_alias, tempNode_Slave.m_position, ref devState);
@@ -563,7 +564,7 @@ namespace EtherCATClassLibrary {
                             }
 
                             MessageBox.Show("Change slot configuration [AI Enable] fail!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
+                            bOK = false;
                         }
                     }
 
