@@ -609,9 +609,16 @@ namespace EtherCATClassLibrary
 				tabSDOEntryInfor_Value.Text = "";
 				// Index 0, 1 and 2 of the access arrays stand for Pre-Op, Safe-Op and Op. Upload
 				// and download are only enabled when the device's current state (2, 4 or 8)
-				// matches a state in which the entry gives that access. Nothing here clears the
-				// checkboxes or disables the buttons, so they keep whatever state they already
-				// had.
+				// matches a state in which the entry gives that access. The checkboxes and buttons
+				// are cleared first, so nothing carries over from the entry picked before.
+				cbSDOEntryInfor_WAccessPreOp.Checked = false;
+				cbSDOEntryInfor_WAccessSafeOp.Checked = false;
+				cbSDOEntryInfor_WAccessOp.Checked = false;
+				cbSDOEntryInfor_RAccessPreOp.Checked = false;
+				cbSDOEntryInfor_RAccessSafeOp.Checked = false;
+				cbSDOEntryInfor_RAccessOp.Checked = false;
+				tabSDOEntryInfor_DownLoad.Enabled = false;
+				tabSDOEntryInfor_Upload.Enabled = false;
 				if (eCATNode_SDOEntry.m_writeAccess[0] > 0)
 				{
 					cbSDOEntryInfor_WAccessPreOp.Checked = true;
