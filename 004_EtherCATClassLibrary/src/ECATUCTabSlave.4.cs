@@ -744,7 +744,7 @@ namespace EtherCATClassLibrary
         {
             // e.Result is the uint returned by FWUpgrade. 0 means success, and every other value,
             // including 0x30300001 from an exception, means failure.
-            if ((uint)e.Result != 0)
+            if (e.Error != null || (uint)e.Result != 0)
             {
                 this.FWUpgradeOK = 2;
             }
@@ -817,9 +817,9 @@ namespace EtherCATClassLibrary
                 }
                 else
                 {
-                    // Text without the "0x" prefix is rebuilt as "0x" plus everything after its
-                    // third character, in upper case.
-                    this.tb_FWPassword.Text = "0x" + s.Substring(3, s.Length - 3).ToUpper();
+                    // Text without the "0x" prefix is rebuilt as "0x" plus its digits, in upper
+                    // case.
+                    this.tb_FWPassword.Text = "0x" + s.Replace("0x", "").Replace("x", "").ToUpper();
                 }
                 this.tb_FWPassword.SelectionStart = this.tb_FWPassword.Text.Length;
             }
