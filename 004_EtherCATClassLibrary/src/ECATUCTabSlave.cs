@@ -426,9 +426,8 @@ namespace EtherCATClassLibrary
 
                         // After a CoE load, the grid should have exactly one row per entry in
                         // m_sdoNodeList. A mismatch is treated like an error code. For the SDO tab
-                        // the grid is not refreshed here, so this count check compares against
-                        // whatever the grid already holds.
-                        if (ret != drabetix.EC_E_NOERROR || dataGrid_CoEOnline.RowCount != selNode.m_sdoNodeList.Count)
+                        // the grid is not refreshed here, so the count check is skipped there.
+                        if (ret != drabetix.EC_E_NOERROR || (TabSlave.SelectedTab.Name.Equals("TabSlave_CoEOnline") && dataGrid_CoEOnline.RowCount != selNode.m_sdoNodeList.Count))
                         {
                             if (!selNode.m_sdobyESI)
                             {
@@ -646,7 +645,7 @@ namespace EtherCATClassLibrary
                 if (selNode.m_aecSlave.ports0.link.loop_closed > 0)
                     TabSlaveOnline_PortA.Text = "Loop closed";
                 else
-                    TabSlaveOnline_PortA.Text = "Link up";
+                    TabSlaveOnline_PortA.Text = "Link down";
                 TabSlaveOnline_PortA.Enabled = false;
             }
 
@@ -663,7 +662,7 @@ namespace EtherCATClassLibrary
                 if (selNode.m_aecSlave.ports1.link.loop_closed > 0)
                     TabSlaveOnline_PortB.Text = "Loop closed";
                 else
-                    TabSlaveOnline_PortB.Text = "Link up";
+                    TabSlaveOnline_PortB.Text = "Link down";
                 TabSlaveOnline_PortB.Enabled = false;
             }
 
@@ -680,7 +679,7 @@ namespace EtherCATClassLibrary
                 if (selNode.m_aecSlave.ports2.link.loop_closed > 0)
                     TabSlaveOnline_PortC.Text = "Loop closed";
                 else
-                    TabSlaveOnline_PortC.Text = "Link up";
+                    TabSlaveOnline_PortC.Text = "Link down";
                 TabSlaveOnline_PortC.Enabled = false;
             }
 
@@ -697,7 +696,7 @@ namespace EtherCATClassLibrary
                 if (selNode.m_aecSlave.ports3.link.loop_closed > 0)
                     TabSlaveOnline_PortD.Text = "Loop closed";
                 else
-                    TabSlaveOnline_PortD.Text = "Link up";
+                    TabSlaveOnline_PortD.Text = "Link down";
                 TabSlaveOnline_PortD.Enabled = false;
             }
 
