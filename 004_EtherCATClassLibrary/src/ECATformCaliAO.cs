@@ -474,6 +474,7 @@ namespace EtherCATClassLibrary
                     {
                         MessageBox.Show("Set calibration fail!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         base.Close();
+                        return;
                     }
                     buffer = new byte[1];
                     pData = IntPtr.Zero;
