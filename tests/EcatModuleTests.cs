@@ -368,6 +368,20 @@ namespace Tests
         }
 
         [Fact]
+        public void SetSdoValue_KeepsANegativeIntAndReturnsUint64AsHex()
+        {
+            using (ECATformSetSDOValue f = new ECATformSetSDOValue())
+            {
+                f.m_bitsize = 16; f.m_value = "-1"; f.lb_entryType.Text = "INT";
+                Assert.Equal("0xFFFF", F<TextBox>(f, "tb_hex").Text);
+                Assert.Equal("-1", F<TextBox>(f, "tb_dec").Text);
+                f.m_bitsize = 64; f.m_value = "0x10"; f.lb_entryType.Text = "UINT64";
+                EcatHost.Call(f, "bt_OK_Click", null, EventArgs.Empty);
+                Assert.Equal("0x0000000000000010", f.m_value);
+            }
+        }
+
+        [Fact]
         public void CoEOnline_ListsObjectsAndDownloadsAnEditedEntry()
         {
             using (EcatHost h = new EcatHost())

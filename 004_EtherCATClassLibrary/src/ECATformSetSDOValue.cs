@@ -23,7 +23,7 @@ namespace EtherCATClassLibrary
 		{
 			if (m_entryType.StartsWith("UINT64"))
 			{
-				m_value = "0x" + Convert.ToString(Convert.ToUInt64(tb_hex.Text, 16));
+				m_value = "0x" + string.Format("{0:X16}", Convert.ToUInt64(tb_hex.Text, 16));
 			}
 			else if (m_entryType.StartsWith("DOUBLE"))
 			{
@@ -67,7 +67,7 @@ namespace EtherCATClassLibrary
 				}
 				else
 				{
-					tb_hex.Text = "0x" + str.Substring(3, str.Length - 3).ToUpper();
+					tb_hex.Text = "0x" + str.Replace("0x", "").Replace("x", "").ToUpper();
 				}
 				// Setting Text puts the caret at the start, so it is moved back to the end for
 				// typing to continue.
@@ -90,6 +90,13 @@ namespace EtherCATClassLibrary
 			}
 			catch
 			{
+				// More than sixteen digits cannot fit in 64 bits, so the digits past the sixteenth are dropped.
+				if (tb_hex.Text.Length > 18)
+				{
+					tb_hex.Text = tb_hex.Text.Substring(0, 18);
+					tb_hex.SelectionStart = tb_hex.Text.Length;
+					val = Convert.ToInt64(tb_hex.Text.Substring(2), 0x10);
+				}
 				uval = Convert.ToUInt64(tb_hex.Text.Substring(2), 0x10);
 			}
 
@@ -107,7 +114,7 @@ namespace EtherCATClassLibrary
 			{
 				if (m_entryType.StartsWith("INT") || m_entryType.StartsWith("SINT"))
 				{
-					if (val > 127)
+					if (val > 255)
 					{
 						val = 127;
 						tb_hex.Text = "0x" + string.Format("{0:X2}", val);
@@ -137,7 +144,7 @@ namespace EtherCATClassLibrary
 			{
 				if (m_entryType.StartsWith("INT"))
 				{
-					if (val > 32767)
+					if (val > 65535)
 					{
 						val = 32767;
 						tb_hex.Text = "0x" + string.Format("{0:X4}", val);
@@ -166,7 +173,7 @@ namespace EtherCATClassLibrary
 				// branch matches UINT* or exactly UDINT.
 				if (m_entryType.StartsWith("INT") || m_entryType.Equals("DINT"))
 				{
-					if (val > 2147483647)
+					if (val > 4294967295)
 					{
 						val = 2147483647;
 						tb_hex.Text = "0x" + string.Format("{0:X8}", val);
@@ -224,6 +231,11 @@ namespace EtherCATClassLibrary
 			}
 
 			// The decimal box shows val as a signed Int64.
+			// Signed 8, 16 and 32-bit entries read the hex digits as two's complement.
+			if ((m_bitsize == 8 || m_bitsize == 16 || m_bitsize == 32) && (m_entryType.StartsWith("INT") || m_entryType.StartsWith("SINT") || m_entryType.Equals("DINT")) && val >= (1L << ((int)m_bitsize - 1)))
+			{
+				val -= 1L << (int)m_bitsize;
+			}
 			tb_dec.Text = Convert.ToString(val);
 			tb_dec.SelectionStart = tb_dec.Text.Length;
 	
@@ -238,12 +250,20 @@ namespace EtherCATClassLibrary
 			// handler, which then sees the clamped or "0" value.
 			tb_hex.TextChanged -= new System.EventHandler(this.tb_hex_TextChanged);
 
-			if (tb_dec.Text.Equals(""))
+			if (tb_dec.Text.Equals("") || tb_dec.Text.Equals("-"))
 			{
 				tb_dec.Text = "0";
 			}
-			Int64 val = Convert.ToInt64(tb_dec.Text);
-			UInt64 uval = Convert.ToUInt64(tb_dec.Text);
+			Int64 val;
+			UInt64 uval;
+			if (!Int64.TryParse(tb_dec.Text, out val))
+			{
+				val = Int64.MaxValue;
+			}
+			if (!UInt64.TryParse(tb_dec.Text, out uval))
+			{
+				uval = val < 0 ? unchecked((UInt64)val) : UInt64.MaxValue;
+			}
 
 			if (m_bitsize == 1)
 			{
@@ -264,6 +284,11 @@ namespace EtherCATClassLibrary
 						val = 127;
 						tb_dec.Text = Convert.ToString(127);
 					}
+					else if (val < -128)
+					{
+						val = -128;
+						tb_dec.Text = Convert.ToString(-128);
+					}
 				}
 				else if (m_entryType.StartsWith("UINT") || m_entryType.StartsWith("USINT"))
 				{
@@ -273,7 +298,7 @@ namespace EtherCATClassLibrary
 						tb_dec.Text = Convert.ToString(255);
 					}
 				}
-				tb_hex.Text = "0x" + string.Format("{0:X2}", val);
+				tb_hex.Text = "0x" + string.Format("{0:X2}", unchecked((byte)val));
 			}
 			else if (m_bitsize == 16)
 			{
@@ -284,6 +309,11 @@ namespace EtherCATClassLibrary
 						val = 32767;
 						tb_dec.Text = Convert.ToString(32767);
 					}
+					else if (val < -32768)
+					{
+						val = -32768;
+						tb_dec.Text = Convert.ToString(-32768);
+					}
 				}
 				else if (m_entryType.StartsWith("UINT"))
 				{
@@ -293,7 +323,7 @@ namespace EtherCATClassLibrary
 						tb_dec.Text = Convert.ToString(65535);
 					}
 				}
-				tb_hex.Text = "0x" + string.Format("{0:X4}", val);
+				tb_hex.Text = "0x" + string.Format("{0:X4}", unchecked((ushort)val));
 			}
 			else if (m_bitsize == 32)
 			{
@@ -304,6 +334,11 @@ namespace EtherCATClassLibrary
 						val = 2147483647;
 						tb_dec.Text = Convert.ToString(2147483647);
 					}
+					else if (val < -2147483648)
+					{
+						val = -2147483648;
+						tb_dec.Text = Convert.ToString(-2147483648);
+					}
 				}
 				else if (m_entryType.StartsWith("UINT") || m_entryType.Equals("UDINT"))
 				{
@@ -313,7 +348,7 @@ namespace EtherCATClassLibrary
 						tb_dec.Text = Convert.ToString(4294967295);
 					}
 				}
-				tb_hex.Text = "0x" + string.Format("{0:X8}", val);
+				tb_hex.Text = "0x" + string.Format("{0:X8}", unchecked((uint)val));
 				
 			}
 			else if (m_bitsize == 64)
