@@ -77,6 +77,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ModuleEntry_SignedByteReadsAndWritesNegative()
+        {
+            EtherCATNode_ModulePDOEntry entry = new EtherCATNode_ModulePDOEntry();
+            entry.m_bitLength = 8;
+            IntPtr p = Marshal.AllocHGlobal(1);
+            Marshal.WriteByte(p, 0xFF);
+            Assert.Equal("-1", entry.GetReturnValueString(p, "SINT"));
+            Marshal.FreeHGlobal(p);
+            Assert.Equal(new byte[] { 0xFF }, entry.GetWriteValue("-1", "SINT"));
+        }
+
+        [Fact]
         public void DI16Page_ReadsAndWritesInvertAndFilter()
         {
             using (EcatHost h = new EcatHost())

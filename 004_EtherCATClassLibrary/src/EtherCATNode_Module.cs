@@ -148,10 +148,9 @@ namespace EtherCATClassLibrary
                 {
                     drabetix.aec_sync_t pdoSM = (drabetix.aec_sync_t)(slaveNode.m_SyncMList[Convert.ToInt32(rxPdoNode.m_pdoSMNum)]);
                     pdoSM.pdo_count = (byte)(pdoSM.pdo_count + 1);
-                    // default_size counts whole bytes, and bitLength / 8 truncates. A 12-bit PDO
-                    // adds 1 byte and a 4-bit PDO adds 0. pdo_count is a byte, so it wraps after
-                    // 255 PDOs on one SM.
-                    pdoSM.default_size += (ushort)(rxPdoNode.m_bitLength / 8);
+                    // default_size counts whole bytes, rounded up: a 12-bit PDO adds 2 bytes and a
+                    // 4-bit PDO adds 1. pdo_count is a byte, so it wraps after 255 PDOs on one SM.
+                    pdoSM.default_size += (ushort)((rxPdoNode.m_bitLength + 7) / 8);
                     // The element is read out of the ArrayList and then stored back. This keeps
                     // the list in step when aec_sync_t is a value type.
                     slaveNode.m_SyncMList[Convert.ToInt32(rxPdoNode.m_pdoSMNum)] = pdoSM;
@@ -177,7 +176,7 @@ namespace EtherCATClassLibrary
                 {
                     drabetix.aec_sync_t pdoSM = (drabetix.aec_sync_t)(slaveNode.m_SyncMList[Convert.ToInt32(txPdoNode.m_pdoSMNum)]);
                     pdoSM.pdo_count = (byte)(pdoSM.pdo_count + 1);
-                    pdoSM.default_size += (ushort)(txPdoNode.m_bitLength / 8);
+                    pdoSM.default_size += (ushort)((txPdoNode.m_bitLength + 7) / 8);
                     slaveNode.m_SyncMList[Convert.ToInt32(txPdoNode.m_pdoSMNum)] = pdoSM;
                 }
             }
@@ -731,7 +730,7 @@ namespace EtherCATClassLibrary
                             {
                                 tempData = new byte[1];
                                 System.Runtime.InteropServices.Marshal.Copy(pdata, tempData, 0, 1);
-                                return Convert.ToSByte(tempData[0]).ToString();
+                                return unchecked((sbyte)tempData[0]).ToString();
                             }
                             else if (datatype.StartsWith("UINT") || datatype.StartsWith("USINT"))
                             {
@@ -936,9 +935,9 @@ namespace EtherCATClassLibrary
                             if (datatype.StartsWith("INT") || datatype.StartsWith("SINT"))
                             {
                                 if (str.StartsWith("0x"))
-                                    bytes[0] = Convert.ToByte(Convert.ToSByte(str.Remove(0, 2), 16));
+                                    bytes[0] = unchecked((byte)Convert.ToSByte(str.Remove(0, 2), 16));
                                 else
-                                    bytes[0] = Convert.ToByte(Convert.ToSByte(str));
+                                    bytes[0] = unchecked((byte)Convert.ToSByte(str));
                             }
                             if (datatype.StartsWith("UINT") || datatype.StartsWith("USINT"))
                             {
@@ -1062,11 +1061,12 @@ namespace EtherCATClassLibrary
             }
 
             pdoData[0].pValue = IntPtr.Zero;
+            if (inputValue.Length < (int)(m_bitLength >> 3))
+                Array.Resize(ref inputValue, (int)(m_bitLength >> 3));
             pdoData[0].pValue = System.Runtime.InteropServices.Marshal.AllocHGlobal(inputValue.Length);
             System.Runtime.InteropServices.Marshal.Copy(inputValue, 0, pdoData[0].pValue, inputValue.Length);
-            // DataLen comes from the bit length rather than from inputValue.Length. Sub-byte
-            // entries therefore send DataLen 0 while their buffer holds 1 byte.
-            pdoData[0].DataLen = m_bitLength >> 3;
+            // DataLen is the field length in bytes, at least 1 for a sub-byte entry.
+            pdoData[0].DataLen = Math.Max(1u, m_bitLength >> 3);
             pdoData[0].Index = (ushort)m_index;
             pdoData[0].SubIndex = (byte)m_subIndex;
 
