@@ -102,6 +102,7 @@ namespace EtherCATClassLibrary
             if (m_entryCount > 0)
             { // if this PDO contains entry
                 m_pdoEntryNodeList = new ArrayList();
+                uint syncBits = 0;
                 for (uint k = 0; k < m_entryCount; k++)
                 { // for each entry element, create a PDO entry node
                     EtherCATNode_PDOEntry pdoEntryNode = new EtherCATNode_PDOEntry();
@@ -109,9 +110,8 @@ namespace EtherCATClassLibrary
 
                     pdoEntryNode.InitRxPDOEntry(slaveNode, i, k); // initialise with necessary parameters
 
-                    // Entry sizes are summed in whole bytes using integer division, so a 1-bit
-                    // entry adds 0 and a 12-bit entry adds 1.
-                    m_syncSize += Convert.ToUInt16(pdoEntryNode.m_bitLength / 8);
+                    // Entry sizes are summed in bits and rounded up to whole bytes after the loop.
+                    syncBits += Convert.ToUInt32(pdoEntryNode.m_bitLength);
 
                     pdoEntryNode.Text = pdoEntryNode.m_entryName; // set the PDO entry name as node label
                     // Image 4 marks offline RxPDO entries and image 3 marks offline TxPDO entries.
@@ -120,6 +120,7 @@ namespace EtherCATClassLibrary
 
                     m_pdoEntryNodeList.Add(pdoEntryNode); // add to entry node list
                 }
+                m_syncSize += Convert.ToUInt16((syncBits + 7) / 8);
             }
         }
 
@@ -168,6 +169,7 @@ namespace EtherCATClassLibrary
             if (m_entryCount > 0)
             { // if this PDO contains entry
                 m_pdoEntryNodeList = new ArrayList();
+                uint syncBits = 0;
                 for (uint k = 0; k < m_entryCount; k++)
                 { // for each entry element, create a PDO entry node
                     EtherCATNode_PDOEntry pdoEntryNode = new EtherCATNode_PDOEntry("");
@@ -175,8 +177,8 @@ namespace EtherCATClassLibrary
 
                     pdoEntryNode.InitTxPDOEntry(slaveNode, i, k); // initialise with necessary parameters
 
-                    // Entry sizes are summed in whole bytes; any remainder bits are dropped.
-                    m_syncSize += Convert.ToUInt16(pdoEntryNode.m_bitLength / 8);
+                    // Entry sizes are summed in bits and rounded up to whole bytes after the loop.
+                    syncBits += Convert.ToUInt32(pdoEntryNode.m_bitLength);
 
                     pdoEntryNode.Text = pdoEntryNode.m_entryName; // set the PDO entry name as node label
                     pdoEntryNode.ImageIndex = 3;
@@ -184,6 +186,7 @@ namespace EtherCATClassLibrary
 
                     this.m_pdoEntryNodeList.Add(pdoEntryNode); // add to entry node list
                 }
+                m_syncSize += Convert.ToUInt16((syncBits + 7) / 8);
             }
         }
 
