@@ -480,12 +480,14 @@ namespace EtherCATClassLibrary
                 return 0;
             }
 
+            if (dataWrite.Length < (int)(m_bitLength >> 3))
+                Array.Resize(ref dataWrite, (int)(m_bitLength >> 3));
             writeData[0].pValue = new IntPtr();
             writeData[0].pValue = Marshal.AllocHGlobal(dataWrite.Length);
             Marshal.Copy(dataWrite, 0, writeData[0].pValue, dataWrite.Length);
-            // DataLen comes from m_bitLength, not from the buffer length. A 1-bit entry sends
-            // length 0, and STRING text shorter than the field sends more than was allocated.
-            writeData[0].DataLen = m_bitLength >> 3;
+            // DataLen is the field length in bytes, at least 1 for a bit entry; shorter STRING
+            // text was zero-padded to it above.
+            writeData[0].DataLen = Math.Max(1u, m_bitLength >> 3);
             writeData[0].Index = (ushort)m_index;
             writeData[0].SubIndex = (byte)m_subIndex;
             byte num = 0;
