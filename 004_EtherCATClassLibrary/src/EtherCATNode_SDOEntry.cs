@@ -285,6 +285,8 @@ namespace EtherCATClassLibrary
             try
             {
                 WriteSdoValue = GetWriteValue(ValueText, m_entryType);
+                if (WriteSdoValue.Length < (int)(m_bitLength >> 3))
+                    Array.Resize(ref WriteSdoValue, (int)(m_bitLength >> 3));
 
                 // The buffer is sized from the converted value. The length sent to the device is
                 // derived separately from m_bitLength, so the two must agree.
