@@ -599,6 +599,8 @@ namespace Tests
                 Assert.Equal((0x1A + 1) * 8, Convert.ToInt32(slaves[1].SelectSingleNode("ProcessData/Send/BitStart").InnerText));
                 Assert.Equal((0x1A + 25 + 3) * 8, Convert.ToInt32(slaves[1].SelectSingleNode("ProcessData/Recv/BitStart").InnerText));
                 Assert.Equal(6, slaves[1].SelectNodes("ProcessData/RxPdo").Count);
+                Assert.Equal("1", slaves[1].SelectSingleNode("InitCmds/InitCmd[Comment='clear sms']/Adp").InnerText);
+                Assert.EndsWith("000101000000", slaves[1].SelectSingleNode("InitCmds/InitCmd[Comment='Set fmmu 1 (inputs)']/Data").InnerText);
             }
         }
 

@@ -615,7 +615,7 @@ namespace EtherCATClassLibrary
 
             // The system's default ANSI code page decodes the bytes, and any trailing padding
             // bytes stay in the string.
-            m_FWVersion = System.Text.Encoding.Default.GetString(bArray, 0, bArray.Length);
+            m_FWVersion = (ReCode == 0) ? System.Text.Encoding.Default.GetString(bArray, 0, bArray.Length) : "";
 
             Marshal.FreeHGlobal(DataSend);
             DataSend = IntPtr.Zero;
@@ -731,9 +731,9 @@ namespace EtherCATClassLibrary
                             }
                         } while ((ReCode != 0) && (RetryCount < 11));
 
-                        // This reads the byte whatever the retry result was. If every attempt
-                        // failed, the count is whatever lies in the freshly allocated buffer.
-                        byte moduleCount = Marshal.ReadByte(DataSend);
+                        // The byte is read only when the last attempt succeeded. If every attempt
+                        // failed, the count is 0 and no slots are read.
+                        byte moduleCount = (ReCode == 0) ? Marshal.ReadByte(DataSend) : (byte)0;
 
 
                         Marshal.FreeHGlobal(DataSend);
@@ -1024,15 +1024,15 @@ namespace EtherCATClassLibrary
                     {
                         aec_FMMU_t fmmu = (aec_FMMU_t)(m_FMMUList[i]);
                         // The output and input FMMU sizes come from the DefaultSize of sync
-                        // managers 2 and 3. These are parsed as decimal, so a "#x" value or a
-                        // missing attribute throws out of this method.
+                        // managers 2 and 3. A "#x" value is parsed as hex, and a missing sync
+                        // manager gives 0.
                         if (fmmu.name.Equals("Outputs"))
                         {
-                            fmmu.DefaultSize = Convert.ToUInt16(ESI.EtherCATInfo.Descriptions.Device.Sm[2].Attributes.Value[Array.IndexOf(ESI.EtherCATInfo.Descriptions.Device.Sm[2].Attributes.Name, "DefaultSize")]);
+                            fmmu.DefaultSize = SmDefaultSize(2);
                         }
                         else if (fmmu.name.Equals("Inputs"))
                         {
-                            fmmu.DefaultSize = Convert.ToUInt16(ESI.EtherCATInfo.Descriptions.Device.Sm[3].Attributes.Value[Array.IndexOf(ESI.EtherCATInfo.Descriptions.Device.Sm[3].Attributes.Name, "DefaultSize")]);
+                            fmmu.DefaultSize = SmDefaultSize(3);
                         }
                         m_FMMUList[i] = fmmu;
                     }
@@ -1590,7 +1590,7 @@ namespace EtherCATClassLibrary
                             InitCmds[cmdInd].Comment = "clear sms";
                             InitCmds[cmdInd].Transition = "IPSPSIOPOI";
                             InitCmds[cmdInd].Cmd = "FPWR";
-                            InitCmds[cmdInd].ADP = (short)(m_position * (-1));
+                            InitCmds[cmdInd].ADP = (short)(m_position);
                             InitCmds[cmdInd].ADO = 0x810;
                             InitCmds[cmdInd].Length = 16;
                             InitCmds[cmdInd].Data = "00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00";
@@ -1726,7 +1726,7 @@ namespace EtherCATClassLibrary
                                     if ((m_SyncMList != null) && (m_SyncMList.Count >= 4))
                                     {
                                         TempStr = String.Format("{0:X4}", ((aec_sync_t)m_SyncMList[3]).physical_start_address);
-                                        InitCmds[cmdInd].Data += TempStr.Substring(2, 2) + " " + TempStr.Substring(0, 2) + " " + "00 02 01 00 00 00";
+                                        InitCmds[cmdInd].Data += TempStr.Substring(2, 2) + " " + TempStr.Substring(0, 2) + " " + "00 01 01 00 00 00";
                                         break;
                                     }
                                 }
@@ -2030,7 +2030,7 @@ namespace EtherCATClassLibrary
             try 
             {
                 // The whole network-configuration build is wrapped so that any missing element
-                // stops it silently, keeping what was written so far.
+                // stops it, keeping what was written so far; the stop is logged.
                 for (int TopProcessIndex = 0; TopProcessIndex < PCNode.ENI.EtherCATConfig.Slave[m_position].Content.Name.Length; TopProcessIndex++)
                 {
                     String TopProcessName = PCNode.ENI.EtherCATConfig.Slave[m_position].Content.Name[TopProcessIndex];
@@ -2180,7 +2180,7 @@ namespace EtherCATClassLibrary
                                         // The total number of output PDOs is the fixed ones plus
                                         // every module's. For example, 2 fixed PDOs and 2 modules
                                         // with 1 each give 4.
-                                        UInt32 Pdo_Total_Count = m_RxPdoCount;
+                                        UInt32 Pdo_Total_Count = (m_RxPdoNodeList != null) ? (UInt32)m_RxPdoNodeList.Count : 0;
                                         if (m_moduleNodeList != null)
                                         {
                                             foreach (EtherCATNode_Module moduleNode in m_moduleNodeList)
@@ -2197,9 +2197,8 @@ namespace EtherCATClassLibrary
                                         // The counter is reused as the write cursor, so fixed PDOs
                                         // come first and module PDOs follow in module order.
                                         Pdo_Total_Count = 0;
-                                        // This indexes m_RxPdoNodeList by m_RxPdoCount, so the
-                                        // list must hold at least that many PDOs.
-                                        for (int i = 0; i < m_RxPdoCount; i++)
+                                        // This walks only the PDOs kept in m_RxPdoNodeList.
+                                        for (int i = 0; (m_RxPdoNodeList != null) && (i < m_RxPdoNodeList.Count); i++)
                                         {
                                             PCNode.ENI.EtherCATConfig.Slave[m_position].ProcessData.Sm2.Pdo[Pdo_Total_Count] = ((EtherCATNode_PDO)(m_RxPdoNodeList[i])).m_index;
                                             Pdo_Total_Count++;
@@ -2277,7 +2276,7 @@ namespace EtherCATClassLibrary
                                     }
                                     else if (TopProcessName.Equals("Pdo"))
                                     {
-                                        UInt32 Pdo_Total_Count = m_TxPdoCount;
+                                        UInt32 Pdo_Total_Count = (m_TxPdoNodeList != null) ? (UInt32)m_TxPdoNodeList.Count : 0;
                                         if (m_moduleNodeList != null)
                                         {
                                             foreach (EtherCATNode_Module moduleNode in m_moduleNodeList)
@@ -2292,7 +2291,7 @@ namespace EtherCATClassLibrary
                                         PCNode.ENI.EtherCATConfig.Slave[m_position].ProcessData.TxPdo = new ENIFile.PdoTypeS[Pdo_Total_Count];
 
                                         Pdo_Total_Count = 0;
-                                        for (int i = 0; i < m_TxPdoCount; i++)
+                                        for (int i = 0; (m_TxPdoNodeList != null) && (i < m_TxPdoNodeList.Count); i++)
                                         {
                                             PCNode.ENI.EtherCATConfig.Slave[m_position].ProcessData.Sm3.Pdo[Pdo_Total_Count] = ((EtherCATNode_PDO)(m_TxPdoNodeList[i])).m_index;
                                             Pdo_Total_Count++;
@@ -3272,7 +3271,16 @@ namespace EtherCATClassLibrary
 
 
             }
-            catch { }
+            catch
+            {
+                ListViewItem Msg = new ListViewItem("[Error] Network configuration of slave " + String.Format("{0:D}", m_position) + " is incomplete!");
+                Msg.ForeColor = Color.Red;
+                if (PCNode.m_listView_Msg != null)
+                {
+                    PCNode.m_listView_Msg.Items.Add(Msg);
+                    PCNode.m_listView_Msg.EnsureVisible(PCNode.m_listView_Msg.Items.Count - 1);
+                }
+            }
 
 
 			// The label shows the name with the ID in uppercase hex. For example, ID 26 gives
@@ -3358,6 +3366,20 @@ namespace EtherCATClassLibrary
             {
                 return 0x30300001;
             }
+        }
+
+        private ushort SmDefaultSize(int smIndex)
+        {
+            if (ESI.EtherCATInfo.Descriptions.Device.Sm.Length <= smIndex)
+            {
+                return 0;
+            }
+            string TempString = ESI.EtherCATInfo.Descriptions.Device.Sm[smIndex].Attributes.Value[Array.IndexOf(ESI.EtherCATInfo.Descriptions.Device.Sm[smIndex].Attributes.Name, "DefaultSize")];
+            if ((TempString != null) && TempString.StartsWith("#x"))
+            {
+                return Convert.ToUInt16(TempString.Substring(2), 16);
+            }
+            return Convert.ToUInt16(TempString);
         }
 
         public uint OfflineInitSlaveSDO()
