@@ -1495,6 +1495,7 @@ namespace EtherCATClassLibrary
                                                     {
                                                     }
                                                 }
+                                                selNode.ESI.EtherCATInfo.Descriptions.Module[q].Profile.DiagMessages.DiagReset[K].Comment[H].Title = current.InnerText;
                                                 H++;
                                             }
                                         }
@@ -1592,6 +1593,7 @@ namespace EtherCATClassLibrary
                                             current = current.ChildNodes.Item(h) as XmlElement;
                                             if (current.Name.Equals("Text"))
                                             {
+                                                selNode.ESI.EtherCATInfo.Descriptions.Module[q].Profile.DiagMessages.DiagType[e].Text[H] = new NameTypeS();
                                                 foreach (XmlAttribute xa in current.Attributes)
                                                 {
                                                     try
@@ -1602,6 +1604,8 @@ namespace EtherCATClassLibrary
                                                     {
                                                     }
                                                 }
+                                                selNode.ESI.EtherCATInfo.Descriptions.Module[q].Profile.DiagMessages.DiagType[e].Text[H].Title = current.InnerText;
+                                                H++;
                                             }
                                             else if (current.Name.Equals("Enum"))
                                             {
@@ -1615,6 +1619,7 @@ namespace EtherCATClassLibrary
                                             }
                                             else if (current.Name.Equals("Comment"))
                                             {
+                                                selNode.ESI.EtherCATInfo.Descriptions.Module[q].Profile.DiagMessages.DiagType[e].Comment[G] = new NameTypeS();
                                                 foreach (XmlAttribute xa in current.Attributes)
                                                 {
                                                     try
@@ -1625,6 +1630,8 @@ namespace EtherCATClassLibrary
                                                     {
                                                     }
                                                 }
+                                                selNode.ESI.EtherCATInfo.Descriptions.Module[q].Profile.DiagMessages.DiagType[e].Comment[G].Title = current.InnerText;
+                                                G++;
                                             }
                                         }
                                         // e advances once per DiagType element.
