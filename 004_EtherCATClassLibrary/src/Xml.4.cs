@@ -1439,6 +1439,7 @@ namespace EtherCATClassLibrary
                                                                         }
                                                                         catch (Exception error) { }
                                                                     }
+                                                                    selNode.ESI.EtherCATModule.Modules.Module[jj].Profile.DiagMessages.DiagReset[DiagReset].Comment[Comment].Title = nodeElem.InnerText;
                                                                     Comment++;
                                                                 }
                                                             }
@@ -1521,6 +1522,7 @@ namespace EtherCATClassLibrary
                                                             nodeElem = (XmlElement)nodeElem.ChildNodes.Item(jjj);
                                                             if (nodeElem.Name.Equals("Text"))
                                                             {
+                                                                selNode.ESI.EtherCATModule.Modules.Module[jj].Profile.DiagMessages.DiagType[DiagType].Text[Text] = new NameTypeS();
                                                                 foreach (XmlAttribute TextAttributes in nodeElem.Attributes)
                                                                 {
                                                                     try
@@ -1529,6 +1531,8 @@ namespace EtherCATClassLibrary
                                                                     }
                                                                     catch (Exception error) { }
                                                                 }
+                                                                selNode.ESI.EtherCATModule.Modules.Module[jj].Profile.DiagMessages.DiagType[DiagType].Text[Text].Title = nodeElem.InnerText;
+                                                                Text++;
                                                             }
                                                             else
                                                             {
@@ -1542,6 +1546,7 @@ namespace EtherCATClassLibrary
                                                                 }
                                                                 else if (nodeElem.Name.Equals("Comment"))
                                                                 {
+                                                                    selNode.ESI.EtherCATModule.Modules.Module[jj].Profile.DiagMessages.DiagType[DiagType].Comment[Comment] = new NameTypeS();
                                                                     foreach (XmlAttribute CommentAttributes in nodeElem.Attributes)
                                                                     {
                                                                         try
@@ -1550,6 +1555,8 @@ namespace EtherCATClassLibrary
                                                                         }
                                                                         catch (Exception error) { }
                                                                     }
+                                                                    selNode.ESI.EtherCATModule.Modules.Module[jj].Profile.DiagMessages.DiagType[DiagType].Comment[Comment].Title = nodeElem.InnerText;
+                                                                    Comment++;
                                                                 }
                                                             }
                                                         }
