@@ -123,7 +123,7 @@ namespace EtherCATClassLibrary
                                                     {
                                                         // Transition repeats, and each copy takes the value
                                                         // at its own index from the Transition array.
-                                                        ele.InnerText = selNode.ENI.EtherCATConfig.Master.InitCmd[iii].Transition[iiii];
+                                                        ele.InnerText = selNode.ENI.EtherCATConfig.Master.InitCmd[iii].Transition[iiiii];
                                                     }
                                                     else if (ele.Name.Equals("Comment"))
                                                     {
@@ -590,7 +590,7 @@ namespace EtherCATClassLibrary
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.CoE.InitCmd[
                                                                             jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText =
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.CoE.InitCmd[
@@ -688,7 +688,7 @@ namespace EtherCATClassLibrary
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.SoE.InitCmd[
                                                                             jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText =
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.SoE.InitCmd[
@@ -733,7 +733,7 @@ namespace EtherCATClassLibrary
                                                             {
                                                                 ele2 = Doc.CreateElement(selNode.ENI.EtherCATConfig.Slave[j].Mailbox.AoE.InitCmd[jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText = selNode.ENI.EtherCATConfig.Slave[j].Mailbox.AoE.InitCmd[jjjjjjjjjjjjjjj].Transition[jjjjjjjjjjjjjjjjj];
                                                                 }
@@ -777,7 +777,7 @@ namespace EtherCATClassLibrary
                                                             {
                                                                 ele2 = Doc.CreateElement(selNode.ENI.EtherCATConfig.Slave[j].Mailbox.EoE.InitCmd[jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText = selNode.ENI.EtherCATConfig.Slave[j].Mailbox.EoE.InitCmd[jjjjjjjjjjjjjjj].Transition[jjjjjjjjjjjjjjjjj];
                                                                 }
@@ -825,7 +825,7 @@ namespace EtherCATClassLibrary
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.FoE.InitCmd[
                                                                             jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText =
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.FoE.InitCmd[
@@ -877,7 +877,7 @@ namespace EtherCATClassLibrary
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.VoE.InitCmd[
                                                                             jjjjjjjjjjjjjjj].Content.Name[jjjjjjjjjjjjjjjj]);
                                                                 ele.AppendChild(ele2);
-                                                                if (ele.Name.Equals("Transition"))
+                                                                if (ele2.Name.Equals("Transition"))
                                                                 {
                                                                     ele2.InnerText =
                                                                         selNode.ENI.EtherCATConfig.Slave[j].Mailbox.VoE.InitCmd[
@@ -1020,10 +1020,9 @@ namespace EtherCATClassLibrary
                                                         ele = ele.ParentNode as XmlElement;
                                                     }
                                                 }
-                                                // This step back up completes one identify command
-                                                // before the next is written into the same
+                                                // The cursor stays on the IdentifyCmd element, so the
+                                                // next identify command is written into the same
                                                 // IdentifyCmd element.
-                                                ele = ele.ParentNode as XmlElement;
                                             }
                                         }
                                         ele = ele.ParentNode as XmlElement;
