@@ -654,12 +654,12 @@ namespace LorveNex
             }
             WatchGridView.Refresh();
             // A path point is added only when the tracked X/Y position has moved since the last
-            // tick. The stored values are rounded to Single first.
+            // tick. The stored values keep full double precision.
             if (curXPosi != Pos_x || curYPosi != Pos_y)
             {
                 GMPath.AddBlackPoint((Single)Pos_x, (Single)Pos_y);
-                curXPosi = (Single)Pos_x;
-                curYPosi = (Single)Pos_y;
+                curXPosi = Pos_x;
+                curYPosi = Pos_y;
                 if (m_PathGraphFrm != null)
                     m_PathGraphFrm.DrawImage();
             }
@@ -853,19 +853,22 @@ namespace LorveNex
             //**初始化位置            
             double curXPosition=0;
             double curYPosition=0;
-            if (PositionTracking == 0)
+            if (CmyAxis != null && gmcSystem != null)
             {
-                CmyAxis[AbscissaAxis].GetCmdPosition(ref curXPosition);
-                CmyAxis[OrdinateAxis].GetCmdPosition(ref curYPosition);
+                if (PositionTracking == 0)
+                {
+                    CmyAxis[AbscissaAxis].GetCmdPosition(ref curXPosition);
+                    CmyAxis[OrdinateAxis].GetCmdPosition(ref curYPosition);
+                }
+                else
+                {
+                    CmyAxis[AbscissaAxis].GetActualPosition(ref curXPosition);
+                    CmyAxis[OrdinateAxis].GetActualPosition(ref curYPosition);
+                }
+                gmcSystem.CurrentLocation[AbscissaAxis] = curXPosition;
+                gmcSystem.CurrentLocation[OrdinateAxis] = curYPosition;
+                gmcSystem.GetPath(GcodeEditorScintilla.Text.Split('\n'), GMPath, AbscissaAxis, OrdinateAxis);
             }
-            else
-            {
-                CmyAxis[AbscissaAxis].GetActualPosition(ref curXPosition);
-                CmyAxis[OrdinateAxis].GetActualPosition(ref curYPosition);
-            }
-            gmcSystem.CurrentLocation[AbscissaAxis] = curXPosition;
-            gmcSystem.CurrentLocation[OrdinateAxis] = curYPosition;
-            gmcSystem.GetPath(GcodeEditorScintilla.Text.Split('\n'), GMPath, AbscissaAxis, OrdinateAxis);
 
             if (m_PathGraphFrm != null)
                 m_PathGraphFrm.DrawImage(GMPath);
@@ -1591,13 +1594,14 @@ namespace LorveNex
                 int lastNumber = startNumber - increment;
                 int i;
                 //搜索上一行，获取上一行行号和计算出应有的指令行行号
-                Regex regEX = new Regex("^N[0-9]*");
+                Regex regEX = new Regex("^N[0-9]+");
                 for (i = 1; i <= caretLineNumber; i++)
                 {
                     Match m = regEX.Match(GcodeEditorScintilla.Lines[caretLineNumber - i].Text.Trim());
-                    if (m.Success)
+                    int parsedNumber;
+                    if (m.Success && int.TryParse(m.ToString().Substring(1), NumberStyles.None, CultureInfo.InvariantCulture, out parsedNumber))
                     {
-                        lastNumber = Convert.ToInt32(m.ToString().Substring(1));
+                        lastNumber = parsedNumber;
                         break;
 
                     }
