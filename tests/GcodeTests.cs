@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,7 +45,11 @@ namespace Tests
         {
             var block = new GmcBlock(4);
             block.clear();
-            Assert.Equal(0, block.parse("G02G91G55X1.5Y-2I3R4L5"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");   // a machine with decimal commas
+            int result = block.parse("G02G91G55X1.5Y-2I3R4L5");
+            Thread.CurrentThread.CurrentCulture = culture;
+            Assert.Equal(0, result);
             Assert.Equal(20, block.GCodeGroup[1]);
             Assert.Equal(910, block.GCodeGroup[3]);
             Assert.Equal(550, block.GCodeGroup[12]);

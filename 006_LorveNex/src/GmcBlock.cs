@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace LorveNex
@@ -163,7 +164,7 @@ namespace LorveNex
                 switch (gmCodeType)
                 {
                     case 'G':
-                        tmp = Convert.ToDouble(strCode);
+                        tmp = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         // G1 and G01 both give 10 and G42.1 gives 421. The cast truncates, so
                         // G1.25 gives 12.
                         gmCode = (int)(tmp * 10); // Multiple 10 will get Integer of Code name
@@ -201,44 +202,44 @@ namespace LorveNex
                         }
                         break;
                     case 'X':
-                        AxisWord[(int)Axes.axis_x] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_x] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_x] = true;
                         break;
                     case 'Y':
-                        AxisWord[(int)Axes.axis_y] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_y] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_y] = true;
                         break;
                     case 'Z':
-                        AxisWord[(int)Axes.axis_z] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_z] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_z] = true;
                         break;
                     case 'A':
-                        AxisWord[(int)Axes.axis_a] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_a] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_a] = true;
                         break;
                     case 'B':
-                        AxisWord[(int)Axes.axis_b] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_b] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_b] = true;
                         break;
                     case 'C':
-                        AxisWord[(int)Axes.axis_c] = Convert.ToDouble(strCode);
+                        AxisWord[(int)Axes.axis_c] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         AxisFlog[(int)Axes.axis_c] = true;
                         break;
                     // I, J and K fill the arc array at the X, Y and Z indexes.
                     case 'I':
-                        ArcAxisWord[(int)Axes.axis_x] = Convert.ToDouble(strCode);
+                        ArcAxisWord[(int)Axes.axis_x] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         ArcAxisFlog[(int)Axes.axis_x] = true;
                         break;
                     case 'J':
-                        ArcAxisWord[(int)Axes.axis_y] = Convert.ToDouble(strCode);
+                        ArcAxisWord[(int)Axes.axis_y] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         ArcAxisFlog[(int)Axes.axis_y] = true;
                         break;
                     case 'K':
-                        ArcAxisWord[(int)Axes.axis_z] = Convert.ToDouble(strCode);
+                        ArcAxisWord[(int)Axes.axis_z] = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         ArcAxisFlog[(int)Axes.axis_z] = true;
                         break;
                     case 'R':
-                        RWord = Convert.ToDouble(strCode);
+                        RWord = Convert.ToDouble(strCode, CultureInfo.InvariantCulture);
                         RWordFlog = true;
                         break;
                     // P, N and L also go through Convert.ToInt32, so a decimal value throws. A
