@@ -120,6 +120,18 @@ namespace Tests
         }
 
         [Fact]
+        public void LineOnTheOrdinateOnlyFitsTheView()
+        {
+            GmcPathList path;
+            Plan("G1 Y100", out path);
+            using (var bitmap = new Bitmap(200, 200))
+            using (Graphics g = Graphics.FromImage(bitmap))
+                path.Draw(g);
+            // 100 units in the 180 pixels inside the 5% margins
+            Assert.Equal(1.8f, (float)typeof(GmcPathList).GetField("auto_ratio", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(path), 3);
+        }
+
+        [Fact]
         public void PlansWithFewerThanFourAxes()
         {
             GmcPathList path;

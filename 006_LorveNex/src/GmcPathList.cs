@@ -272,11 +272,21 @@ namespace LorveNex
             Pen dashpen;
             //计算绘图区域和比例
             visiblespace = new PointF((float)(g.VisibleClipBounds.Width * 0.05), (float)(g.VisibleClipBounds.Height * 0.05));
-            // A zero-width or zero-height extent would divide by zero, so the raw pixel size is
-            // used as the ratio instead.
-            if (XMax == XMin || YMax == YMin)
+            // A zero-width or zero-height extent would divide by zero, so the other axis sets the
+            // ratio. If both extents are zero, the raw pixel size is used as the ratio instead.
+            if (XMax == XMin && YMax == YMin)
             {
                 workspace = new PointF(g.VisibleClipBounds.Width - 2 * visiblespace.X, g.VisibleClipBounds.Height - 2 * visiblespace.Y);
+            }
+            else if (XMax == XMin)
+            {
+                float r = (g.VisibleClipBounds.Height - 2 * visiblespace.Y) / (YMax - YMin);
+                workspace = new PointF(r, r);
+            }
+            else if (YMax == YMin)
+            {
+                float r = (g.VisibleClipBounds.Width - 2 * visiblespace.X) / (XMax - XMin);
+                workspace = new PointF(r, r);
             }
             else
             {
