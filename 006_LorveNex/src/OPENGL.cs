@@ -60,7 +60,9 @@ namespace LorveNex
         {
             Pen penn = new Pen(System.Drawing.Color.Red, 1);
             
-            GX.DrawArc(penn,( float)this.CenterX,(float) this.CenterY, (float)this.Radiu, (float)this.Radiu, (float)this.SAngle, (float)this.EAngle);
+            double sweep = this.EAngle - this.SAngle;
+            if (sweep < 0) sweep += 360;
+            GX.DrawArc(penn, (float)(this.CenterX - this.Radiu), (float)(this.CenterY - this.Radiu), (float)(2 * this.Radiu), (float)(2 * this.Radiu), (float)this.SAngle, (float)sweep);
         }
     }
 
@@ -90,7 +92,7 @@ namespace LorveNex
                 GX.DrawArc(
                    penn,
                   (float)(centerX - Radiu),
-                  (float)(CenterY + Radiu),
+                  (float)(CenterY - Radiu),
                   (float)(2 * this.Radiu),
                   (float)(2 * this.Radiu),
                   (float)(360 - SAngle),
@@ -101,7 +103,7 @@ namespace LorveNex
                 GX.DrawArc(
                     penn,
                  (float)(centerX - this.Radiu),
-                 (float)(CenterY + Radiu),
+                 (float)(CenterY - Radiu),
                  (float)(2 * this.Radiu),
                  (float)(2 * this.Radiu),
                  (float)(360 - SAngle),
