@@ -247,6 +247,7 @@ namespace Tests
                 Assert.Equal(0u, ax.SaveConfig(file, "Axis3"));
                 Assert.Equal(0u, ax.LoadConfig(file, "Axis3"));
                 Assert.Equal(2500.00001, ax.VelHigh, 6);
+                Assert.Equal(0x80000042u, ax.SaveConfig(Path.Combine(file, "a.ini"), "Axis3"));   // not written
             }
             finally
             {

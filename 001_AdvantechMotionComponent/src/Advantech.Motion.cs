@@ -34,9 +34,10 @@ namespace Advantech.MotionComponent
 	        private static extern long WritePrivateProfileString(string section, string key, string val, string filepath);
 	        public void IniWriteValue(string Section, string Key, string Value)
 	        {
-	            // The result is ignored, so a failed write (bad path, no access) passes silently.
+	            // A failed write (bad path, no access) throws, which SaveConfig reports as an error.
 	            // A null Key or Value is passed straight to the Windows call.
-	            WritePrivateProfileString(Section, Key, Value, this.path);
+	            if ((int)WritePrivateProfileString(Section, Key, Value, this.path) == 0)
+	                throw new System.IO.IOException("Writing to the configuration file failed.");
 	        }
 	
 	        public string IniReadValue(string Section, string Key)
