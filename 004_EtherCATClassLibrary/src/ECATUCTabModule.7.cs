@@ -121,9 +121,9 @@ namespace EtherCATClassLibrary
             byte state = 0x00;
             if (fg_MessageBox)
             {
-                // This loop polls until the device reports 0x02, waiting 200 ms between reads. The
-                // counter is shared with the request loop above, so the poll limit of 5 counts
-                // those attempts too.
+                // This loop polls until the device reports 0x02, waiting 200 ms between reads, up
+                // to 5 times.
+                retry = 0;
                 do
                 {
                     result = drabetix.aec_GetDeviceState(nodeSlave.m_nicIndex, nodeSlave.m_alias, nodeSlave.m_position, ref state);
@@ -619,6 +619,7 @@ namespace EtherCATClassLibrary
             byte state = 0x00;
             if (fg_MessageBox)
             {
+                retry = 0;
                 do
                 {
                     result = drabetix.aec_GetDeviceState(slaveInfo.m_nicIndex, slaveInfo.m_alias, slaveInfo.m_position, ref state);
