@@ -1019,7 +1019,7 @@ namespace EtherCATClassLibrary
 											// the loop that reads IOName[i]. It must equal the
 											// number of list entries added below, or the read goes
 											// out of range or leaves array slots empty.
-											inPutPdoAllCount += tempSlave.m_TxPdoCount;
+											inPutPdoAllCount += (tempSlave.m_TxPdoNodeList != null ? (uint)tempSlave.m_TxPdoNodeList.Count : 0);
 											if (null != tempSlave.m_TxPdoNodeList)
 											{
 												foreach (EtherCATNode_PDO pdoNode in tempSlave.m_TxPdoNodeList)//get pdo name 
@@ -1138,7 +1138,7 @@ namespace EtherCATClassLibrary
 
 											// This count must equal the number of entries added to
 											// the output lists, as on the inputs side.
-											outputPdoAllCount += tempSlave.m_RxPdoCount;
+											outputPdoAllCount += (tempSlave.m_RxPdoNodeList != null ? (uint)tempSlave.m_RxPdoNodeList.Count : 0);
 											if (null != tempSlave.m_RxPdoNodeList)
 											{
 												foreach (EtherCATNode_PDO pdoNode in tempSlave.m_RxPdoNodeList)
