@@ -41,7 +41,7 @@ namespace Advantech.Motion
         SDLATCH = SdMap.AX_SD_LATCH
     }
 
-    // Model default feature masks that Axis.3 reports while no axis is open, one bit per
+    // Model default feature masks that Axis.SpeedConfig reports while no axis is open, one bit per
     // capability in the order the models list them.
 
     internal enum HomeModeSetting : uint
@@ -112,7 +112,7 @@ namespace Advantech.Motion
 namespace Advantech.MotionComponent
 {
     /// <summary>
-    /// Property IDs of the IN2/IN4/IN5 stop and home settings (Axis.7).
+    /// Property IDs of the IN2/IN4/IN5 stop and home settings (Axis.InputStops).
     /// </summary>
     internal enum ACMPROPERTYID : uint
     {

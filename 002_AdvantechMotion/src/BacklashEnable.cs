@@ -8,7 +8,7 @@ namespace Advantech.Motion
         BKSH_DIS,
         BKSH_EN,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         BacklashDisable = BKSH_DIS,
         Disable = BKSH_DIS,
         MOT_BACKLASH_DISABLE = BKSH_DIS,

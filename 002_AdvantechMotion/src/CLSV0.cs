@@ -20,7 +20,7 @@ namespace Advantech.Motion
     SD_EN = 0,
     SD_DIS = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
     ENABLE = SD_EN,
     Enable = SD_EN,
     NotExist = NOT_SUPPORT,
@@ -32,7 +32,7 @@ namespace Advantech.Motion
     SD_LATCH_DIS = 0,
     SD_LATCH_EN = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
     Disable = SD_LATCH_DIS,
     NOT_LATCHED = SD_LATCH_DIS,
     NotExist = NOT_SUPPORT,
@@ -44,7 +44,7 @@ namespace Advantech.Motion
     SD_ACT_LOW = 0,
     SD_ACT_HIGH = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Axis.4, Axis.5)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals, Axis.HardLimits)
     ACTIVE_LOW = SD_ACT_LOW,
     LOW = SD_ACT_LOW,
     Low_low = SD_ACT_LOW,
@@ -58,7 +58,7 @@ namespace Advantech.Motion
     SD_DEC = 0,
     SD_DEC_TO_STOP = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
     DecStop = SD_DEC_TO_STOP,
     NotExist = NOT_SUPPORT,
     SDReactDecel = SD_DEC,
@@ -106,7 +106,7 @@ namespace Advantech.Motion
     SIM_STOP_AX6 = 0x400000,
     SIM_STOP_AX7 = 0x800000,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (ASV.3, Axis.10)
+    // other spellings used by 001 (axisSetupView.GridRows, Axis.DIFilters)
     Disable = SIM_DISABLE,
     SimStartSrcDisable = SIM_DISABLE,
     Unable = NOT_SUPPORT,
@@ -211,7 +211,7 @@ namespace Advantech.Motion
     AB_4X = 2,
     I_CW_CCW = 3,
     NOT_SUPPORT = 4,
-    // other spellings used by 001 (ASV.3, Axis.3)
+    // other spellings used by 001 (axisSetupView.GridRows, Axis.SpeedConfig)
     ABmode4XPositiveLogic = AB_4X,
     PulseInModeFourPhaseFourTimes = AB_4X,
   };
@@ -230,7 +230,7 @@ namespace Advantech.Motion
     NO_INV_DIR = 0,
     INV_DIR = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Counter)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Counter)
     NoSupport = NOT_SUPPORT,
     Normal = NO_INV_DIR,
     PosLogic = NO_INV_DIR,
@@ -242,7 +242,7 @@ namespace Advantech.Motion
     EXTERNAL_FEEBACK = 0,
     COMMAND_PULSE = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (Axis.4)
+    // other spellings used by 001 (Axis.DriveSignals)
     Command = COMMAND_PULSE,
     NotSupport = NOT_SUPPORT,
   };
@@ -252,7 +252,7 @@ namespace Advantech.Motion
     RST_ACT_LOW = 0,
     RST_ACT_HIGH = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+    // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
     ACTIVE_HIGH = RST_ACT_HIGH,
     Low = RST_ACT_LOW,
     NotSupport = NOT_SUPPORT,
@@ -284,7 +284,7 @@ namespace Advantech.Motion
     CW_CCW_OUT_NEG = 0x100,     
     CW_CCW_DIR_NEG = 0x200,     
     NOT_SUPPORT = 0x400,
-    // other spellings used by 001 (ASV.3, Axis.4)
+    // other spellings used by 001 (axisSetupView.GridRows, Axis.DriveSignals)
     NotSupport = NOT_SUPPORT,
     OUT2_CW_CCW = O_CW_CCW,
     PulseOutModeAB = AB_PHASE,
@@ -318,7 +318,7 @@ namespace Advantech.Motion
     ENC_2MHZ = 2, 
     ENC_4MHZ = 3,
     NOT_SUPPORT = 4,
-    // other spellings used by 001 (Axis.10)
+    // other spellings used by 001 (Axis.DIFilters)
     Freq1Mhz = ENC_1MHZ,
     NonSupport = NOT_SUPPORT,
   };
@@ -328,7 +328,7 @@ namespace Advantech.Motion
     REVERSE_DISABLE = 0,
     REVERSE_ENABLE = 1,
     NOT_SUPPORT = 2,
-    // other spellings used by 001 (ASV.3, ASV.4, Axis.11)
+    // other spellings used by 001 (axisSetupView.GridRows, axisSetupView.Editing, Axis.JogHomeSpeeds)
     AxNotSupported = NOT_SUPPORT,
     AxPlsOutNoReverse = REVERSE_DISABLE,
     PulseOutReverseNotInverted = REVERSE_DISABLE,

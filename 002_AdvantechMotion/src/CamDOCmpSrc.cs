@@ -8,7 +8,7 @@ namespace Advantech.Motion
         SRC_COMMAND_POSITION,
         SRC_ACTUAL_POSITION,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, Axis.10)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.DIFilters)
         CmdPos = SRC_COMMAND_POSITION,
         CommandPostion = SRC_COMMAND_POSITION,
         Unable = NOT_SUPPORT,

@@ -8,7 +8,7 @@ namespace Advantech.Motion
         DIR_CW,
         DIR_CCW,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.10)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DIFilters)
         CamDodirPositive = DIR_CW,
         CountUp = DIR_CW,
         Positive = DIR_CW,

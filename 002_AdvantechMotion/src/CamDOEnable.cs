@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CAM_DO_DIS,
         CAM_DO_EN,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.9)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.LatchCamDO)
         CamDODisable = CAM_DO_DIS,
         Disable = CAM_DO_DIS,
         NA = NOT_SUPPORT,

@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CAM_DO_LOW,
         CAM_DO_HIGH,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.9)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.LatchCamDO)
         ACTIVE_LOW = CAM_DO_LOW,
         CamDOLogicOnLow = CAM_DO_LOW,
         NA = NOT_SUPPORT,

@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CamDOByPosition,
         CamDOByTime,
         NOT_SUPPORT,
-        // other spellings used by 001 (Axis.9)
+        // other spellings used by 001 (Axis.LatchCamDO)
         NA = NOT_SUPPORT,
     }
 }

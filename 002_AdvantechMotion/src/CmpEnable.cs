@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CMP_DIS,
         CMP_EN,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP, Counter)
         CmpDisable = CMP_DIS,
         Disable = CMP_DIS,
         Disabled = CMP_DIS,

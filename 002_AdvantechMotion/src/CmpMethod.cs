@@ -11,7 +11,7 @@ namespace Advantech.Motion
         /// Follows MTD_NOT_DEFINED (3), so it is 4, unrelated to 0xFFFFFFFF.
         /// </summary>
         NOT_SUPPORT,
-        // other spellings used by 001 (ASV.3, AxP)
+        // other spellings used by 001 (axisSetupView.GridRows, AxP)
         CmpDataGreaterThanTable = MTD_GREATER_POSITION,
         Unmapped = NOT_SUPPORT,
     }

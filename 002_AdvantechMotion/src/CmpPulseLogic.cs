@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CP_ACT_LOW,
         CP_ACT_HIGH,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP, Counter)
         ActiveHigh = CP_ACT_HIGH,
         CmpPulseLogicOnLow = CP_ACT_LOW,
         LOW = CP_ACT_LOW,

@@ -8,7 +8,7 @@ namespace Advantech.Motion
         CMP_PULSE,
         CMP_TOGGLE,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, AxP, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, AxP, Counter)
         NoSupport = NOT_SUPPORT,
         OneShoot = CMP_PULSE,
         PluseMode = CMP_PULSE,

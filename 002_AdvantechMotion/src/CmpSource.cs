@@ -8,7 +8,7 @@ namespace Advantech.Motion
         SRC_COMMAND_POSITION,
         SRC_ACTUAL_POSITION,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, AxP)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP)
         CmdPos = SRC_COMMAND_POSITION,
         CmpSourceCommandPosition = SRC_COMMAND_POSITION,
         Feedback = SRC_ACTUAL_POSITION,

@@ -10,7 +10,7 @@ namespace Advantech.Motion
         DI_FILTER_200us,
         DI_FILTER_500us,
         NOT_SUPPORT,
-        // other spellings used by 001 (ASV.3, Axis.10, Axis.11)
+        // other spellings used by 001 (axisSetupView.GridRows, Axis.DIFilters, Axis.JogHomeSpeeds)
         AxDIFilter0 = DI_FILTER_5us,
         AxNotSupported = NOT_SUPPORT,
         DIFilterTimeFive = DI_FILTER_5us,

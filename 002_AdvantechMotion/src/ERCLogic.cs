@@ -8,7 +8,7 @@ namespace Advantech.Motion
         ERC_ACT_LOW,
         ERC_ACT_HIGH,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         ACTIVE_HIGH = ERC_ACT_HIGH,
         ERCLogicOnLow = ERC_ACT_LOW,
         NONE_Low = ERC_ACT_LOW,

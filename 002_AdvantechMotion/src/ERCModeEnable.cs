@@ -10,7 +10,7 @@ namespace Advantech.Motion
         /// </summary>
         ERC_ON_HOME_MIO,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.8, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.CellClick, Axis.DriveSignals)
         DISABLE = ERC_ON_DISABLE,
         Disable = ERC_ON_DISABLE,
         NotSupport = NOT_SUPPORT,

@@ -10,7 +10,7 @@ namespace Advantech.Motion
         ERC_OFF_1600US,
         ERC_OFF_104MS,
         NOT_SUPPORT,
-        // other spellings used by 001 (Axis.4)
+        // other spellings used by 001 (Axis.DriveSignals)
         NotSupport = NOT_SUPPORT,
         Time_100ms = ERC_OFF_104MS,
     }

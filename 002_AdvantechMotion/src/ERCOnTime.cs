@@ -14,7 +14,7 @@ namespace Advantech.Motion
         ERC_ON_104MS,
         ERC_ON_LEVEL,
         NOT_SUPPORT,
-        // other spellings used by 001 (ASV.3, Axis.4)
+        // other spellings used by 001 (axisSetupView.GridRows, Axis.DriveSignals)
         ERCOutputOnTime14ms = ERC_ON_13MS,
         NotSupport = NOT_SUPPORT,
     }

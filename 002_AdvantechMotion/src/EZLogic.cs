@@ -8,7 +8,7 @@ namespace Advantech.Motion
         EZ_ACT_LOW,
         EZ_ACT_HIGH,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         EZLogic_NotInverted = EZ_ACT_LOW,
         Low = EZ_ACT_LOW,
         MOT_EZ_LOW = EZ_ACT_LOW,

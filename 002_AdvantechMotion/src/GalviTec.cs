@@ -82,7 +82,7 @@ namespace Advantech.Motion {
         SLMT_EN = 1,
         
         NOT_SUPPORT = 2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.SoftLimits)
         Disable = SLMT_DIS,
         SOFT_LIMIT_DISABLE = SLMT_DIS,
         SOFT_LIMIT_ENABLE = SLMT_EN,
@@ -97,7 +97,7 @@ namespace Advantech.Motion {
         SLMT_DEC_TO_STOP = 1,
         
         NOT_SUPPORT = 2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.SoftLimits)
         DecStop = SLMT_DEC_TO_STOP,
         SOFT_LIMIT_ACT_IMMEDIATELY = SLMT_IMMED_STOP,
         SwLmtReactSlowDown = SLMT_DEC_TO_STOP,
@@ -110,7 +110,7 @@ namespace Advantech.Motion {
         TOLERANCE_ENABLE = 1,
         
         NOT_SUPPORT = 2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.SoftLimits)
         Disable = TOLERANCE_DISABLE,
         SOFT_LIMIT_TOLERANCE_DISABLE = TOLERANCE_DISABLE,
         SOFT_LIMIT_TOLERANCE_ENABLE = TOLERANCE_ENABLE,
@@ -153,7 +153,7 @@ namespace Advantech.Motion {
         VIBRA_EN = 1,
         
         NOT_SUPPORT = 2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         Disable = VIBRA_DIS,
         MOT_VIBRA_SUPPRESS_DISABLE = VIBRA_DIS,
         MOT_VIBRA_SUPPRESS_USELESS = NOT_SUPPORT,

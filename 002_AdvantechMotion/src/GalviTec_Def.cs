@@ -203,7 +203,7 @@ namespace Advantech.Motion
         INP_ACT_LOW = 0x0,
         INP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         ACTIVE_HIGH = INP_ACT_HIGH,
         InPositionLogicNotInverted = INP_ACT_LOW,
         NONE_Low = INP_ACT_LOW,
@@ -214,7 +214,7 @@ namespace Advantech.Motion
         INP_DIS = 0x0,
         INP_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         Disable = INP_DIS,
         Disabled = INP_DIS,
         InPositionDisable = INP_DIS,
@@ -244,7 +244,7 @@ namespace Advantech.Motion
         LATCH_DIS = 0x0,
         LATCH_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, AxP, Axis.9, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP, Axis.LatchCamDO, Counter)
         Disable = LATCH_DIS,
         Disabled = LATCH_DIS,
         LatchDisable = LATCH_DIS,
@@ -257,7 +257,7 @@ namespace Advantech.Motion
         LATCH_ACT_LOW = 0x0,
         LATCH_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, AxP, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP, Counter)
         ActiveLow = LATCH_ACT_LOW,
         LatchLogicOnLow = LATCH_ACT_LOW,
         NoSupport = NOT_SUPPORT,
@@ -269,7 +269,7 @@ namespace Advantech.Motion
         LATCH_BUF_DIS = 0x0,
         LATCH_BUF_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.9)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.LatchCamDO)
         Disable = LATCH_BUF_DIS,
         LatchBufDisable = LATCH_BUF_DIS,
         NA = NOT_SUPPORT,
@@ -279,7 +279,7 @@ namespace Advantech.Motion
         SRC_COMMAND_POSITION = 0x0,
         SRC_ACTUAL_POSITION = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (Axis.9)
+        // other spellings used by 001 (Axis.LatchCamDO)
         NA = NOT_SUPPORT,
     };
     public enum LatchBufAxisID : uint
@@ -297,7 +297,7 @@ namespace Advantech.Motion
         /// colliding with it.
         /// </summary>
         NOT_SUPPORT = 0xffff,
-        // other spellings used by 001 (APE.2, Axis.9)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.LatchCamDO)
         NA = NOT_SUPPORT,
         X = LATCH_BUF_AX0,
     };
@@ -311,7 +311,7 @@ namespace Advantech.Motion
         /// already the both-edges value.
         /// </summary>
         NOT_SUPPORT = 0xFFFF,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.9, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.LatchCamDO, Counter)
         LatchBufRisingEdge = LATCH_BUF_RISING_EDGE,
         NA = NOT_SUPPORT,
         NoSupport = NOT_SUPPORT,
@@ -323,7 +323,7 @@ namespace Advantech.Motion
         EXT_SEL_DIS = 0x0,
         EXT_SEL_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         Disable = EXT_SEL_DIS,
         ExtSelDisable = EXT_SEL_DIS,
         MOT_EXTSEL_DISABLE = EXT_SEL_DIS,
@@ -353,7 +353,7 @@ namespace Advantech.Motion
         EXT_SIGNAL_FROM_AXIS_2 = 0x2,
         EXT_SIGNAL_FROM_AXIS_3 = 0x3,
         NOT_SUPPORT = 0x4,
-        // other spellings used by 001 (Axis.8)
+        // other spellings used by 001 (Axis.HomeBacklash)
         MOT_EXTSRC_USELESS = NOT_SUPPORT,
     };
     public enum ExtPulseInMode : uint
@@ -363,7 +363,7 @@ namespace Advantech.Motion
         AB_4X = 0x2,
         I_CW_CCW = 0x3,
         NOT_SUPPORT = 0x4,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.9, Counter)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.LatchCamDO, Counter)
         ExtPulseInModeOneTimes = AB_1X,
         Mode0 = AB_1X,
         NA = NOT_SUPPORT,
@@ -386,7 +386,7 @@ namespace Advantech.Motion
         ORG_ACT_LOW = 0x0,
         ORG_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         MOT_ORG_LOW = ORG_ACT_LOW,
         MOT_ORG_USELESS = NOT_SUPPORT,
         NONE_Low = ORG_ACT_LOW,
@@ -397,7 +397,7 @@ namespace Advantech.Motion
         ORG_IMMED_STOP = 0x0,
         ORG_DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (ASV.3, Axis.8)
+        // other spellings used by 001 (axisSetupView.GridRows, Axis.HomeBacklash)
         AlarmSlowDown = ORG_DEC_TO_STOP,
         MOT_ORG_REACT_USELESS = NOT_SUPPORT,
     };
@@ -466,7 +466,7 @@ namespace Advantech.Motion
         HOME_RESET_DIS = 0x0,
         HOME_RESET_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.8)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HomeBacklash)
         Disable = HOME_RESET_DIS,
         MOT_LOGICAL_RESET_ENABLE = HOME_RESET_EN,
         MOT_LOGICAL_RESET_USELESS = NOT_SUPPORT,
@@ -492,7 +492,7 @@ namespace Advantech.Motion
         EdgeOn = 0x2,
         EdgeOff = 0x3,
         NOT_SUPPORT = 0x4,
-        // other spellings used by 001 (Axis.7)
+        // other spellings used by 001 (Axis.InputStops)
         Unsupported = NOT_SUPPORT,
     };
 
@@ -518,7 +518,7 @@ namespace Advantech.Motion
         TOLERANCE_DISABLE = 0x0,
         TOLERANCE_ENABLE = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
         DISABLE = TOLERANCE_DISABLE,
         Disable = TOLERANCE_DISABLE,
         HLmtToleranceDisable = TOLERANCE_DISABLE,
@@ -529,7 +529,7 @@ namespace Advantech.Motion
         HLMT_DIS = 0x0,
         HLMT_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
         DISABLE = HLMT_DIS,
         Disable = HLMT_DIS,
         ENABLE = HLMT_EN,
@@ -542,7 +542,7 @@ namespace Advantech.Motion
         HLMT_ACT_LOW = 0x0,
         HLMT_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
         HLmtLogicOnLow = HLMT_ACT_LOW,
         HLmtLogicOnLowActiveLowBusy = HLMT_ACT_LOW,
         LOW = HLMT_ACT_LOW,
@@ -554,7 +554,7 @@ namespace Advantech.Motion
         HLMT_IMMED_STOP = 0x0,
         HLMT_DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.5)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.HardLimits)
         DecStop = HLMT_DEC_TO_STOP,
         HLmtActReactSlowDown = HLMT_DEC_TO_STOP,
         IMMEDIATELY = HLMT_IMMED_STOP,
@@ -572,7 +572,7 @@ namespace Advantech.Motion
         GEN_DO_DIS = 0x0,
         GEN_DO_EN = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, AxP)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP)
         Disable = GEN_DO_DIS,
         Disabled = GEN_DO_DIS,
         GenDoDisable = GEN_DO_DIS,
@@ -635,7 +635,7 @@ namespace Advantech.Motion
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.6)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.SoftLimits)
         Disable = STOP_DISABLE,
         IN1StopDisable = STOP_DISABLE,
         IN1_Stop_Disable = STOP_DISABLE,
@@ -646,7 +646,7 @@ namespace Advantech.Motion
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         Disable = STOP_DISABLE,
         IN2StopDisable = STOP_DISABLE,
         Unsupported = NOT_SUPPORT,
@@ -656,7 +656,7 @@ namespace Advantech.Motion
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         Disable = STOP_DISABLE,
         IN4StopDisable = STOP_DISABLE,
         Unsupported = NOT_SUPPORT,
@@ -666,7 +666,7 @@ namespace Advantech.Motion
         STOP_DISABLE = 0x0,
         STOP_ENABLE = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         Disable = STOP_DISABLE,
         IN5StopDisable = STOP_DISABLE,
         Unsupported = NOT_SUPPORT,
@@ -676,7 +676,7 @@ namespace Advantech.Motion
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         ActiveLow = STOP_ACT_LOW,
         IN1StopLogicNotInverted = STOP_ACT_LOW,
         Low = STOP_ACT_LOW,
@@ -687,7 +687,7 @@ namespace Advantech.Motion
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         ActiveLow = STOP_ACT_LOW,
         IN2StopLogicNotInverted = STOP_ACT_LOW,
         Low = STOP_ACT_LOW,
@@ -698,7 +698,7 @@ namespace Advantech.Motion
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         ActiveLow = STOP_ACT_LOW,
         IN4StopLogicNotInverted = STOP_ACT_LOW,
         Low = STOP_ACT_LOW,
@@ -709,7 +709,7 @@ namespace Advantech.Motion
         STOP_ACT_LOW = 0x0,
         STOP_ACT_HIGH = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.InputStops)
         ActiveLow = STOP_ACT_LOW,
         IN5StopLogicNotInverted = STOP_ACT_LOW,
         Low = STOP_ACT_LOW,
@@ -720,7 +720,7 @@ namespace Advantech.Motion
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, Axis.6)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.SoftLimits)
         DecStop = DEC_TO_STOP,
         IN1_Stop_Immediately = IMMED_STOP,
     };
@@ -729,7 +729,7 @@ namespace Advantech.Motion
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.InputStops)
         DecStop = DEC_TO_STOP,
         Decel = DEC_TO_STOP,
         Unsupported = NOT_SUPPORT,
@@ -739,7 +739,7 @@ namespace Advantech.Motion
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.InputStops)
         DecStop = DEC_TO_STOP,
         Decel = DEC_TO_STOP,
         Unsupported = NOT_SUPPORT,
@@ -749,7 +749,7 @@ namespace Advantech.Motion
         IMMED_STOP = 0x0,
         DEC_TO_STOP = 0x1,
         NOT_SUPPORT = 0x2,
-        // other spellings used by 001 (APE.2, Axis.7)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, Axis.InputStops)
         DecStop = DEC_TO_STOP,
         Decel = DEC_TO_STOP,
         Unsupported = NOT_SUPPORT,

@@ -591,7 +591,7 @@ namespace Advantech.Motion
         CFG_CH_DaqCntOverflowMode,
         CFG_CH_DaqCntCmpEnable,
         CFG_CH_DaqCntCmpMethod,
-        // other spellings used by 001 (Axis.10, Axis.4, Axis.5, Axis.8, Counter, Device, MotionDevice, SCARA)
+        // other spellings used by 001 (Axis.DIFilters, Axis.DriveSignals, Axis.HardLimits, Axis.HomeBacklash, Counter, Device, MotionDevice, SCARA)
         CFG_AxDIFilterTime_ALM = CFG_AxALMFilterTime,
         CFG_AxDIFilterTime_IN1 = CFG_AxIN1FilterTime,
         CFG_AxDIFilterTime_IN2 = CFG_AxIN2FilterTime,

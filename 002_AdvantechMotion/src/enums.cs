@@ -37,7 +37,7 @@ namespace Advantech.Motion
         AXIS_29,
         AXIS_30,
         AXIS_31,
-        // other spellings used by 001 (ASV.3)
+        // other spellings used by 001 (axisSetupView.GridRows)
         AxIdNotMapped = 0xFFFFFFFF,
     }
 
@@ -49,7 +49,7 @@ namespace Advantech.Motion
         ALM_DIS,
         ALM_EN,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         AlarmDisable = ALM_DIS,
         Disable = ALM_DIS,
         Disabled = ALM_DIS,
@@ -62,7 +62,7 @@ namespace Advantech.Motion
         ALM_ACT_LOW,
         ALM_ACT_HIGH,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         ACTIVE_LOW = ALM_ACT_LOW,
         AlarmLogicNotInverted = ALM_ACT_LOW,
         Low = ALM_ACT_LOW,
@@ -74,7 +74,7 @@ namespace Advantech.Motion
         ALM_IMMED_STOP,
         ALM_DEC_TO_STOP,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE.2, ASV.3, Axis.4)
+        // other spellings used by 001 (AxisPropertiesEditor.GridRows, axisSetupView.GridRows, Axis.DriveSignals)
         AlarmSlowdownAndStop = ALM_DEC_TO_STOP,
         DecStop = ALM_DEC_TO_STOP,
         NotSupport = NOT_SUPPORT,
@@ -96,7 +96,7 @@ namespace Advantech.Motion
         AUX_OUT_DIS,
         AUX_OUT_EN,
         NOT_SUPPORT,
-        // other spellings used by 001 (APE, APE.2, ASV.3, AxP)
+        // other spellings used by 001 (APE, AxisPropertiesEditor.GridRows, axisSetupView.GridRows, AxP)
         AuxOutDisable = AUX_OUT_DIS,
         Disable = AUX_OUT_DIS,
         False = AUX_OUT_DIS,

@@ -6,7 +6,7 @@ namespace EtherCATClassLibrary
 
         /// <summary>
         /// Creates and lays out the module pages. The per-channel DI/DO rows, the AI mask rows and
-        /// the counter's DIO lamps are built in code by TabSlave_Load (ECATUCTabModule.3.cs).
+        /// the counter's DIO lamps are built in code by TabSlave_Load (ECATUCTabModule.Layouts.cs).
         /// </summary>
         private void InitializeComponent()
         {
