@@ -19,7 +19,7 @@ namespace Advantech.MotionComponent
             // The culture name, such as "zh-CN", is compared by exact string match below. The
             // invariant culture yields "", which gets English. Any other name, such as "en-US",
             // "zh-HK" or "fr-FR", falls through to each case's final else branch.
-            string dd = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString();
+            string currentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString();
 
             // The cell in column 0 of the current row must hold a non-null value, because ToString
             // on a null Value throws. The case labels are compared ordinally and case-sensitively,
@@ -36,15 +36,15 @@ namespace Advantech.MotionComponent
                     // The first branch and the else branch both produce English. The condition
                     // keeps en-GB and the invariant culture explicit, while every unknown culture
                     // still reaches the else branch.
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "The physical ID of source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "该轴的物理ID。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "該軸的物理ID。"; }
 
@@ -59,7 +59,7 @@ namespace Advantech.MotionComponent
                 // shows separate lines.
                 case "PPU":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     {
 
@@ -78,7 +78,7 @@ namespace Advantech.MotionComponent
 
                     }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     {
 
@@ -90,7 +90,7 @@ namespace Advantech.MotionComponent
 
                     }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     {
 
@@ -122,7 +122,7 @@ namespace Advantech.MotionComponent
                 // = 100.5.
                 case "PPU Denominator":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     {
 
@@ -134,7 +134,7 @@ namespace Advantech.MotionComponent
 
                     }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     {
 
@@ -146,7 +146,7 @@ namespace Advantech.MotionComponent
 
                     }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     {
 
@@ -171,15 +171,15 @@ namespace Advantech.MotionComponent
                 // language string is kept as it stands, with no translation implied between them.
                 case "Module Range":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the module range for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的转矩（旋转轴转一周所需的Pulse数）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的轉矩（旋轉軸轉一周所需的Pulse數）。"; }
 
@@ -190,15 +190,15 @@ namespace Advantech.MotionComponent
 
                 case "Max Velocity":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Configures the max velocity for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "配置该轴的最大速度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "配置該軸的最大速度。"; }
 
@@ -209,15 +209,15 @@ namespace Advantech.MotionComponent
 
                 case "Max Acc":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Configures the max acceleration for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "配置该轴的最大加速度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "配置該軸的最大加速度。"; }
 
@@ -228,15 +228,15 @@ namespace Advantech.MotionComponent
 
                 case "Max Dec":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Configures the max deceleration for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "配置该轴的最大减速度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "配置該軸的最大減速度。"; }
 
@@ -247,15 +247,15 @@ namespace Advantech.MotionComponent
 
                 case "Max Jerk":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Configures the max jerk for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "配置该轴的最大加加速度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "配置該軸的最大加加速度。"; }
 
@@ -268,15 +268,15 @@ namespace Advantech.MotionComponent
                 // below Max Velocity. The numbers 2000 and 8000 appear only as display text here.
                 case "Vel Low":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the low velocity (start velocity) for source axis (Unit: PPU/S). This property value must be smaller than or equal to Vel High.The default value is 2000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的初速度（单位:PPU/S）。该值必须小于或等于运行速度。默认值为2000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的初速度（單位:PPU/S）。該值必須小於或等於運行速度。預設值為2000。"; }
 
@@ -290,15 +290,15 @@ namespace Advantech.MotionComponent
                 // must be above 8000.
                 case "Vel High":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the high velocity (driving velocity) for source axis (Unit:PPU/S). This property value must be smaller than Max Velocity and greater than Vel Low.The default value is 8000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的运行速度（单位:PPU/S）。该值必须小于最大速度，大于初速度。默认值为8000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的運行速度（單位:PPU/S）。該值必須小於最大速度，大於初速度。預設值為8000。"; }
 
@@ -311,15 +311,15 @@ namespace Advantech.MotionComponent
                 // Max Dec. The units are PPU/S2.
                 case "Acc":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the acceleration for source axis (Unit: PPU/S2). This property value must be smaller than or equal to Max Acc.The default value is 10000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的加速度（单位:PPU/S2）。该值必须小于或等于最大加速度。默认值为10000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的加速度（單位:PPU/S2）。該值必須小於或等於最大加速度。預設值為10000。"; }
 
@@ -330,15 +330,15 @@ namespace Advantech.MotionComponent
 
                 case "Dec":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the deceleration for source axis (Unit: PPU/S2). This property value must be smaller than or equal to Max Dec. The default value is 10000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的减速度（单位:PPU/S2）。该值必须小于或等于最大减速度。默认值为10000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的減速度（單位:PPU/S2）。該值必須小於或等於最大減速度。預設值為10000。"; }
 
@@ -351,15 +351,15 @@ namespace Advantech.MotionComponent
                 // Dec. It is still bounded by Max Dec.
                 case "Kill Dec":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the deceleration for DI Stop of source axis (Unit: PPU/S2). This property value must be smaller than or equal to Max Dec. The default value is 100000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴DI Stop的减速度（单位:PPU/S2）。该值必须小于或等于最大减速度。默认值为100000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸DI Stop的減速度（單位:PPU/S2）。該值必須小於或等於最大減速度。預設值為100000。"; }
 
@@ -372,15 +372,15 @@ namespace Advantech.MotionComponent
                 // magnitude: 0 selects the T-curve.
                 case "Jerk":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the type of velocity profile: t-curve or s-curve for source axis.The default value is 0(T-curve)."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置速度类型：梯形或S型。默认值为0（梯形）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置速度類型：梯形或S型。預設值為0（梯形）。"; }
 
@@ -391,15 +391,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse In Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the encoder feedback pulse input mode for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴编码器反馈脉冲输入模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸編碼器回饋脈衝輸入模式。"; }
 
@@ -410,15 +410,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse In Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for encoder feedback pulse input signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置编码器反馈脉冲输入信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置編碼器回饋脈衝輸入信號的有效邏輯電平。"; }
 
@@ -429,15 +429,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse In Source":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the source for encoder feedback pulse input signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置反馈编码器脉冲输入信号的数据源。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置回饋編碼器脈衝輸入信號的資料來源。"; }
 
@@ -448,15 +448,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse In Max Frequency":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the maximum frequency of encoder pulse input signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置反馈脉冲输入信号的最大频率。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置回饋脈衝輸入信號的最大頻率。"; }
 
@@ -467,15 +467,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse Out Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the command pulse output mode for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的命令脉冲输出模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的命令脈衝輸出模式。"; }
 
@@ -486,15 +486,15 @@ namespace Advantech.MotionComponent
 
                 case "Pulse Out Reverse":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables reverse pulse out pin function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁止该轴脉冲输出引脚反转功能"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁止該軸脈衝輸出引腳反轉功能"; }
 
@@ -505,15 +505,15 @@ namespace Advantech.MotionComponent
 
                 case "Alarm Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables motion Alarm function for source axis. Alarm is a signal generated by motor drive when motor drive is in alarm status."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的运动报警功能。报警是当马达驱动器处在报警状态时产生的信号。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的運動報警功能。報警是當馬達驅動器處在報警狀態時產生的信號。"; }
 
@@ -524,15 +524,15 @@ namespace Advantech.MotionComponent
 
                 case "Alarm Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for alarm signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置报警信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置報警信號的有效邏輯電平。"; }
 
@@ -543,15 +543,15 @@ namespace Advantech.MotionComponent
 
                 case "Alarm React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for alarm signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置报警信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置報警信號的反應模式。"; }
 
@@ -562,15 +562,15 @@ namespace Advantech.MotionComponent
 
                 case "IN1 Stop Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables motion IN1 Stop for source axis"; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的IN1停止功能"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的IN1停止功能。"; }
 
@@ -581,15 +581,15 @@ namespace Advantech.MotionComponent
 
                 case "IN1 Stop Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for IN1 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置IN1停止信号的有效逻辑电平"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置IN1停止信號的有效邏輯電平。"; }
 
@@ -600,15 +600,15 @@ namespace Advantech.MotionComponent
 
                 case "IN1 Stop React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for IN1 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置 IN1 停止信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置 IN1 停止信號的反應模式。"; }
 
@@ -619,15 +619,15 @@ namespace Advantech.MotionComponent
 
                 case "IN2 Stop Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables motion IN2 Stop for source axis"; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的IN2停止功能"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的IN2停止功能。"; }
 
@@ -638,15 +638,15 @@ namespace Advantech.MotionComponent
 
                 case "IN2 Stop Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for IN2 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置IN2停止信号的有效逻辑电平"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置IN2停止信號的有效邏輯電平。"; }
 
@@ -657,15 +657,15 @@ namespace Advantech.MotionComponent
 
                 case "IN2 Stop React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for IN2 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置 IN2 停止信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置 IN2 停止信號的反應模式。"; }
 
@@ -676,15 +676,15 @@ namespace Advantech.MotionComponent
 
                 case "IN4 Stop Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables motion IN4 Stop for source axis"; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的IN4停止功能"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的IN4停止功能。"; }
 
@@ -695,15 +695,15 @@ namespace Advantech.MotionComponent
 
                 case "IN4 Stop Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for IN4 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置IN4停止信号的有效逻辑电平"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置IN4停止信號的有效邏輯電平。"; }
 
@@ -714,15 +714,15 @@ namespace Advantech.MotionComponent
 
                 case "IN4 Stop React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for IN4 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置 IN4 停止信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置 IN4 停止信號的反應模式。"; }
 
@@ -733,15 +733,15 @@ namespace Advantech.MotionComponent
 
                 case "IN5 Stop Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables motion IN5 Stop for source axis"; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的IN5停止功能"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的IN5停止功能。"; }
 
@@ -752,15 +752,15 @@ namespace Advantech.MotionComponent
 
                 case "IN5 Stop Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for IN5 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置IN5停止信号的有效逻辑电平"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置IN5停止信號的有效邏輯電平。"; }
 
@@ -771,15 +771,15 @@ namespace Advantech.MotionComponent
 
                 case "IN5 Stop React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for IN5 Stop signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置 IN5 停止信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置 IN5 停止信號的反應模式。"; }
 
@@ -790,15 +790,15 @@ namespace Advantech.MotionComponent
 
                 case "Inp Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables In-Position function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的In-Position功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的In-Position功能。"; }
 
@@ -809,15 +809,15 @@ namespace Advantech.MotionComponent
 
                 case "Inp Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for In-Position signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置In-Position信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置In-Position信號的有效邏輯電平。"; }
 
@@ -828,15 +828,15 @@ namespace Advantech.MotionComponent
 
                 case "Erc Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for ERC signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置ERC信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置ERC信號的有效邏輯電平。"; }
 
@@ -847,15 +847,15 @@ namespace Advantech.MotionComponent
 
                 case "Erc On Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the on-time length for ERC active."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置ERC信号的闭合时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置ERC信號的閉合時間。"; }
 
@@ -866,15 +866,15 @@ namespace Advantech.MotionComponent
 
                 case "Erc Off Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the off-time length for ERC active."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置ERC信号的断开时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置ERC信號的斷開時間。"; }
 
@@ -885,15 +885,15 @@ namespace Advantech.MotionComponent
 
                 case "Erc Enable Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables ERC Output for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的ERC输出。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的ERC輸出。"; }
 
@@ -904,15 +904,15 @@ namespace Advantech.MotionComponent
 
                 case "Sd Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the SD signal for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的SD信号。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的SD信號。"; }
 
@@ -923,15 +923,15 @@ namespace Advantech.MotionComponent
 
                 case "Sd Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for SD signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置SD信号有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置SD信號有效邏輯電平。"; }
 
@@ -942,15 +942,15 @@ namespace Advantech.MotionComponent
 
                 case "Sd React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for SD signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置SD信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置SD信號的反應模式。"; }
 
@@ -961,15 +961,15 @@ namespace Advantech.MotionComponent
 
                 case "Sd Latch":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the latch control for SD signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置SD信号的Latch控制。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置SD信號的Latch控制。"; }
 
@@ -980,15 +980,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the hardware limit signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用硬件极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用硬體極限。"; }
 
@@ -999,15 +999,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT+ Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the positive hardware limit for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的正向硬件极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的正向硬體極限。"; }
 
@@ -1018,15 +1018,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT- Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the negative hardware limit for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的负向硬件极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的負向硬體極限。"; }
 
@@ -1037,15 +1037,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for hardware limit signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置硬件极限信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置硬體極限信號的有效邏輯電平。"; }
 
@@ -1056,15 +1056,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT+ Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for hardware positive limit signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置硬件正向极限信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置硬體正向極限信號的有效邏輯電平。"; }
 
@@ -1075,15 +1075,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT- Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for hardware negative limit signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置硬件负向极限信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置硬體負向極限信號的有效邏輯電平。"; }
 
@@ -1094,15 +1094,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for hardware limit signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置硬体极限信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置硬體極限信號的反應模式。"; }
 
@@ -1115,15 +1115,15 @@ namespace Advantech.MotionComponent
                 // say the function is active only in MPG.
                 case "HLMT- Tolerance Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the minus hardware limit tolerance function for source axis.The function is only active in MPG."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的负向硬件极限容差功能。此功能暂时仅使用在手轮(MPG)中。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的負向硬體極限容差功能。此功能暫時僅使用在手輪(MPG)中。"; }
 
@@ -1134,15 +1134,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT+ Tolerance Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the plus hardware limit tolerance function for source axis.The function is only active in MPG."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的正向硬件极限容差功能。此功能暂时仅使用在手轮(MPG)中。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的正向硬體極限容差功能。此功能暫時僅使用在手輪(MPG)中。"; }
 
@@ -1153,15 +1153,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT- Tolerance Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the tolerance value for minus hardware software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的负向硬件极限容差值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的負向硬體極限容差值。"; }
 
@@ -1172,15 +1172,15 @@ namespace Advantech.MotionComponent
 
                 case "HLMT+ Tolerance Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the tolerance value for plus hardware software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的正向硬件极限容差值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的正向硬體極限容差值。"; }
 
@@ -1191,15 +1191,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT Mel Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the minus software limit for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的负向软件极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的負向軟體極限。"; }
 
@@ -1210,15 +1210,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT Pel Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the plus software limit for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的正向软件极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的正向軟體極限。"; }
 
@@ -1229,15 +1229,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMTN React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for minus software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置负向软件极限的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置負向軟體極限的反應模式。"; }
 
@@ -1248,15 +1248,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMTP React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for plus software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置正向软件极限的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置正向軟體極限的反應模式。"; }
 
@@ -1267,15 +1267,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMTN Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the value for minus software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置负向软件极限值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置負向軟體極限值。"; }
 
@@ -1286,15 +1286,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMTP Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the value for plus software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置正向软件极限值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置正向軟體極限值。"; }
 
@@ -1305,15 +1305,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT- Tolerance Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the minus software limit tolerance function for source axis.The function is only active in MPG."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的负向软件极限容差功能。此功能暂时仅使用在手轮(MPG)中。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的負向軟體極限容差功能。此功能暫時僅使用在手輪(MPG)中。"; }
 
@@ -1324,15 +1324,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT+ Tolerance Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables the plus software limit tolerance function for source axis.The function is only active in MPG."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的正向软件极限容差功能。此功能暂时仅使用在手轮(MPG)中。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的正向軟體極限容差功能。此功能暫時僅使用在手輪(MPG)中。"; }
 
@@ -1344,15 +1344,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT- Tolerance Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the tolerance value for minus software software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的负向软件极限容差值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的負向軟體極限容差值。"; }
 
@@ -1364,15 +1364,15 @@ namespace Advantech.MotionComponent
 
                 case "SLMT+ Tolerance Value":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the tolerance value for plus software software limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的正向软件极限容差值。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的正向軟體極限容差值。"; }
 
@@ -1385,15 +1385,15 @@ namespace Advantech.MotionComponent
                 // branches are therefore not interchangeable when the wording is edited.
                 case "Home Cross Distance":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the home cross distance (Unit: PPU) for homing."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Homing运动的home cross distance（单位：PPU）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Homing運動的home cross distance（單位：PPU）。"; }
 
@@ -1404,15 +1404,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Adjust Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the home adjust time (Unit: ms) for homing."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Homing运动後的整定时间（单位：ms）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Homing運動後的整定時間（單位：ms）。"; }
 
@@ -1423,15 +1423,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Ex Switch Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the stopping condition for HomeEx()."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置HomeEx()的停止条件。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置HomeEx()的停止條件。"; }
 
@@ -1442,15 +1442,15 @@ namespace Advantech.MotionComponent
 
                 case "ORG Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for ORG signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置ORG信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置ORG信號的有效邏輯電平。"; }
 
@@ -1461,15 +1461,15 @@ namespace Advantech.MotionComponent
 
                 case "ORG React":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the reacting mode for ORG signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置ORG信号的反应模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置ORG信號的反應模式。"; }
 
@@ -1480,15 +1480,15 @@ namespace Advantech.MotionComponent
 
                 case "EZ Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for EZ signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置EZ信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置EZ信號的有效邏輯電平。"; }
 
@@ -1499,15 +1499,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Reset Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables reset logical counter after homing for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴Homing运动后复位逻辑计数器。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸Homing運動後重定邏輯計數器。"; }
 
@@ -1520,15 +1520,15 @@ namespace Advantech.MotionComponent
                 // but not in the fallback.
                 case "Home Offset Distance":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the distance(Unit:PPU) to run after home original mode."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置HOME原有模式结束后再运行多长距离(单位：PPU)。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置HOME原有模式結束後再運行多長距離(單位：PPU)。"; }
 
@@ -1539,15 +1539,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Offset Velocity":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the velocity to run HomeOffsetDistance after home original mode."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置HOME原有模式结束后以多大的速度运行HomeOffsetDistance。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置HOME原有模式結束後以多大的速度運行HomeOffsetDistance。"; }
 
@@ -1558,15 +1558,15 @@ namespace Advantech.MotionComponent
 
                 case "Backlash Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables corrective backlash for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的BackLash功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的Backlash功能。"; }
 
@@ -1577,15 +1577,15 @@ namespace Advantech.MotionComponent
 
                 case "Backlash Pulses":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the compensation pulse numbers for source axis.Whenever direction change occurs, the axis outputs backlash corrective pulses before sending commands."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的补偿脉冲数。一旦方向改变时，轴将在发送命令前，输出背隙补偿脉冲。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的補償脈衝數。一旦方向改變時，軸將在發送命令前，輸出背隙補償脈衝。"; }
 
@@ -1596,15 +1596,15 @@ namespace Advantech.MotionComponent
 
                 case "Backlash Velocity":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the velocity for backlash signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Backlash信号的速度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Backlash信號的速度。"; }
 
@@ -1615,15 +1615,15 @@ namespace Advantech.MotionComponent
 
                 case "Vibration Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables suppress vibration of mechanical system for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的抑制机械系统振动功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的抑制機械系統振動功能。"; }
 
@@ -1636,15 +1636,15 @@ namespace Advantech.MotionComponent
                 // language. A change to one is not carried over to the other.
                 case "Vibration Reverse Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the vibration suppressing timing for source axis.This function is used to suppress vibration of mechanical system by outputting single pulse for negative direction and then single pulse for positive direction right after completion of command movement."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴抑制振动的时间。该功能主要是通过完成命令运动后马上先负向输出单个脉冲，然后正向输出单个脉冲来实现抑制机械系统的振动。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸抑制振動的時間。該功能主要是通過完成命令運動後馬上先負向輸出單個脈衝，然後正向輸出單個脈衝來實現抑制機械系統的振動。"; }
 
@@ -1655,15 +1655,15 @@ namespace Advantech.MotionComponent
 
                 case "Vibration Forward Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the vibration suppressing timing for source axis.This function is used to suppress vibration of mechanical system by outputting single pulse for negative direction and then single pulse for positive direction right after completion of command movement."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴抑制振动的时间。该功能主要是通过完成命令运动后马上先负向输出单个脉冲，然后正向输出单个脉冲来实现抑制机械系统的振动。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸抑制振動的時間。該功能主要是通過完成命令運動後馬上先負向輸出單個脈衝，然後正向輸出單個脈衝來實現抑制機械系統的振動。"; }
 
@@ -1674,15 +1674,15 @@ namespace Advantech.MotionComponent
 
                 case "Ext Master Src":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Indicates that axis is controlled by which physical axis's external signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "指示该轴被哪个轴的外来信号控制。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "指示該軸被哪個軸的外來信號控制。"; }
 
@@ -1693,15 +1693,15 @@ namespace Advantech.MotionComponent
 
                 case "Ext Sel Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "When Ext.drive is enabled, this property enables driving axis selection by digital input channel."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "当外部驱动使能时，该属性通过数字输入通道使能轴驱动选择。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "當外部驅動使能時，該屬性通過數位輸入通道使能軸驅動選擇。"; }
 
@@ -1714,15 +1714,15 @@ namespace Advantech.MotionComponent
                 // Wheel mode. The value is not checked here.
                 case "Ext Pulse Num":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "The number of output driving pulses when an active edge of input pulse is accept in Hand Wheel mode. Range is from 1 to 10,000,other values are invalid."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "手轮模式时，输入脉冲边缘触发时输出的驱动脉冲。范围为1-10000，其他值无效。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "手輪模式時，輸入脈衝邊緣觸發時輸出的驅動脈衝。範圍為1-10000，其他值無效。"; }
 
@@ -1734,15 +1734,15 @@ namespace Advantech.MotionComponent
 
                 case "Ext Preset Num":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "The number of output driving pulses when an active edge of input pulse is accept in JOG mode."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "JOG模式时，输入脉冲边缘触发时输出的驱动脉冲。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "JOG模式時，輸入脈衝邊緣觸發時輸出的驅動脈衝。"; }
 
@@ -1754,15 +1754,15 @@ namespace Advantech.MotionComponent
 
                 case "Ext Pulse In Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the pulse input mode for external drive."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置外部驱动的输入脉冲模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置外部驅動的輸入脈衝模式。"; }
 
@@ -1774,15 +1774,15 @@ namespace Advantech.MotionComponent
 
                 case "AuxOut Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables axis's Aux-Output in group's AddPathDwell() for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用Group中的Axis在AddPathDwell()期间的Aux-Output功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用Group中的Axis在AddPathDwell()期間的Aux-Output功能。"; }
 
@@ -1794,15 +1794,15 @@ namespace Advantech.MotionComponent
 
                 case "AuxOut Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets axis's Aux-Output on time in group's AddPathDwell() for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Group中的Axis在AddPathDwell()期間的Aux-Output信号的开通时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Group中的Axis在AddPathDwell()期間的Aux-Output信號的開通時間。"; }
 
@@ -1814,15 +1814,15 @@ namespace Advantech.MotionComponent
 
                 case "GenDo Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables axis DO as general DO function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的DO作为通用DO的功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的DO作為通用DO的功能。"; }
 
@@ -1834,15 +1834,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables axis comparator for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的Comparator功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的Comparator功能。"; }
 
@@ -1854,15 +1854,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Source":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the source for comparator."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator的数据源。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator的資料來源。"; }
 
@@ -1874,15 +1874,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Method":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the method for comparator."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator的比较方法。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator的比較方法。"; }
 
@@ -1894,15 +1894,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Pulse Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the pulse mode for comparator."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator的脉冲模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator的脈衝模式。"; }
 
@@ -1914,15 +1914,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Pulse Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for comparator's pulse."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator脉冲的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator脈衝的有效邏輯電平。"; }
 
@@ -1934,15 +1934,15 @@ namespace Advantech.MotionComponent
 
                 case "Compare Pulse Width":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the pulse width for comparator."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator的脉冲宽度。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator的脈衝寬度。"; }
 
@@ -1955,15 +1955,15 @@ namespace Advantech.MotionComponent
                 // Chinese branches state it; the fallback omits the range.
                 case "Compare Pulse Width Ex":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the pulse width for comparator.The range is 0-85899345,the unit is us."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Comparator的脉冲宽度。范围为0-85899345,单位us。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Comparator的脈衝寬度。範圍為0-85899345,單位us。"; }
 
@@ -1975,15 +1975,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables latch function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的Latch功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的Latch功能。"; }
 
@@ -1995,15 +1995,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for latch signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Latch信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Latch信號的有效邏輯電平。"; }
 
@@ -2015,15 +2015,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Buf Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables latch buffer function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的Latch Buffer功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的Latch Buffer功能。"; }
 
@@ -2037,15 +2037,15 @@ namespace Advantech.MotionComponent
                 // PPU.
                 case "Latch Buf Min Dist":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the minimal interval(Unit:Pulse) of latch buffer for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置相邻两次latch的最小间隔（单位为Pulse）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置相鄰兩次latch的最小間隔（單位為Pulse）。"; }
 
@@ -2057,15 +2057,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Buf Event Num":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the number of latched data to trigger latch event for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置触发Latch事件的Latch数据个数。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置觸發Latch事件的Latch數據個數。"; }
 
@@ -2077,15 +2077,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Buf Source":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the source of latch buffer for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴Latch Buffer的数据源（记录的是命令位置还是实际位置）。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸Latch Buffer的資料來源（記錄的是命令位置還是實際位置）。"; }
 
@@ -2097,15 +2097,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Buf AxisID":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the axis ID of which data to latch from of latch buffer for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置latch时记录的是哪个轴的数据。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置latch時記錄的是哪個軸的資料。"; }
 
@@ -2117,15 +2117,15 @@ namespace Advantech.MotionComponent
 
                 case "Latch Buf Edge":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the trigger method of latch buffer for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Latch buffer的触发方式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Latch buffer的觸發方式。"; }
 
@@ -2137,15 +2137,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Enable":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Enables/Disables CAM DO function for source axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "使能/禁用该轴的CAM DO功能。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "使能/禁用該軸的CAM DO功能。"; }
 
@@ -2157,15 +2157,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Logic":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the active logic for CAM DO signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO信号的有效逻辑电平。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO信號的有效邏輯電平。"; }
 
@@ -2177,15 +2177,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Compare Source":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the compare source for CAM DO signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO信号的比较数据源。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO信號的比較資料來源。"; }
 
@@ -2197,15 +2197,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Mode":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the mode for CAM DO signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO信号的模式。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO信號的模式。"; }
 
@@ -2217,15 +2217,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Direction":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the direction for CAM DO."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO的方向。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO的方向。"; }
 
@@ -2237,15 +2237,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO Low Limit":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the low limit for CAM DO signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO信号的低极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO信號的低極限。"; }
 
@@ -2257,15 +2257,15 @@ namespace Advantech.MotionComponent
 
                 case "CamDO High Limit":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the high limit for CAM DO signal."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置CAM DO信号的高极限。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置CAM DO信號的高極限。"; }
 
@@ -2277,15 +2277,15 @@ namespace Advantech.MotionComponent
 
                 case "Simulate Start Source":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the simulate start source for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的同步启停触发源。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的同步啟停觸發源。"; }
 
@@ -2297,15 +2297,15 @@ namespace Advantech.MotionComponent
 
                 case "ALM Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of Alarm signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的ALM信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的ALM信號的濾波時間。"; }
 
@@ -2317,15 +2317,15 @@ namespace Advantech.MotionComponent
 
                 case "LMT+ Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of positive LMT signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的正向极限信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的正向極限信號的濾波時間。"; }
 
@@ -2337,15 +2337,15 @@ namespace Advantech.MotionComponent
 
                 case "LMT- Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of negative LMT signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的负向极限信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的負向極限信號的濾波時間。"; }
 
@@ -2357,15 +2357,15 @@ namespace Advantech.MotionComponent
 
                 case "ORG Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of ORG signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的ORG信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的ORG信號的濾波時間。"; }
 
@@ -2377,15 +2377,15 @@ namespace Advantech.MotionComponent
 
                 case "IN1 Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of IN1 signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的IN1信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的IN1信號的濾波時間。"; }
 
@@ -2397,15 +2397,15 @@ namespace Advantech.MotionComponent
 
                 case "IN2 Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of IN2 signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的IN2信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的IN2信號的濾波時間。"; }
 
@@ -2417,15 +2417,15 @@ namespace Advantech.MotionComponent
 
                 case "IN4 Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of IN4 signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的IN4信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的IN4信號的濾波時間。"; }
 
@@ -2437,15 +2437,15 @@ namespace Advantech.MotionComponent
 
                 case "IN5 Filter Time":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets filter time of IN5 signal for this axis."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置该轴的IN5信号的滤波时间。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置該軸的IN5信號的濾波時間。"; }
 
@@ -2459,15 +2459,15 @@ namespace Advantech.MotionComponent
                 // accelerating.
                 case "Jog VLTime":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the time of keeping low velocity (start velocity) after start when in Jog motion for this axis (Unit: ms). "; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "Jog运动中，启动后持续VelLow多长时间后再加速。单位：ms。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "Jog運動中，啟動後持續VelLow多長時間後再加速。單位：ms。"; }
 
@@ -2479,15 +2479,15 @@ namespace Advantech.MotionComponent
 
                 case "Jog Vel Low":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the low velocity (start velocity) when in Jog motion for this axis (Unit: PPU/S). This property value must be smaller than or equal to JogVelHigh.The default value is 2000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Jog运动的低速（初速度），单位PPU/S。此值须小于等于JogVelHigh，默认值为2000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Jog運動的低速（初速度），單位PPU/S。此值須小於等於JogVelHigh，預設值為2000。"; }
 
@@ -2501,15 +2501,15 @@ namespace Advantech.MotionComponent
                 // CfgMaxVel. The Chinese texts allow equality at both ends.
                 case "Jog Vel High":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the high velocity (driving velocity) when in Jog motion for this axis (Unit:PPU/S). This property value must be smaller than CfgMaxVel and greater than JogVelLow.The default value is 8000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Jog运动的高速（运行速度），单位PPU/S。此值须小于等于CfgMaxVel，大于等于JogVelLow，默认值为8000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Jog運動的高速（運行速度），單位PPU/S。此值須小於等於CfgMaxVel，大於等於JogVelLow，預設值為8000。"; }
 
@@ -2521,15 +2521,15 @@ namespace Advantech.MotionComponent
 
                 case "Jog Acc":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the acceleration when in Jog Motion for this axis (Unit: PPU/S2). This property value must be smaller than or equal to CfgMaxAcc.The default value is 10000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Jog运动的加速度，单位PPU/S2。此值须小于等于CfgMaxAcc，默认值为10000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Jog運動的加速度，單位PPU/S2。此值須小於等於CfgMaxAcc，預設值為10000。"; }
 
@@ -2541,15 +2541,15 @@ namespace Advantech.MotionComponent
 
                 case "Jog Dec":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the deceleration when in Jog Motion for this axis (Unit: PPU/S2). This property value must be smaller than or equal to CfgMaxDec.The default value is 10000."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Jog运动的减速度，单位PPU/S2。此值须小于等于CfgMaxDec，默认值为10000。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Jog運動的減速度，單位PPU/S2。此值須小於等於CfgMaxDec，預設值為10000。"; }
 
@@ -2563,15 +2563,15 @@ namespace Advantech.MotionComponent
                 // supported; the fallback omits that sentence.
                 case "Jog Jerk":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the type of velocity profile: t-curve or s-curve when in Jog motion for this axis.The default value is 0(T-curve).Currently only support t-curve ."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Jog运动的速度模式：T型/S型。默认值为0（梯形）。目前只支持梯形。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Jog運動的速度模式：T型/S型。預設值為0（梯形）。目前只支持梯形。"; }
 
@@ -2587,15 +2587,15 @@ namespace Advantech.MotionComponent
                 // and a second line saying the property takes effect in MoveHome.
                 case "Home Vel Low":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the low velocity (start velocity) when in Homing for this axis (Unit: PPU/S). This property value must be smaller than or equal to HomeVelHigh.The default value is 2000.\r\nThis property is effective in MoveHome API."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Home运动的低速（初速度），单位PPU/S。此值须小于等于HomeVelHigh，默认值为2000。\r\n此属性在MoveHome函数中起作用。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Home運動的低速（初速度），單位PPU/S。此值須小於等於HomeVelHigh，預設值為2000。\r\n此屬性在MoveHome函數中起作用。"; }
 
@@ -2609,15 +2609,15 @@ namespace Advantech.MotionComponent
                 // stated defaults of 2000 and 8000.
                 case "Home Vel High":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the high velocity (driving velocity) when in Homing for this axis (Unit:PPU/S). This property value must be smaller than CfgMaxVel and greater than HomeVelLow.The default value is 8000.\r\nThis property is effective in MoveHome API."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Home运动的高速（运行速度），单位PPU/S。此值须小于等于CfgMaxVel，大于等于HomeVelLow，默认值为8000。\r\n此属性在MoveHome函数中起作用。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Home運動的高速（運行速度），單位PPU/S。此值須小於等於CfgMaxVel，大於等於HomeVelLow，預設值為8000。\r\n此屬性在MoveHome函數中起作用。"; }
 
@@ -2629,15 +2629,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Acc":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the acceleration when in Homing for this axis (Unit: PPU/S2). This property value must be smaller than or equal to CfgMaxAcc.The default value is 10000.\r\nThis property is effective in MoveHome API."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Home运动的加速度，单位PPU/S2。此值须小于等于CfgMaxAcc，默认值为10000。\r\n此属性在MoveHome函数中起作用。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Home運動的加速度，單位PPU/S2。此值須小於等於CfgMaxAcc，預設值為10000。\r\n此屬性在MoveHome函數中起作用。"; }
 
@@ -2649,15 +2649,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Dec":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the deceleration when in Homing for this axis (Unit: PPU/S2). This property value must be smaller than or equal to CfgMaxDec.The default value is 10000.\r\nThis property is effective in MoveHome API."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Home运动的减速度，单位PPU/S2。此值须小于等于CfgMaxDec，默认值为10000。\r\n此属性在MoveHome函数中起作用。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Home運動的減速度，單位PPU/S2。此值須小於等於CfgMaxDec，預設值為10000。\r\n此屬性在MoveHome函數中起作用。"; }
 
@@ -2669,15 +2669,15 @@ namespace Advantech.MotionComponent
 
                 case "Home Jerk":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets the type of velocity profile: t-curve or s-curve when in Homing for this axis.The default value is 0(T-curve).\r\nThis property is effective in MoveHome API."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置Home运动的速度模式：T型/S型。默认值为0（T型）。\r\n此属性在MoveHome函数中起作用。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置Home運動的速度模式：T型/S型。預設值為0（T型）。\r\n此屬性在MoveHome函數中起作用。"; }
 
@@ -2691,15 +2691,15 @@ namespace Advantech.MotionComponent
                 // feedback position.
                 case "Max Error Count":
 
-                    if (dd == "en-GB" || dd == "")
+                    if (currentUICulture == "en-GB" || currentUICulture == "")
 
                     { lblDesp.Text = "Sets maximum error count between command position and feedback position for source axis.0 means no limit."; }
 
-                    else if (dd == "zh-CN")
+                    else if (currentUICulture == "zh-CN")
 
                     { lblDesp.Text = "设置此轴的理论位置和反馈位置差值的最大值，0表示不限制。"; }
 
-                    else if (dd == "zh-TW")
+                    else if (currentUICulture == "zh-TW")
 
                     { lblDesp.Text = "設置此軸的理論位置和回饋位置差值的最大值，0表示不限制。"; }
 

@@ -42,7 +42,7 @@ namespace Advantech.MotionComponent
                     // The section name depends on the card type, so the same file can hold
                     // settings for several card types side by side. Example: a DeviceType of
                     // "PCI1240" reads the section "PCI1240 Axis Config".
-                    string Session = strDeviceType + " Axis Config";
+                    string section = strDeviceType + " Axis Config";
                     string strValueTemp;
 
                     
@@ -51,7 +51,7 @@ namespace Advantech.MotionComponent
                     // already holds.
                     if (m_BasicInfoVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsPerUnit");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsPerUnit");
                         // PlsPerUnit must be a whole number above zero. It is parsed as Int64 so
                         // that a negative entry fails this test instead of failing the later
                         // UInt32 conversion.
@@ -61,31 +61,31 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PPU = Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsPerUnit"));
+                            m_Axis.PPU = Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsPerUnit"));
                         }
 
 
                         // Only presence is tested here. Range errors surface from the UInt32
                         // conversion and land in the catch below.
-                        strValueTemp = ParaFile.IniReadValue(Session, "PPUDenominator");
+                        strValueTemp = ParaFile.IniReadValue(section, "PPUDenominator");
                         if (strValueTemp == "")
                         {
                             return (uint)UIMotionErr.ERR_UiConfigPPUDenominatorInvalid;
                         }
                         else
                         {
-                            m_Axis.PPUDenominator = Convert.ToUInt32(ParaFile.IniReadValue(Session, "PPUDenominator"));
+                            m_Axis.PPUDenominator = Convert.ToUInt32(ParaFile.IniReadValue(section, "PPUDenominator"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "ModuleRange");
+                        strValueTemp = ParaFile.IniReadValue(section, "ModuleRange");
                        
                         // ModuleRange must lie in 0 to 8000000 inclusive. Int64 parsing lets a
                         // negative entry reach the range test.
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) < 0 || Convert.ToInt64(strValueTemp) > 8000000)
                             return (uint)UIMotionErr.ERR_UiConfigModuleRangeInvalid;
                         else
-                            m_Axis.ModuleRange = Convert.ToUInt32(ParaFile.IniReadValue(Session, "ModuleRange"));
+                            m_Axis.ModuleRange = Convert.ToUInt32(ParaFile.IniReadValue(section, "ModuleRange"));
                     
-                        strValueTemp = ParaFile.IniReadValue(Session, "MaxErrorCnt");
+                        strValueTemp = ParaFile.IniReadValue(section, "MaxErrorCnt");
                         
                         // MaxErrorCnt is stored as a double and only needs to be zero or more.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
@@ -103,7 +103,7 @@ namespace Advantech.MotionComponent
                     {
                         //====================
                         // MaxVel
-                        strValueTemp = ParaFile.IniReadValue(Session, "MaxVel");
+                        strValueTemp = ParaFile.IniReadValue(section, "MaxVel");
                         // The lower bound for MaxVel in pulses is 0 for most cards. For PCI1220
                         // and PCI1240 it is 8000.
                         double min_value=0;
@@ -122,11 +122,11 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CfgMaxVel = Convert.ToDouble(ParaFile.IniReadValue(Session, "MaxVel"));
+                            m_Axis.CfgMaxVel = Convert.ToDouble(ParaFile.IniReadValue(section, "MaxVel"));
                         }
                         //====================
                         // MaxAcc
-                        strValueTemp = ParaFile.IniReadValue(Session, "MaxAcc");
+                        strValueTemp = ParaFile.IniReadValue(section, "MaxAcc");
                         // These bounds are shared by MaxAcc and MaxDec. By default they are 1
                         // pulse up to FtMaxAcc.
                         double min_value_tmp=1,max_value_tmp=m_Axis.FtMaxAcc;
@@ -148,11 +148,11 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CfgMaxAcc = Convert.ToDouble(ParaFile.IniReadValue(Session, "MaxAcc"));
+                            m_Axis.CfgMaxAcc = Convert.ToDouble(ParaFile.IniReadValue(section, "MaxAcc"));
                         }
                         //====================
                         // MaxDec
-                        strValueTemp = ParaFile.IniReadValue(Session, "MaxDec");
+                        strValueTemp = ParaFile.IniReadValue(section, "MaxDec");
                         // MaxDec reuses the MaxAcc window, so both accept the same pulse range.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) * m_Axis.PPU > max_value_tmp 
                             || Convert.ToDouble(strValueTemp) * m_Axis.PPU < min_value_tmp)
@@ -161,11 +161,11 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CfgMaxDec = Convert.ToDouble(ParaFile.IniReadValue(Session, "MaxDec"));
+                            m_Axis.CfgMaxDec = Convert.ToDouble(ParaFile.IniReadValue(section, "MaxDec"));
                         }
                         //====================
                         // MaxJerk
-                        strValueTemp = ParaFile.IniReadValue(Session, "MaxJerk");
+                        strValueTemp = ParaFile.IniReadValue(section, "MaxJerk");
                         // MaxJerk only needs to be zero or more.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
@@ -173,28 +173,28 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CfgMaxJerk = Convert.ToDouble(ParaFile.IniReadValue(Session, "MaxJerk"));
+                            m_Axis.CfgMaxJerk = Convert.ToDouble(ParaFile.IniReadValue(section, "MaxJerk"));
                         }
                         //====================
                         // Velocity Low & High
-                        if (ParaFile.IniReadValue(Session, "VelLow") == "" 
-                            || ParaFile.IniReadValue(Session, "VelHigh")==""
-                            || Convert.ToDouble(ParaFile.IniReadValue(Session, "VelLow")) > Convert.ToDouble(ParaFile.IniReadValue(Session, "VelHigh")) )
+                        if (ParaFile.IniReadValue(section, "VelLow") == "" 
+                            || ParaFile.IniReadValue(section, "VelHigh")==""
+                            || Convert.ToDouble(ParaFile.IniReadValue(section, "VelLow")) > Convert.ToDouble(ParaFile.IniReadValue(section, "VelHigh")) )
                         {
                             return (uint)UIMotionErr.ERR_UiConfigCmdSpeedInvalid;
                         }
                         else
                         {
-                            m_Axis.VelLow = Convert.ToDouble(ParaFile.IniReadValue(Session, "VelLow"));
+                            m_Axis.VelLow = Convert.ToDouble(ParaFile.IniReadValue(section, "VelLow"));
                             // VelLow is stored before VelHigh is checked against CfgMaxVel. If
                             // this check fails, the new VelLow stays on the axis.
-                            if (Convert.ToDouble(ParaFile.IniReadValue(Session, "VelHigh")) > m_Axis.CfgMaxVel)
+                            if (Convert.ToDouble(ParaFile.IniReadValue(section, "VelHigh")) > m_Axis.CfgMaxVel)
                             {
                                 return (uint)UIMotionErr.ERR_UiConfigVelHighInvalid;
                             }
-                            m_Axis.VelHigh = Convert.ToDouble(ParaFile.IniReadValue(Session, "VelHigh"));
+                            m_Axis.VelHigh = Convert.ToDouble(ParaFile.IniReadValue(section, "VelHigh"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "Acc");
+                        strValueTemp = ParaFile.IniReadValue(section, "Acc");
                         // This is the minimum Acc and Dec in pulses: 1 by default and 125 on
                         // PCI1220 and PCI1240. The upper limits are in units and come from
                         // CfgMaxAcc and CfgMaxDec set above.
@@ -213,10 +213,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.Acc = Convert.ToDouble(ParaFile.IniReadValue(Session, "Acc"));
+                            m_Axis.Acc = Convert.ToDouble(ParaFile.IniReadValue(section, "Acc"));
                         }
                         
-                        strValueTemp = ParaFile.IniReadValue(Session, "Dec");
+                        strValueTemp = ParaFile.IniReadValue(section, "Dec");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxDec
                             || Convert.ToDouble(strValueTemp)*m_Axis.PPU < min_value_tmp1)
                         {
@@ -224,20 +224,20 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.Dec = Convert.ToDouble(ParaFile.IniReadValue(Session, "Dec"));
+                            m_Axis.Dec = Convert.ToDouble(ParaFile.IniReadValue(section, "Dec"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "Jerk");
+                        strValueTemp = ParaFile.IniReadValue(section, "Jerk");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigCmdJerkInvalid;
                         }
                         else
                         {
-                            m_Axis.Jerk = Convert.ToDouble(ParaFile.IniReadValue(Session, "Jerk"));
+                            m_Axis.Jerk = Convert.ToDouble(ParaFile.IniReadValue(section, "Jerk"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "KillDec");
+                        strValueTemp = ParaFile.IniReadValue(section, "KillDec");
                         // KillDec has only an upper limit, CfgMaxDec. There is no lower bound.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxDec)
                         {
@@ -245,7 +245,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.KillDec = Convert.ToDouble(ParaFile.IniReadValue(Session, "KillDec"));
+                            m_Axis.KillDec = Convert.ToDouble(ParaFile.IniReadValue(section, "KillDec"));
                         }
                     }
 
@@ -254,7 +254,7 @@ namespace Advantech.MotionComponent
                     // UInt32 parse succeeds, so it never rejects anything that parse accepted.
                     if (m_PulseInVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsInMde");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsInMde");
                         if ( strValueTemp == "" 
                             || ((Convert.ToUInt32(strValueTemp) | m_Axis.FtPulseInModeMap) > m_Axis.FtPulseInModeMap))
                         {
@@ -262,10 +262,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PulseInMode = (PulseInMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsInMde"));
+                            m_Axis.PulseInMode = (PulseInMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsInMde"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsInLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsInLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -273,10 +273,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PulseInLogic = (PulseInLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsInLogic"));
+                            m_Axis.PulseInLogic = (PulseInLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsInLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsInSrc");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsInSrc");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -284,10 +284,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PulseInSource = (PulseInSource)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsInSrc"));
+                            m_Axis.PulseInSource = (PulseInSource)Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsInSrc"));
                         }
                        
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsInMaxFreq");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsInMaxFreq");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -295,13 +295,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PulseInMaxFreq = (PulseInMaxFreq)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsInMaxFreq"));
+                            m_Axis.PulseInMaxFreq = (PulseInMaxFreq)Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsInMaxFreq"));
                         } 
                     }
 
                     if (m_PulseOutVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "PlsOutMde");
+                        strValueTemp = ParaFile.IniReadValue(section, "PlsOutMde");
                         if ( strValueTemp == "" 
                             || (Convert.ToUInt32(strValueTemp) | m_Axis.FtPulseOutModeMap) > m_Axis.FtPulseOutModeMap)
                         {
@@ -309,23 +309,23 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PulseOutMode = (PulseOutMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PlsOutMde"));
+                            m_Axis.PulseOutMode = (PulseOutMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "PlsOutMde"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PulseOutReverse");
+                        strValueTemp = ParaFile.IniReadValue(section, "PulseOutReverse");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) < 0 || Convert.ToUInt32(strValueTemp) > 2)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigPulseOutReverseInvalid;
                         }
                         else
                         {
-                            m_Axis.PulseOutReverse = (PulseOutReverse)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PulseOutReverse"));
+                            m_Axis.PulseOutReverse = (PulseOutReverse)Convert.ToUInt32(ParaFile.IniReadValue(section, "PulseOutReverse"));
                         }
                     }
 
                     if (m_AlarmVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "AlmLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "AlmLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -333,10 +333,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.AlarmLogic = (AlarmLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "AlmLogic"));
+                            m_Axis.AlarmLogic = (AlarmLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "AlmLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "AlmReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "AlmReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -344,10 +344,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.AlarmReact = (AlarmReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "AlmReact"));
+                            m_Axis.AlarmReact = (AlarmReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "AlmReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "AlmEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "AlmEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -355,13 +355,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.AlarmEnable = (AlarmEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "AlmEnable"));
+                            m_Axis.AlarmEnable = (AlarmEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "AlmEnable"));
                         } 
                     }
 
                     if (m_IN1StopVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN1StopLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN1StopLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -369,10 +369,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN1StopLogic = (IN1StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN1StopLogic"));
+                            m_Axis.IN1StopLogic = (IN1StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN1StopLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN1StopReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN1StopReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -380,10 +380,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN1StopReact = (IN1StopReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN1StopReact"));
+                            m_Axis.IN1StopReact = (IN1StopReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN1StopReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN1StopEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN1StopEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToUInt32(strValueTemp) < 0)
                         {
@@ -391,13 +391,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN1StopEnable = (IN1StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN1StopEnable"));
+                            m_Axis.IN1StopEnable = (IN1StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN1StopEnable"));
                         } 
                     }
 
                     if (m_IN2StopVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN2StopLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN2StopLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -405,10 +405,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN2StopLogic = (IN2StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN2StopLogic"));
+                            m_Axis.IN2StopLogic = (IN2StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN2StopLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN2StopReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN2StopReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -416,10 +416,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN2StopReact = (IN2StopReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN2StopReact"));
+                            m_Axis.IN2StopReact = (IN2StopReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN2StopReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN2StopEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN2StopEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToUInt32(strValueTemp) < 0)
                         {
@@ -427,13 +427,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN2StopEnable = (IN2StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN2StopEnable"));
+                            m_Axis.IN2StopEnable = (IN2StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN2StopEnable"));
                         } 
                     }
 
                     if (m_IN4StopVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN4StopLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN4StopLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -441,10 +441,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN4StopLogic = (IN4StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN4StopLogic"));
+                            m_Axis.IN4StopLogic = (IN4StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN4StopLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN4StopReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN4StopReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -452,10 +452,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN4StopReact = (IN4StopReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN4StopReact"));
+                            m_Axis.IN4StopReact = (IN4StopReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN4StopReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN4StopEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN4StopEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToUInt32(strValueTemp) < 0)
                         {
@@ -463,13 +463,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN4StopEnable = (IN4StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN4StopEnable"));
+                            m_Axis.IN4StopEnable = (IN4StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN4StopEnable"));
                         } 
                     }
 
                     if (m_IN5StopVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN5StopLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN5StopLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -477,10 +477,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN5StopLogic = (IN5StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN5StopLogic"));
+                            m_Axis.IN5StopLogic = (IN5StopLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN5StopLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN5StopReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN5StopReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -488,10 +488,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN5StopReact = (IN5StopReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN5StopReact"));
+                            m_Axis.IN5StopReact = (IN5StopReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN5StopReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN5StopEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN5StopEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToUInt32(strValueTemp) < 0)
                         {
@@ -499,13 +499,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN5StopEnable = (IN5StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN5StopEnable"));
+                            m_Axis.IN5StopEnable = (IN5StopEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN5StopEnable"));
                         } 
                     }
 
                     if (m_InPositionVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "InpLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "InpLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -513,10 +513,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.InpLogic = (InPositionLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "InpLogic"));
+                            m_Axis.InpLogic = (InPositionLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "InpLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "InpEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "InpEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -524,13 +524,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.InpEnable = (InPositionEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "InpEnable"));
+                            m_Axis.InpEnable = (InPositionEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "InpEnable"));
                         } 
                     }
 
                     if (m_SdVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "SdLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "SdLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -538,10 +538,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SdLogic = (SDLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SdLogic"));
+                            m_Axis.SdLogic = (SDLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "SdLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "SdReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "SdReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -549,10 +549,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SdReact = (SDReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SdReact"));
+                            m_Axis.SdReact = (SDReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "SdReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "SdLatch");
+                        strValueTemp = ParaFile.IniReadValue(section, "SdLatch");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -560,10 +560,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SdLatch = (SDLatch)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SdLatch"));
+                            m_Axis.SdLatch = (SDLatch)Convert.ToUInt32(ParaFile.IniReadValue(section, "SdLatch"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "SdEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "SdEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -571,13 +571,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SdEnable = (SDEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SdEnable"));
+                            m_Axis.SdEnable = (SDEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "SdEnable"));
                         } 
                     }
 
                     if (m_HlmtVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "ElLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "ElLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -585,10 +585,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ElLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ElLogic"));
+                            m_Axis.ElLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "ElLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PelLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "PelLogic");
                         // PelLogic may be empty only when bit 16 of FtHELMap is clear. A present
                         // value is still limited to 0 to 2.
                         if( (((m_Axis.FtHELMap & 16u) >0)
@@ -600,10 +600,10 @@ namespace Advantech.MotionComponent
                         }
                         else if (strValueTemp != "")
                         {
-                            m_Axis.PelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PelLogic"));
+                            m_Axis.PelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "PelLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "MelLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "MelLogic");
                         // This matches the PelLogic rule, but uses bit 32 of FtHELMap.
                         if( (((m_Axis.FtHELMap & 32u)>0) 
                                 && (strValueTemp == "")) 
@@ -614,10 +614,10 @@ namespace Advantech.MotionComponent
                         }
                         else if (strValueTemp != "")
                         {
-                            m_Axis.MelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "MelLogic"));
+                            m_Axis.MelLogic = (HLmtLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "MelLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ElReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "ElReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -625,10 +625,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ElReact = (HLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ElReact"));
+                            m_Axis.ElReact = (HLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "ElReact"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ElEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "ElEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -636,10 +636,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ElEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ElEnable"));
+                            m_Axis.ElEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "ElEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PelEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "PelEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -649,10 +649,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PelEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PelEnable"));
+                            m_Axis.PelEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "PelEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "MelEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "MelEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -660,10 +660,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.MelEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "MelEnable"));
+                            m_Axis.MelEnable = (HLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "MelEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PelToleranceValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "PelToleranceValue");
                         // Tolerance values must fit in 0 to 0xFFFFFFFF. They are parsed as Int64
                         // so the full unsigned range can be tested before the UInt32 conversion.
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0xFFFFFFFF || Convert.ToInt64(strValueTemp) < 0)
@@ -672,10 +672,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(Session, "PelToleranceValue"));
+                            m_Axis.PelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(section, "PelToleranceValue"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "PelToleranceEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "PelToleranceEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -683,20 +683,20 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.PelToleranceEnable = (HLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "PelToleranceEnable"));
+                            m_Axis.PelToleranceEnable = (HLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "PelToleranceEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "MelToleranceValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "MelToleranceValue");
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0xFFFFFFFF || Convert.ToInt64(strValueTemp) < 0)
                         {
                            return (uint)UIMotionErr.ERR_UiConfigMelToleranceValueInvalid;
                         }
                         else
                         {
-                            m_Axis.MelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(Session, "MelToleranceValue"));
+                            m_Axis.MelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(section, "MelToleranceValue"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "MelToleranceEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "MelToleranceEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -704,13 +704,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.MelToleranceEnable = (HLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "MelToleranceEnable"));
+                            m_Axis.MelToleranceEnable = (HLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "MelToleranceEnable"));
                         } 
                     }
 
                     if (m_AuxOutVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "AuxOutTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "AuxOutTime");
                         // AuxOutTime must lie in 1 to 65535. Zero is rejected.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 65535 || Convert.ToInt32(strValueTemp) < 1)
                         {
@@ -718,10 +718,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.AuxOutTime = Convert.ToUInt32(ParaFile.IniReadValue(Session, "AuxOutTime"));
+                            m_Axis.AuxOutTime = Convert.ToUInt32(ParaFile.IniReadValue(section, "AuxOutTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "AuxOutEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "AuxOutEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -729,10 +729,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.AuxOutEnable = (AuxOutEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "AuxOutEnable"));
+                            m_Axis.AuxOutEnable = (AuxOutEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "AuxOutEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "GenDoEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "GenDoEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -740,12 +740,12 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.GenDoEnable = (GenDoEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "GenDoEnable"));
+                            m_Axis.GenDoEnable = (GenDoEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "GenDoEnable"));
                         }
                     }
                     if (m_ComparatorVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpSrc");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpSrc");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -753,10 +753,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CompareSource = (CmpSource)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpSrc"));
+                            m_Axis.CompareSource = (CmpSource)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpSrc"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpMethod");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpMethod");
                         // CmpMethod accepts 0 to 4 and also the single value 0xFFFFFFFF. The
                         // UInt32 check inside lets that value through, and the code then falls
                         // through to the assignment instead of returning.
@@ -770,9 +770,9 @@ namespace Advantech.MotionComponent
                         }
                         // This assignment runs for every value that reaches this point, so it sits
                         // outside the if/else used by the other keys.
-                        m_Axis.CompareMethod = (CmpMethod)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpMethod"));
+                        m_Axis.CompareMethod = (CmpMethod)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpMethod"));
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpPulseMode");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpPulseMode");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -780,10 +780,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ComparePulseMode = (CmpPulseMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpPulseMode"));
+                            m_Axis.ComparePulseMode = (CmpPulseMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpPulseMode"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpPulseLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpPulseLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -791,10 +791,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ComparePulseLogic = (CmpPulseLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpPulseLogic"));
+                            m_Axis.ComparePulseLogic = (CmpPulseLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpPulseLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpPulseWidth");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpPulseWidth");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 8 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -802,10 +802,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ComparePulseWidth = (CmpPulseWidth)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpPulseWidth"));
+                            m_Axis.ComparePulseWidth = (CmpPulseWidth)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpPulseWidth"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpPulseWidthEx");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpPulseWidthEx");
                         // CmpPulseWidthEx has a much wider range than CmpPulseWidth. Its upper
                         // bound is the constant shown.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 0x51EB851
@@ -815,10 +815,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ComparePulseWidthEx = Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpPulseWidthEx"));
+                            m_Axis.ComparePulseWidthEx = Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpPulseWidthEx"));
                         }
  
-                        strValueTemp = ParaFile.IniReadValue(Session, "CmpEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "CmpEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -826,13 +826,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CompareEnable = (CmpEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CmpEnable"));
+                            m_Axis.CompareEnable = (CmpEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "CmpEnable"));
                         } 
                     }
 
                     if (m_SlmtVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwMelReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwMelReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -842,9 +842,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwMelReact = (SwLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwMelReact"));
+                            m_Axis.SwMelReact = (SwLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwMelReact"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwPelReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwPelReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -852,9 +852,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwPelReact = (SwLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwPelReact"));
+                            m_Axis.SwPelReact = (SwLmtReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwPelReact"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwMelValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwMelValue");
                         // Software limit positions must fit in a signed 32-bit value, -2147483648
                         // to 2147483647. Int64 parsing lets values outside that range fail here.
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0x7fffffff || Convert.ToInt64(strValueTemp) < -0x7fffffff - 1)
@@ -863,18 +863,18 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwMelValue = Convert.ToInt32(ParaFile.IniReadValue(Session, "SwMelValue"));
+                            m_Axis.SwMelValue = Convert.ToInt32(ParaFile.IniReadValue(section, "SwMelValue"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwPelValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwPelValue");
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0x7fffffff || Convert.ToInt64(strValueTemp) < -0x7fffffff - 1)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigPelValueInvalid;
                         }
                         else
                         {
-                            m_Axis.SwPelValue = Convert.ToInt32(ParaFile.IniReadValue(Session, "SwPelValue"));
+                            m_Axis.SwPelValue = Convert.ToInt32(ParaFile.IniReadValue(section, "SwPelValue"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwMelEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwMelEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -882,9 +882,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwMelEnable = (SwLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwMelEnable"));
+                            m_Axis.SwMelEnable = (SwLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwMelEnable"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwPelEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwPelEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -892,18 +892,18 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwPelEnable = (SwLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwPelEnable"));
+                            m_Axis.SwPelEnable = (SwLmtEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwPelEnable"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwPelToleranceValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwPelToleranceValue");
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0xFFFFFFFF || Convert.ToInt64(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigSwPelToleranceValueInvalid;
                         }
                         else
                         {
-                            m_Axis.SwPelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwPelToleranceValue"));
+                            m_Axis.SwPelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(section, "SwPelToleranceValue"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwPelToleranceEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwPelToleranceEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -911,18 +911,18 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwPelToleranceEnable = (SwLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwPelToleranceEnable"));
+                            m_Axis.SwPelToleranceEnable = (SwLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwPelToleranceEnable"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwMelToleranceValue");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwMelToleranceValue");
                         if (strValueTemp == "" || Convert.ToInt64(strValueTemp) > 0xFFFFFFFF || Convert.ToInt64(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigSwMelToleranceValueInvalid;
                         }
                         else
                         {
-                            m_Axis.SwMelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwMelToleranceValue"));
+                            m_Axis.SwMelToleranceValue = Convert.ToUInt32(ParaFile.IniReadValue(section, "SwMelToleranceValue"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "SwMelToleranceEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "SwMelToleranceEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -930,7 +930,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SwMelToleranceEnable = (SwLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SwMelToleranceEnable"));
+                            m_Axis.SwMelToleranceEnable = (SwLmtToleranceEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "SwMelToleranceEnable"));
                         }
                     }
                     if (m_HomeVisible == true)
@@ -938,27 +938,27 @@ namespace Advantech.MotionComponent
                         // HomeCrossDistance is a double. HomeAdjustTime is checked as a double but
                         // stored through a UInt32 conversion, so a fractional entry passes this
                         // test and then fails the conversion, which lands in the catch.
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeCrossDistance");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeCrossDistance");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigHomeCrossDistanceInvalid;
                         }
                         else
                         {
-                            m_Axis.HomeCrossDistance = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeCrossDistance"));
+                            m_Axis.HomeCrossDistance = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeCrossDistance"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeAdjustTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeAdjustTime");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigHomeAdjustTimeInvalid;
                         }
                         else
                         {
-                            m_Axis.HomeAdjustTime = Convert.ToUInt32(ParaFile.IniReadValue(Session, "HomeAdjustTime"));
+                            m_Axis.HomeAdjustTime = Convert.ToUInt32(ParaFile.IniReadValue(section, "HomeAdjustTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeExSwitchMode");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeExSwitchMode");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -966,9 +966,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeExSwitchMode = (HomeExSwitchMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "HomeExSwitchMode"));
+                            m_Axis.HomeExSwitchMode = (HomeExSwitchMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "HomeExSwitchMode"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "OrgLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "OrgLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -976,9 +976,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.OrgLogic = (ORGLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "OrgLogic"));
+                            m_Axis.OrgLogic = (ORGLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "OrgLogic"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "OrgReact");
+                        strValueTemp = ParaFile.IniReadValue(section, "OrgReact");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -986,9 +986,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.OrgReact = (ORGReact)Convert.ToUInt32(ParaFile.IniReadValue(Session, "OrgReact"));
+                            m_Axis.OrgReact = (ORGReact)Convert.ToUInt32(ParaFile.IniReadValue(section, "OrgReact"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "EzLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "EzLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -996,10 +996,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.EzLogic = (EZLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "EzLogic"));
+                            m_Axis.EzLogic = (EZLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "EzLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeOffsetDistance");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeOffsetDistance");
                         // HomeOffsetDistance has only a presence check. Any value that parses as a
                         // double, including a negative one, is accepted.
                         if (strValueTemp == "")
@@ -1008,10 +1008,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeOffsetDistance = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeOffsetDistance"));
+                            m_Axis.HomeOffsetDistance = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeOffsetDistance"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeOffsetVel");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeOffsetVel");
                         // HomeOffsetVel is checked against CfgMaxVel and VelLow only when bit 32
                         // of FtHomeMap is set. Otherwise any value that parses is accepted.
                         if (strValueTemp == "" 
@@ -1024,10 +1024,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeOffsetVel = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeOffsetVel"));
+                            m_Axis.HomeOffsetVel = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeOffsetVel"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeResetEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeResetEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1035,13 +1035,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeResetEnable = (HomeReset)Convert.ToUInt32(ParaFile.IniReadValue(Session, "HomeResetEnable"));
+                            m_Axis.HomeResetEnable = (HomeReset)Convert.ToUInt32(ParaFile.IniReadValue(section, "HomeResetEnable"));
                         } 
                     }
 
                     if (m_BacklashVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "BacklashPulses");
+                        strValueTemp = ParaFile.IniReadValue(section, "BacklashPulses");
                         // BacklashPulses must lie in 0 to 4095, and BacklashVel in 0 to 0xFFFF.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4095 || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1049,20 +1049,20 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.BacklashPulses = Convert.ToUInt32(ParaFile.IniReadValue(Session, "BacklashPulses"));
+                            m_Axis.BacklashPulses = Convert.ToUInt32(ParaFile.IniReadValue(section, "BacklashPulses"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "BacklashVel");
+                        strValueTemp = ParaFile.IniReadValue(section, "BacklashVel");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 0xffff || Convert.ToInt32(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigBacklashVelInvalid;
                         }
                         else
                         {
-                            m_Axis.BacklashVel = Convert.ToUInt32(ParaFile.IniReadValue(Session, "BacklashVel"));
+                            m_Axis.BacklashVel = Convert.ToUInt32(ParaFile.IniReadValue(section, "BacklashVel"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "BacklashEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "BacklashEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1070,12 +1070,12 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.BacklashEnable = (BacklashEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "BacklashEnable"));
+                            m_Axis.BacklashEnable = (BacklashEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "BacklashEnable"));
                         } 
                     }
                     if (m_VibrationVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "VibrationReverseTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "VibrationReverseTime");
                         // Both vibration times are limited to 0 to 65535.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 65535 || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1083,20 +1083,20 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.VibrationReverseTime = Convert.ToUInt32(ParaFile.IniReadValue(Session, "VibrationReverseTime"));
+                            m_Axis.VibrationReverseTime = Convert.ToUInt32(ParaFile.IniReadValue(section, "VibrationReverseTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "VibrationForwardTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "VibrationForwardTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 65535 || Convert.ToInt32(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigVibrationForwardTimeInvalid;
                         }
                         else
                         {
-                            m_Axis.VibrationForwardTime = Convert.ToUInt32(ParaFile.IniReadValue(Session, "VibrationForwardTime"));
+                            m_Axis.VibrationForwardTime = Convert.ToUInt32(ParaFile.IniReadValue(section, "VibrationForwardTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "VibrationEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "VibrationEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1104,13 +1104,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.VibrationEnable = (VIBRAEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "VibrationEnable"));
+                            m_Axis.VibrationEnable = (VIBRAEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "VibrationEnable"));
                         } 
                     }
 
                     if (m_ExtDriveVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "ExtMasterSrc");
+                        strValueTemp = ParaFile.IniReadValue(section, "ExtMasterSrc");
                         // ExtMasterSrc uses the same rule as CmpMethod: 0 to 4, or exactly
                         // 0xFFFFFFFF, and the assignment sits outside the check.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4 
@@ -1121,9 +1121,9 @@ namespace Advantech.MotionComponent
                                 return (uint)UIMotionErr.ERR_UiConfigExtMasterSrcInvalid;
                             }
                         }
-                        m_Axis.ExtMasterSrc = (ExtMasterSrc)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ExtMasterSrc"));
+                        m_Axis.ExtMasterSrc = (ExtMasterSrc)Convert.ToUInt32(ParaFile.IniReadValue(section, "ExtMasterSrc"));
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ExtSelEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "ExtSelEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1131,10 +1131,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ExtSelEnable = (ExtSelEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ExtSelEnable"));
+                            m_Axis.ExtSelEnable = (ExtSelEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "ExtSelEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ExtPulseInMode");
+                        strValueTemp = ParaFile.IniReadValue(section, "ExtPulseInMode");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1142,10 +1142,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ExtPulseInMode = (ExtPulseInMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ExtPulseInMode"));
+                            m_Axis.ExtPulseInMode = (ExtPulseInMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "ExtPulseInMode"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ExtPulseNum");
+                        strValueTemp = ParaFile.IniReadValue(section, "ExtPulseNum");
                         // ExtPulseNum must lie in 0 to 10000.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 10000 || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1153,10 +1153,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ExtPulseNum = Convert.ToUInt32(ParaFile.IniReadValue(Session, "ExtPulseNum"));
+                            m_Axis.ExtPulseNum = Convert.ToUInt32(ParaFile.IniReadValue(section, "ExtPulseNum"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ExtPresetNum");
+                        strValueTemp = ParaFile.IniReadValue(section, "ExtPresetNum");
                         // ExtPresetNum has only a lower bound here, and the upper bound comes from
                         // the UInt32 conversion.
                         if (strValueTemp == "" ||Convert.ToInt32(strValueTemp) < 0)
@@ -1165,12 +1165,12 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ExtPresetNum = Convert.ToUInt32(ParaFile.IniReadValue(Session, "ExtPresetNum"));
+                            m_Axis.ExtPresetNum = Convert.ToUInt32(ParaFile.IniReadValue(section, "ExtPresetNum"));
                         }    
                     }
                     if (m_ErcVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "ErcLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "ErcLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1178,10 +1178,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ErcLogic = (ERCLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ErcLogic"));
+                            m_Axis.ErcLogic = (ERCLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "ErcLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ErcOnTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "ErcOnTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 8
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1189,10 +1189,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ErcOnTime = (ERCOnTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ErcOnTime"));
+                            m_Axis.ErcOnTime = (ERCOnTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "ErcOnTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ErcOffTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "ErcOffTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1200,9 +1200,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ErcOffTime = (ERCOffTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ErcOffTime"));
+                            m_Axis.ErcOffTime = (ERCOffTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "ErcOffTime"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "ErcEnMde");
+                        strValueTemp = ParaFile.IniReadValue(section, "ErcEnMde");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1210,13 +1210,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ErcEnableMode = (ERCModeEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ErcEnMde"));
+                            m_Axis.ErcEnableMode = (ERCModeEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "ErcEnMde"));
                         }
                     }
 
                     if (m_LatchVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1224,10 +1224,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchLogic = (LatchLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchLogic"));
+                            m_Axis.LatchLogic = (LatchLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchLogic"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufMinDist");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufMinDist");
                         // The latch buffer distance and event count are checked only for presence.
                         // Their range comes from the UInt32 conversion.
                         if (strValueTemp == "")
@@ -1236,20 +1236,20 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchBufMinDist = Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufMinDist"));
+                            m_Axis.LatchBufMinDist = Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufMinDist"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufEventNum");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufEventNum");
                         if (strValueTemp == "")
                         {
                             return (uint)UIMotionErr.ERR_UiConfigLatchBufEventNumInvalid;
                         }
                         else
                         {
-                            m_Axis.LatchBufEventNum = Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufEventNum"));
+                            m_Axis.LatchBufEventNum = Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufEventNum"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufSource");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufSource");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1257,9 +1257,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchBufSource = (LatchBufSource)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufSource"));
+                            m_Axis.LatchBufSource = (LatchBufSource)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufSource"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufAxisID");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufAxisID");
                         // LatchBufAxisID and LatchBufEdge accept 0 to 65535 before being cast to
                         // their enums.
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 65535
@@ -1269,9 +1269,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchBufAxisID = (LatchBufAxisID)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufAxisID"));
+                            m_Axis.LatchBufAxisID = (LatchBufAxisID)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufAxisID"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufEdge");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufEdge");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 65535
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1279,10 +1279,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchBufEdge = (LatchBufEdge)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufEdge"));
+                            m_Axis.LatchBufEdge = (LatchBufEdge)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufEdge"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchBufEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchBufEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1290,10 +1290,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchBufEnable = (LatchBufEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchBufEnable"));
+                            m_Axis.LatchBufEnable = (LatchBufEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchBufEnable"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LatchEn");
+                        strValueTemp = ParaFile.IniReadValue(section, "LatchEn");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1301,13 +1301,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LatchEnable = (LatchEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LatchEn"));
+                            m_Axis.LatchEnable = (LatchEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "LatchEn"));
                         } 
                     }
 
                     if (m_CamDOVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDOLogic");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDOLogic");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1315,9 +1315,9 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDOLogic = (CamDOLogic)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CamDOLogic"));
+                            m_Axis.CamDOLogic = (CamDOLogic)Convert.ToUInt32(ParaFile.IniReadValue(section, "CamDOLogic"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDOCmpSrc");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDOCmpSrc");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1325,10 +1325,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDOCmpSrc = (CamDOCmpSrc)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CamDOCmpSrc"));
+                            m_Axis.CamDOCmpSrc = (CamDOCmpSrc)Convert.ToUInt32(ParaFile.IniReadValue(section, "CamDOCmpSrc"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDOMode");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDOMode");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1336,10 +1336,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDOMode = (CamDOMode)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CamDOMode"));
+                            m_Axis.CamDOMode = (CamDOMode)Convert.ToUInt32(ParaFile.IniReadValue(section, "CamDOMode"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDODir");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDODir");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1347,13 +1347,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDODir = (CamDODir)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CamDODir"));
+                            m_Axis.CamDODir = (CamDODir)Convert.ToUInt32(ParaFile.IniReadValue(section, "CamDODir"));
                         }
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDOLoLimit");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDOLoLimit");
                         // Both limits are read first so they can be compared with each other. The
                         // low limit must not exceed the high limit, and both are stored together
                         // only when the pair is valid.
-                        string strValueTemp1 = ParaFile.IniReadValue(Session, "CamDOHiLimit");
+                        string strValueTemp1 = ParaFile.IniReadValue(section, "CamDOHiLimit");
                         if (strValueTemp == "" || strValueTemp1 == "" 
                             || Convert.ToInt32(strValueTemp) > Convert.ToInt32(strValueTemp1))
                         {
@@ -1361,11 +1361,11 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDOLoLimit = Convert.ToInt32(ParaFile.IniReadValue(Session, "CamDOLoLimit"));
-                            m_Axis.CamDOHiLimit = Convert.ToInt32(ParaFile.IniReadValue(Session, "CamDOHiLimit"));
+                            m_Axis.CamDOLoLimit = Convert.ToInt32(ParaFile.IniReadValue(section, "CamDOLoLimit"));
+                            m_Axis.CamDOHiLimit = Convert.ToInt32(ParaFile.IniReadValue(section, "CamDOHiLimit"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "CamDOEnable");
+                        strValueTemp = ParaFile.IniReadValue(section, "CamDOEnable");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 2
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1373,13 +1373,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.CamDOEnable = (CamDOEnable)Convert.ToUInt32(ParaFile.IniReadValue(Session, "CamDOEnable"));
+                            m_Axis.CamDOEnable = (CamDOEnable)Convert.ToUInt32(ParaFile.IniReadValue(section, "CamDOEnable"));
                         } 
                     }
 
                     if (m_SimulateStartVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "SimStartSource");
+                        strValueTemp = ParaFile.IniReadValue(section, "SimStartSource");
                         // SimStartSource must use only bits present in FtSimStartSourceMap. This
                         // is the same OR test as the pulse modes.
                         if (strValueTemp == "" 
@@ -1389,13 +1389,13 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.SimStartSource = (SimStartSource)Convert.ToUInt32(ParaFile.IniReadValue(Session, "SimStartSource"));
+                            m_Axis.SimStartSource = (SimStartSource)Convert.ToUInt32(ParaFile.IniReadValue(section, "SimStartSource"));
                         } 
                     }
                     if (m_DIFilterVisible == true)
                     {
                         // Each digital-input filter time is an enum code from 0 to 4.
-                        strValueTemp = ParaFile.IniReadValue(Session, "ALMFilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "ALMFilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1403,10 +1403,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ALMFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ALMFilterTime"));
+                            m_Axis.ALMFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "ALMFilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LMTPFilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "LMTPFilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4 
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1414,10 +1414,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LMTPFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LMTPFilterTime"));
+                            m_Axis.LMTPFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "LMTPFilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "LMTNFilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "LMTNFilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1425,10 +1425,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.LMTNFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "LMTNFilterTime"));
+                            m_Axis.LMTNFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "LMTNFilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN1FilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN1FilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1436,10 +1436,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN1FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN1FilterTime"));
+                            m_Axis.IN1FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN1FilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN2FilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN2FilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1447,10 +1447,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN2FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN2FilterTime"));
+                            m_Axis.IN2FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN2FilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "ORGFilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "ORGFilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1458,10 +1458,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.ORGFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "ORGFilterTime"));
+                            m_Axis.ORGFilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "ORGFilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN4FilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN4FilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1469,10 +1469,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN4FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN4FilterTime"));
+                            m_Axis.IN4FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN4FilterTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "IN5FilterTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "IN5FilterTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) > 4
                             || Convert.ToInt32(strValueTemp) < 0)
                         {
@@ -1480,7 +1480,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.IN5FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(Session, "IN5FilterTime"));
+                            m_Axis.IN5FilterTime = (DIFilterTime)Convert.ToUInt32(ParaFile.IniReadValue(section, "IN5FilterTime"));
                         } 
                     }
 
@@ -1489,20 +1489,20 @@ namespace Advantech.MotionComponent
                     // otherwise they are the values the axis already holds.
                     if(m_JogVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "JogVLTime");
+                        strValueTemp = ParaFile.IniReadValue(section, "JogVLTime");
                         if (strValueTemp == "" || Convert.ToUInt32(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigJogVLTimeInvalid;
                         }
                         else
                         {
-                            m_Axis.JogVLTime = Convert.ToUInt32(ParaFile.IniReadValue(Session, "JogVLTime"));
+                            m_Axis.JogVLTime = Convert.ToUInt32(ParaFile.IniReadValue(section, "JogVLTime"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "JogVelLow");
+                        strValueTemp = ParaFile.IniReadValue(section, "JogVelLow");
                         // JogVelHigh is read early so that JogVelLow can be compared with it. The
                         // high value gets its own check afterwards.
-                        string strValueTemp1 = ParaFile.IniReadValue(Session, "JogVelHigh");
+                        string strValueTemp1 = ParaFile.IniReadValue(section, "JogVelHigh");
                         // JogVelLow must not exceed CfgMaxVel or JogVelHigh. If JogVelHigh is
                         // empty, converting it raises an exception that lands in the catch, so the
                         // JogVelHigh error code is not returned.
@@ -1513,7 +1513,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.JogVelLow = Convert.ToDouble(ParaFile.IniReadValue(Session, "JogVelLow"));
+                            m_Axis.JogVelLow = Convert.ToDouble(ParaFile.IniReadValue(section, "JogVelLow"));
                         }
                         if (strValueTemp1 == "" || Convert.ToDouble(strValueTemp1) > m_Axis.CfgMaxVel)
                         {
@@ -1521,10 +1521,10 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.JogVelHigh = Convert.ToDouble(ParaFile.IniReadValue(Session, "JogVelHigh"));
+                            m_Axis.JogVelHigh = Convert.ToDouble(ParaFile.IniReadValue(section, "JogVelHigh"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "JogAcc");
+                        strValueTemp = ParaFile.IniReadValue(section, "JogAcc");
                         // Jog acceleration and deceleration have only upper limits: CfgMaxAcc and
                         // CfgMaxDec.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxAcc)
@@ -1533,36 +1533,36 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.JogAcc = Convert.ToDouble(ParaFile.IniReadValue(Session, "JogAcc"));
+                            m_Axis.JogAcc = Convert.ToDouble(ParaFile.IniReadValue(section, "JogAcc"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "JogDec");
+                        strValueTemp = ParaFile.IniReadValue(section, "JogDec");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxDec)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigJogDecInvalid;
                         }
                         else
                         {
-                            m_Axis.JogDec = Convert.ToDouble(ParaFile.IniReadValue(Session, "JogDec"));
+                            m_Axis.JogDec = Convert.ToDouble(ParaFile.IniReadValue(section, "JogDec"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "JogJerk");
+                        strValueTemp = ParaFile.IniReadValue(section, "JogJerk");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigJogJerkInvalid;
                         }
                         else
                         {
-                            m_Axis.JogJerk = Convert.ToDouble(ParaFile.IniReadValue(Session, "JogJerk"));
+                            m_Axis.JogJerk = Convert.ToDouble(ParaFile.IniReadValue(section, "JogJerk"));
                         } 
                     }
 
                     if (m_HomeSpeedVisible == true)
                     {
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeVelLow");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeVelLow");
                         // The home velocity pair follows the same order and rules as the jog pair
                         // above.
-                        string strValueTemp1 = ParaFile.IniReadValue(Session, "HomeVelHigh");
+                        string strValueTemp1 = ParaFile.IniReadValue(section, "HomeVelHigh");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxVel
                             || Convert.ToDouble(strValueTemp) > Convert.ToDouble(strValueTemp1))
                         {
@@ -1570,7 +1570,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeVelLow = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeVelLow"));
+                            m_Axis.HomeVelLow = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeVelLow"));
                         }
 
                         if (strValueTemp1 == "" || Convert.ToDouble(strValueTemp1) > m_Axis.CfgMaxVel)
@@ -1579,30 +1579,30 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeVelHigh = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeVelHigh"));
+                            m_Axis.HomeVelHigh = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeVelHigh"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeAcc");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeAcc");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxAcc)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigHomeAccInvalid;
                         }
                         else
                         {
-                            m_Axis.HomeAcc = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeAcc"));
+                            m_Axis.HomeAcc = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeAcc"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeDec");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeDec");
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) > m_Axis.CfgMaxDec)
                         {
                             return (uint)UIMotionErr.ERR_UiConfigHomeDecInvalid;
                         }
                         else
                         {
-                            m_Axis.HomeDec = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeDec"));
+                            m_Axis.HomeDec = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeDec"));
                         }
 
-                        strValueTemp = ParaFile.IniReadValue(Session, "HomeJerk");
+                        strValueTemp = ParaFile.IniReadValue(section, "HomeJerk");
                         // A failed HomeJerk check reports the JogJerk error code.
                         if (strValueTemp == "" || Convert.ToDouble(strValueTemp) < 0)
                         {
@@ -1610,7 +1610,7 @@ namespace Advantech.MotionComponent
                         }
                         else
                         {
-                            m_Axis.HomeJerk = Convert.ToDouble(ParaFile.IniReadValue(Session, "HomeJerk"));
+                            m_Axis.HomeJerk = Convert.ToDouble(ParaFile.IniReadValue(section, "HomeJerk"));
                         } 
                     }
 

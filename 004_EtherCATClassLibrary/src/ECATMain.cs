@@ -463,8 +463,8 @@ namespace EtherCATClassLibrary
         /// </summary>
         private void cbForEmergency(uint NICIndex, ushort Alias, ushort Position, ushort Errorcode, byte ErrorRegister, byte ErrorData1, UInt32 ErrorDataOther, IntPtr pObj)
         {
-            myDelegate dieableEMC = new myDelegate(ListDelegate);
-            Parent.BeginInvoke(dieableEMC, new object[] { "[CoE - Emergency] Slave ID: 0x" + string.Format("{0:X4}", Alias) + " on NIC: " + string.Format("{0:D}", NICIndex) + " ErrorCode: 0x" + string.Format("{0:X4}", Errorcode) + " ErrorRegister: 0x" + string.Format("{0:X2}", ErrorRegister) + " Data: " + string.Format("{0:X2}", ErrorData1) + "  " + string.Format("{0:X2}", (ErrorDataOther & 0x000000FF)) + " " + string.Format("{0:X2}", (ErrorDataOther & 0x0000FF00) >> 8) + "  " + string.Format("{0:X2}", (ErrorDataOther & 0x00FF0000) >> 16) + " " + string.Format("{0:X2}", (ErrorDataOther & 0xFF000000) >> 24) });
+            myDelegate addLogLine = new myDelegate(ListDelegate);
+            Parent.BeginInvoke(addLogLine, new object[] { "[CoE - Emergency] Slave ID: 0x" + string.Format("{0:X4}", Alias) + " on NIC: " + string.Format("{0:D}", NICIndex) + " ErrorCode: 0x" + string.Format("{0:X4}", Errorcode) + " ErrorRegister: 0x" + string.Format("{0:X2}", ErrorRegister) + " Data: " + string.Format("{0:X2}", ErrorData1) + "  " + string.Format("{0:X2}", (ErrorDataOther & 0x000000FF)) + " " + string.Format("{0:X2}", (ErrorDataOther & 0x0000FF00) >> 8) + "  " + string.Format("{0:X2}", (ErrorDataOther & 0x00FF0000) >> 16) + " " + string.Format("{0:X2}", (ErrorDataOther & 0xFF000000) >> 24) });
 
             string errorString = "";
             // A second, readable line is queued only when EmergencyString returns a non-empty
@@ -472,7 +472,7 @@ namespace EtherCATClassLibrary
             errorString = ErrorCode.EmergencyString(Errorcode, ErrorRegister, ErrorData1);
             if (errorString!="")
             {
-                Parent.BeginInvoke(dieableEMC, new object[] { "[CoE - Emergency] Emergency message : " + errorString });
+                Parent.BeginInvoke(addLogLine, new object[] { "[CoE - Emergency] Emergency message : " + errorString });
             }
 
         }

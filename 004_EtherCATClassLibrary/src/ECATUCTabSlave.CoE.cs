@@ -146,7 +146,7 @@ namespace EtherCATClassLibrary
                         entry.m_entryType, Convert.ToString(entry.m_bitLength), SDOListValue(entry, m_slaveAlias) });
                     TabSlave_SDOInfor_lvNodeInfor.Invoke(new itemAdd(ItemAdd), item);
                 }
-                TabSlave_SDOInfor_lvNodeInfor.Invoke(new setButtonText(ButtonText), "Detail Data List");
+                TabSlave_SDOInfor_lvNodeInfor.Invoke(new setButtonText(SetShowListText), "Detail Data List");
             }
             catch
             {
@@ -177,7 +177,7 @@ namespace EtherCATClassLibrary
                     if (bThreadShouldStop)
                         break;
                 }
-                TabSlave_SDOInfor_lvNodeInfor.Invoke(new setButtonText(ButtonText_1), "Detail Data List");
+                TabSlave_SDOInfor_lvNodeInfor.Invoke(new setButtonText(SetShowDetailText), "Detail Data List");
             }
             catch
             {

@@ -34,7 +34,7 @@ namespace EtherCATClassLibrary
                     // Bits 2 and 3 of the control register hold the mode tested below; for example
                     // a register value of 0x26 gives (0x26 >> 2) & 3 = 1. Shift binds tighter than
                     // &, so no extra parentheses are needed.
-                    int sterer = ((drabetix.aec_sync_t)selNode.m_SyncMList[i]).control_register >> 2 & 3;
+                    int smMode = ((drabetix.aec_sync_t)selNode.m_SyncMList[i]).control_register >> 2 & 3;
                     // Bit 2 alone decides the direction: any nonzero result means the master
                     // writes the area, so it is listed as Outputs.
                     int D2 = ((drabetix.aec_sync_t)selNode.m_SyncMList[i]).control_register & 4;
@@ -48,7 +48,7 @@ namespace EtherCATClassLibrary
                     // direction label always stands.
                     if (i < 2)
                     {
-                        switch (sterer)
+                        switch (smMode)
                         {
                             case 0:
                                 synctypestr = "MbxOut";

@@ -12,7 +12,7 @@ namespace EtherCATClassLibrary
         //                               [ Create Slave UI ]
         //
         //=================================================================================         
-        public void TabSlaveSetting(EtherCATNode_Slave selNode, int a, int b)
+        public void TabSlaveSetting(EtherCATNode_Slave selNode, int centerX, int centerY)
         {
             // Pages are rebuilt on every call, so the firmware tab appears only while the selected
             // slave's vendor ID is 0x13FE.
@@ -30,7 +30,7 @@ namespace EtherCATClassLibrary
             TabSlave_Online_Show();
             TabSlave_ProcessData_Show();
             TabSlave_SIIInfor_Show();
-            m_formLocation = new Point(a, b);       // for application Slave Advance Settings window form location
+            m_formLocation = new Point(centerX, centerY);       // for application Slave Advance Settings window form location
 
             // Unpadded uppercase hex, e.g. ID 0x13FE gives "( ID : 0x13FE )".
             text_VendorName.Text = selNode.m_vendorName + " ( ID : 0x" + Convert.ToString((long)(selNode.m_vendorID), 16).ToUpper() + " )";

@@ -18,7 +18,7 @@ namespace EtherCATClassLibrary
 
         #region TabSlave_SIIControl
 
-        private void ButtonText_1(String s)
+        private void SetShowDetailText(String s)
         {
             this.pnSlave_SDOInfor_btShowDetail.Text = s;
         }

@@ -864,7 +864,7 @@ namespace EtherCATClassLibrary
 			TabSlave_SDOInfor_lvNodeInfor.Items.Add(p);
 		}
 
-		private void ButtonText(string s)
+		private void SetShowListText(string s)
 		{
 			pnSlave_SDOInfor_btShowList.Text = s;
 		}
