@@ -37,7 +37,7 @@ namespace EtherCATClassLibrary
         {
             dataGrid_CoEOnline.Rows.Clear();
             if (selNode.m_sdoNodeList == null)
-                return 0x30300001;
+                return (uint)drabetix.ErrorCode.AEC_GENERAL_ERROR;
 
             foreach (EtherCATNode_SDO sdo in selNode.m_sdoNodeList)
             {
@@ -114,7 +114,6 @@ namespace EtherCATClassLibrary
             }
             catch
             {
-                done = 0;
             }
             if (done == 0)
             {
@@ -190,7 +189,7 @@ namespace EtherCATClassLibrary
         /// </summary>
         private string SDOListValue(EtherCATNode_SDOEntry entry, uint alias)
         {
-            int i = m_slaveCurrentState == 2 ? 0 : m_slaveCurrentState == 4 ? 1 : m_slaveCurrentState == 8 ? 2 : -1;
+            int i = m_slaveCurrentState == drabetix.EC_STATE_PREOP ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_PREOP : m_slaveCurrentState == drabetix.EC_STATE_SAFEOP ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_SAFEOP : m_slaveCurrentState == drabetix.EC_STATE_OPERATIONAL ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_OP : -1;
             if (i < 0 || entry.m_readAccess == null || entry.m_readAccess[i] == 0)
                 return "";
             try
@@ -209,7 +208,7 @@ namespace EtherCATClassLibrary
         /// </summary>
         private bool CoEAccess(byte[] access)
         {
-            int i = selNode.m_currentState == 2 ? 0 : selNode.m_currentState == 4 ? 1 : selNode.m_currentState == 8 ? 2 : -1;
+            int i = selNode.m_currentState == drabetix.EC_STATE_PREOP ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_PREOP : selNode.m_currentState == drabetix.EC_STATE_SAFEOP ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_SAFEOP : selNode.m_currentState == drabetix.EC_STATE_OPERATIONAL ? (int)drabetix.ECAT_SDO_ENTRY_ACCESS.ECAT_SDO_ENTRY_ACCESS_OP : -1;
             return access != null && i >= 0 && access[i] > 0;
         }
 

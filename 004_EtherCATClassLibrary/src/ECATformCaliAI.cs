@@ -114,7 +114,7 @@ namespace EtherCATClassLibrary
                 errCode = drabetix.aec_SetSDOData(this.slaveNode.m_nicIndex, this.slaveNode.m_alias, this.slaveNode.m_position, 0x2180 + Convert.ToUInt32(this.tb_Channel.Text), this.CaliZero ? 7u : 8u, ref outputCnt, ref abortCode, pData);
                 if (errCode != 0)
                 {
-                    cCmdRes = (byte) (cCmdRes + 1);
+                    cCmdRes++;
                     Thread.Sleep(10);
                 }
             }
@@ -140,13 +140,13 @@ namespace EtherCATClassLibrary
             uint errCode = 0;
             byte cDeviceState = 0;
             byte cCmdRes = 0;
-            byte state = base.Visible ? (byte) 2 : (byte) 8;
+            byte state = base.Visible ? drabetix.EC_STATE_PREOP : drabetix.EC_STATE_OPERATIONAL;
             do
             {
                 errCode = drabetix.aec_SetDeviceState(this.slaveNode.m_nicIndex, this.slaveNode.m_alias, this.slaveNode.m_position, state);
                 if (errCode != 0)
                 {
-                    cCmdRes = (byte) (cCmdRes + 1);
+                    cCmdRes++;
                     Thread.Sleep(10);
                 }
             }
@@ -161,7 +161,7 @@ namespace EtherCATClassLibrary
                     if (cDeviceState != state)
                     {
                         Thread.Sleep(200);
-                        cCmdRes = (byte) (cCmdRes + 1);
+                        cCmdRes++;
                     }
                 }
                 while ((cDeviceState != state) && (cCmdRes < 5));

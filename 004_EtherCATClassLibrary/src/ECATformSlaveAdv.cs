@@ -93,7 +93,7 @@ namespace EtherCATClassLibrary
             // Without an answer the ID stored on the node is shown.
             if (drabetix.aec_GetAliasByPosition(nic.m_nicIndex, slave.m_position, ref alias) != 0)
             {
-                alias = (ushort) slave.m_ID;
+                alias = slave.m_ID;
             }
             this.nb_ID.Value = alias;
         }
