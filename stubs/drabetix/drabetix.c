@@ -1,5 +1,5 @@
 /*
- * Stand-in for drabetix.dll, the EtherCAT master library that 004_EtherCATClassLibrary imports
+ * Stand-in for drabetix.dll, the EtherCAT master library that EtherCATClassLibrary imports
  * through its drabetix class. Written from the callers: the functions they call, with the x64
  * layouts of their structures (UTF-16 strings, 4-byte BOOL, natural alignment).
  *
