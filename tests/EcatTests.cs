@@ -357,6 +357,7 @@ namespace Tests
                 EcatHost.Call(tab, "TabSlave_ProcessData_Show");
                 ListView sm = EcatHost.Get<ListView>(tab, "lvSlaveProData_SM");
                 Assert.Equal(new[] { "128", "128", "1", "3" }, sm.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(new[] { "MbxOut", "MbxIn", "Outputs", "Inputs" }, sm.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
                 ListView pdos = EcatHost.Get<ListView>(tab, "lvSlaveProData_PDOList");
                 Assert.Equal(new[] { "0x1600", "0x1A00" }, pdos.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("3", pdos.Items[1].SubItems[1].Text);
@@ -601,6 +602,10 @@ namespace Tests
                 Assert.Equal(6, slaves[1].SelectNodes("ProcessData/RxPdo").Count);
                 Assert.Equal("1", slaves[1].SelectSingleNode("InitCmds/InitCmd[Comment='clear sms']/Adp").InnerText);
                 Assert.EndsWith("000101000000", slaves[1].SelectSingleNode("InitCmds/InitCmd[Comment='Set fmmu 1 (inputs)']/Data").InnerText);
+                // the cyclic frame: 25 output bytes, then 3 + 50 + 4 input bytes in a command placed after them
+                XmlNodeList cmds = eni.SelectNodes("/EtherCATConfig/Config/Cyclic/Frame/Cmd");
+                Assert.Equal(new[] { "25", "57" }, cmds.Cast<XmlNode>().Select(c => c.SelectSingleNode("DataLength").InnerText));
+                Assert.Equal("53", cmds[1].SelectSingleNode("InputOffs").InnerText);
             }
         }
 

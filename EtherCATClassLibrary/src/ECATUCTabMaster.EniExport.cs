@@ -783,13 +783,11 @@ namespace EtherCATClassLibrary
 									if (content.Equals("Cmd"))
 									{
 										// totalDataLen is shared by both cyclic commands. Each
-										// DataLength branch resets it and then recomputes it, and
-										// Cmd[1]'s InputOffs and OutputOffs read whatever value it
-										// holds at that moment. Because of this, "DataLength" must
-										// come before the offset fields in Content.Name. Otherwise
-										// the offsets would pick up the output total left over
-										// from Cmd[0].
-										UInt16 totalDataLen = 0; //for computing output data offset
+										// DataLength branch resets it and then recomputes it;
+										// Cmd[0]'s output total is kept in outputDataLen, which
+										// places Cmd[1] in the frame.
+										UInt16 totalDataLen = 0;
+										UInt16 outputDataLen = 0; //for computing output data offset
 
 										// The frame holds two commands. Cmd[0] covers the SAFEOP
 										// and OP states with the outputs, and Cmd[1] covers only
@@ -861,6 +859,7 @@ namespace EtherCATClassLibrary
 														}
 													}
 												}
+												outputDataLen = totalDataLen;
 												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[0].Content.Count[m_command]++;
 												// The computed total is written only when the first
 												// slave has an "Outputs" FMMU. The count is raised
@@ -935,13 +934,13 @@ namespace EtherCATClassLibrary
 												{
 													for (int i = 0; i < tempSlave.m_FMMUCount; i++)
 													{
-														// Inputs are also sized from sync manager index 2,
-														// exactly like outputs, with the same double
-														// counting when a slave has more than one matching
+														// Inputs are sized from the input sync manager,
+														// index 3, with the same double counting as the
+														// outputs when a slave has more than one matching
 														// FMMU.
-														if (((drabetix.aec_FMMU_t)tempSlave.m_FMMUList[i]).name.Equals("Inputs") && null != tempSlave.m_SyncMList && 3 <= tempSlave.m_SyncMList.Count)
+														if (((drabetix.aec_FMMU_t)tempSlave.m_FMMUList[i]).name.Equals("Inputs") && null != tempSlave.m_SyncMList && 4 <= tempSlave.m_SyncMList.Count)
 														{
-															totalDataLen += ((drabetix.aec_sync_t)tempSlave.m_SyncMList[2]).default_size;
+															totalDataLen += ((drabetix.aec_sync_t)tempSlave.m_SyncMList[3]).default_size;
 														}
 													}
 												}
@@ -963,14 +962,14 @@ namespace EtherCATClassLibrary
 											{
 												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Count[m_command] += 1;
 												// Cmd[1] starts right after Cmd[0]'s region, using
-												// the input total just computed. For example, an
-												// input total of 20 bytes gives 28 + 20 = 48.
-												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Value[m_command] = Convert.ToString(28+totalDataLen);
+												// Cmd[0]'s output total. For example, an output
+												// total of 20 bytes gives 28 + 20 = 48.
+												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Value[m_command] = Convert.ToString(28+outputDataLen);
 											}
 											else if (content.Equals("OutputOffs"))
 											{
 												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Count[m_command] += 1;
-												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Value[m_command] = Convert.ToString(28+totalDataLen);
+												m_nicNode.ENI.EtherCATConfig.Cyclic[0].Frame[0].Cmd[1].Content.Value[m_command] = Convert.ToString(28+outputDataLen);
 											}
 										}
 									}

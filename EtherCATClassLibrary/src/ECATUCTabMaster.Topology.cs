@@ -522,9 +522,8 @@ namespace EtherCATClassLibrary
             // Each depth level takes two icon widths, one for the icon and one for the link gap.
             // With maxDepth 3 and 32-pixel icons: (3+1)*2*32 = 256.
             uint Width = (uint)((maxDepth + 1)*2 * WidthUnit);
-            // The first slave's width is the total number of leaf rows. This needs at least one
-            // slave.
-            uint Height = (uint)(m_slave[0].width * HeigthUnit);
+            // The first slave's width is the total number of leaf rows; with no slave it is 0.
+            uint Height = (uint)(m_slaveCount > 0 ? m_slave[0].width * HeigthUnit : 0);
 
             if (Width > pnTopology.Width)
             {
@@ -552,6 +551,9 @@ namespace EtherCATClassLibrary
 
             m_pen = new Pen(Color.Red, 1.0f);
 
+            // With no slave found, the cleared panel stays empty.
+            if (m_slaveCount == 0)
+                return;
             m_devLab = new PictureBox[m_slaveCount];
             
             int i;

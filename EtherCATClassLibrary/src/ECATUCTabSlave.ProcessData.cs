@@ -51,10 +51,10 @@ namespace EtherCATClassLibrary
                         switch (smMode)
                         {
                             case 0:
-                                synctypestr = "MbxOut";
+                                synctypestr = "MbxIn";
                                 break;
                             case 1:
-                                synctypestr = "MbxIn";
+                                synctypestr = "MbxOut";
                                 break;
                         }
                     }

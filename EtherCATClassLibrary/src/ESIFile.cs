@@ -3338,7 +3338,7 @@ namespace EtherCATClassLibrary
         /// </summary>
         internal class EtherCATDiagS
         {
-            internal DictionaryTypeS DiagMessages;
+            internal DiagnosticsTypeS DiagMessages;
             internal AttributesS Attributes = new AttributesS();
 
             internal class AttributesS
