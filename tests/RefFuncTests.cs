@@ -70,6 +70,7 @@ namespace Tests
             Assert.True(mas.MasOpera_StartRing(1));
             Assert.Equal(1, mas.MasOpera_GetComStatus(1));
             Assert.Equal(0, mas.MasOpera_GetComStatus(0));
+            Assert.NotEqual(0, mas.MasOpera_GetComStatus(99));   // a failed read is no "no error"
             mas.MasOpera_StopRing(1);
             Assert.Equal(0, mas.MasOpera_GetComStatus(1));
             mas.DeviceClose();

@@ -242,7 +242,8 @@ namespace AdvRefFunc
         public ushort MasOpera_GetComStatus(ushort RingNum)
         {
             ushort Status=0;	// 1=busy
-            Motion.mAcm_MasGetComStatus(m_DeviceHandle, RingNum, ref Status);		// get a value
+            if (!ADM_SUCCESS(Motion.mAcm_MasGetComStatus(m_DeviceHandle, RingNum, ref Status)))		// get a value
+                Status = (ushort)ComStatus.COM_ST_ERROR;
             return Status;
         }
 
