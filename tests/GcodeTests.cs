@@ -90,6 +90,7 @@ namespace Tests
         [InlineData("G91\nN1 G1 X1\nM97 N1 L3\nM30", 4)]   // M97 repeats L times
         [InlineData("G91\nN1 G1 X1\nM97 N1\nM30", 2)]      // no L: once
         [InlineData("G91\nN1 G1 X1\nM96 N1\nM30", 2)]      // M96 jumps back once
+        [InlineData("G91\nN\nN1 G1 X1\nM97 N1\nM30", 2)]   // a bare N is no label
         public void LoopsAndJumps(string program, double endX)
         {
             GmcPathList path;

@@ -172,7 +172,7 @@ namespace LorveNex
                 NWordToRow[i] = -1;
                 JumpedRow[i] = false;
             }
-            string pattern = @"^N[0-9]*";
+            string pattern = @"^N[0-9]+";
             Regex r;
             Match m;
             int RowPoint;
@@ -186,8 +186,7 @@ namespace LorveNex
                 m = r.Match(CurrentText);
                 if (m.Success)
                 {
-                    // A bare "N" with no digits yields an empty substring, and Convert.ToInt32
-                    // throws on it.
+                    // A bare "N" with no digits is no label.
                     RowPoint = Convert.ToInt32(m.ToString().Substring(1));
                     if(RowPoint < JOB_MAX_ROW)
                         NWordToRow[RowPoint] = i;
@@ -394,9 +393,7 @@ namespace LorveNex
                                  (float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis]);
                     break;
                 case _ADVANTECH_GMCODE_CMD_CODE.CMD_G28:
-                    // The G28 lines use the relative position with no offset added, unlike the
-                    // other cases.
-                    Path.AddLine((float)CurrentLocation[AbscissaAxis], (float)CurrentLocation[OrdinateAxis],
+                    Path.AddLine((float)CurrentLocation[AbscissaAxis] + (float)OriginOffset[AbscissaAxis], (float)CurrentLocation[OrdinateAxis] + (float)OriginOffset[OrdinateAxis],
                                  (float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis]);
                     // Flagged axes save their intermediate point for G29 and end at zero; the
                     // others stay where they are.
@@ -410,14 +407,14 @@ namespace LorveNex
                         else
                         {
                             G28Location[i] = G28Location[i];
-                            AxisEnds[i] = CurrentLocation[i];
+                            AxisEnds[i] = CurrentLocation[i] + OriginOffset[i];
                         }
                     }
                     Path.AddLine((float)G28Location[AbscissaAxis], (float)G28Location[OrdinateAxis],
                                  (float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis]);
                     break;
                 case _ADVANTECH_GMCODE_CMD_CODE.CMD_G29:
-                    Path.AddLine((float)CurrentLocation[AbscissaAxis], (float)CurrentLocation[OrdinateAxis],
+                    Path.AddLine((float)CurrentLocation[AbscissaAxis] + (float)OriginOffset[AbscissaAxis], (float)CurrentLocation[OrdinateAxis] + (float)OriginOffset[OrdinateAxis],
                                  (float)G28Location[AbscissaAxis], (float)G28Location[OrdinateAxis]);
                     Path.AddLine((float)G28Location[AbscissaAxis], (float)G28Location[OrdinateAxis],
                                  (float)AxisEnds[AbscissaAxis], (float)AxisEnds[OrdinateAxis]);
