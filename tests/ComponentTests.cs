@@ -278,12 +278,13 @@ namespace Tests
                 Assert.True(WaitFor(() => { gp.GetState(ref state); return state == (ushort)GroupState.STA_Gp_Ready; }));
                 Assert.Equal(x0 + 100, CmdPos(x), 6);
                 Assert.Equal(y0 + 200, CmdPos(y), 6);
+                Assert.True(WaitFor(() => done == 1), "group MotionDone raised by the device's event loop");
                 // half a circle about (x + 50, y): ends 100 further along x
                 n = 2;
                 Assert.Equal(0u, gp.MoveCircularRel(new double[] { 50, 0 }, new double[] { 100, 0 }, ref n, 0));
                 Assert.True(WaitFor(() => { gp.GetState(ref state); return state == (ushort)GroupState.STA_Gp_Ready; }));
                 Assert.Equal(x0 + 200, CmdPos(x), 6);
-                Assert.True(WaitFor(() => done == 2), "group MotionDone raised by the device's event loop");
+                Assert.True(WaitFor(() => done == 2), "and again for the second move");
             }
             finally
             {

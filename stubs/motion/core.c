@@ -371,6 +371,9 @@ uint32_t Acm_DevClose(void **h)
 		}
 		d->rb.h.open = 0;
 		gm_close_all(d);
+		/* events not yet taken go with the last handle: the next open starts with none */
+		for (int k = 0; k < MAX_AX; k++) d->ax[k].pending = 0;
+		memset(d->gp_pending, 0, sizeof d->gp_pending);
 	}
 	*h = NULL;
 	return E_OK;
